@@ -1,0 +1,1097 @@
+internal unsafe partial class Module1
+{
+	internal static void ConstructStringInPlace(std.qu* allocator, std.bm* _Ptr, std.bm* source)
+	{
+		// A null target skips construction entirely.
+		if (_Ptr != null)
+		{
+			*(int*)((byte*)_Ptr + 16) = 0;
+			*(int*)((byte*)_Ptr + 20) = 0;
+			bam(_Ptr, false, 0u);
+			bkz(_Ptr, source);
+		}
+	}
+
+	internal static Json.PathArgument* GetTreeNodeValue(std.qa* allocator, std.qq* _Rootnode, std.pq unused1, std.pp unused2, std.pq unused3, int unused4)
+	{
+		return cdy((std.qc*)allocator, (std.pu*)((byte*)_Rootnode + 16));
+	}
+
+	internal static std.bm* ForwardStringPointer(std.bm* _Src)
+	{
+		return _Src;
+	}
+
+	internal static std.bm* UninitializedCopyStrings(std.bm* _First, std.bm* _Last, std.bm* _Dest, std.qw* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+		return cgp(_First, _Last, _Dest, _Al, null, tag);
+	}
+
+	internal static std.bm** StoreStringPointer(std.bm** _Dest, std.bm* _Src)
+	{
+		*_Dest = _Src;
+		return _Dest;
+	}
+
+	internal static Json.PathArgument** ForwardPathArgumentPointers(Json.PathArgument** _Src)
+	{
+		return _Src;
+	}
+
+	internal static Json.PathArgument** MovePathArgumentPointers(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.qf* _Al)
+	{
+		// memmove allows overlapping ranges. The result points just past the last copied pointer
+		// in the destination.
+		uint byteCount = (uint)((_Last - _First) * sizeof(Json.PathArgument*));
+		return (Json.PathArgument**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+	}
+
+	internal static Json.PathArgument*** StorePathArgumentPointers(Json.PathArgument*** _Dest, Json.PathArgument** _Src)
+	{
+		*_Dest = _Src;
+		return _Dest;
+	}
+
+	internal static void DestroyPathArgument(std.qk* allocator, Json.PathArgument* _Ptr)
+	{
+		bam((std.bm*)_Ptr, true, 0u);
+	}
+
+	internal static Json.PathArgument* ForwardPathArgument(Json.PathArgument* _Src)
+	{
+		return _Src;
+	}
+
+	internal static Json.PathArgument* UninitializedCopyPathArguments(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.qk* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+		return cgu(_First, _Last, _Dest, _Al, null, tag);
+	}
+
+	internal static Json.PathArgument** StorePathArgumentPointer(Json.PathArgument** _Dest, Json.PathArgument* _Src)
+	{
+		*_Dest = _Src;
+		return _Dest;
+	}
+
+	internal static void DestroyNodePointer(std.rc* allocator, std.qq** _Ptr)
+	{
+	}
+
+	internal static void DestroyString(std.qw* allocator, std.bm* _Ptr)
+	{
+		bam(_Ptr, true, 0u);
+	}
+
+	internal static void ConstructNodePointer(std.rc* allocator, std.qq** _Ptr, std.qq** source)
+	{
+		if (_Ptr != null)
+		{
+			*_Ptr = *source;
+		}
+	}
+
+	internal static uint TreeNodeMaxSize(std.qa* allocator)
+	{
+		return 107374182u;
+	}
+
+	internal static std.pr* CopyMapIterator(std.pn* source, std.pr* target)
+	{
+		*(int*)target = *(int*)source;
+		return target;
+	}
+
+	internal static std.pu* GetMapIteratorPair(std.pr* iterator)
+	{
+		return (std.pu*)(*(byte**)iterator + 16);
+	}
+
+	internal static bool MapIteratorEquals(std.pr* iterator, std.pr* _Right)
+	{
+		return *(int*)iterator == *(int*)_Right;
+	}
+
+	internal static bool MapIteratorNotEquals(std.pr* iterator, std.pr* _Right)
+	{
+		return !(*(int*)iterator == *(int*)_Right);
+	}
+
+	internal static uint ValueAllocatorMaxSize(std.qs* allocator)
+	{
+		return 107374182u;
+	}
+
+	internal static uint NodePointerAllocatorMaxSize(std.rc* _Al)
+	{
+		return 107374182u;
+	}
+
+	internal static uint NodePointerMaxSize(std.rc* allocator)
+	{
+		return 107374182u;
+	}
+
+	internal static bool MapPairLess(std.pu* _Left, std.pu* _Right)
+	{
+		bool result;
+		// Lexicographic order: the key decides first, and values are compared only when neither
+		// key is less than the other.
+		if (!bsx((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right))
+		{
+			if (bsx((Json.Value.CZString*)_Right, (Json.Value.CZString*)_Left) || !btl((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8)))
+			{
+				result = false;
+				return result;
+			}
+		}
+		result = true;
+		return result;
+	}
+
+	internal static bool MapPairEquals(std.pu* _Left, std.pu* _Right)
+	{
+		return bsy((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right) && btp((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8));
+	}
+
+	internal static std.qq* SelectNode(std.qa* allocator, std.qq* _Node, std.pu* unused)
+	{
+		return _Node;
+	}
+
+	internal static std.bm* NullStringPointer(std.bm* unused)
+	{
+		return null;
+	}
+
+	internal static Json.PathArgument** NullPathArgumentPointers(Json.PathArgument** unused)
+	{
+		return null;
+	}
+
+	internal static Json.PathArgument** CopyPathArgumentPointers(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.qf* unusedAllocator, Json.PathArgument** unusedPointer, std._Scalar_ptr_iterator_tag unusedTag)
+	{
+		uint byteCount = (uint)((_Last - _First) * sizeof(Json.PathArgument*));
+		return (Json.PathArgument**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
+	}
+
+	internal static void DestroyPathArgumentElement(std.qi* _Al, Json.PathArgument* _Ptr)
+	{
+		bam((std.bm*)_Ptr, true, 0u);
+	}
+
+	internal static Json.PathArgument* NullPathArgument(Json.PathArgument* unused)
+	{
+		return null;
+	}
+
+	internal static void DestroyStringElement(std.qu* _Al, std.bm* _Ptr)
+	{
+		bam(_Ptr, true, 0u);
+	}
+
+	internal static std.po* ForwardAddress(std.po* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static bool* ForwardFlag(bool* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static void DestroyPathArgumentAt(std.qi* allocator, Json.PathArgument* _Ptr)
+	{
+		bam((std.bm*)_Ptr, true, 0u);
+	}
+
+	internal static void DestroyStringAt(std.qu* allocator, std.bm* _Ptr)
+	{
+		bam(_Ptr, true, 0u);
+	}
+
+	/// <summary>
+	/// Bit 1 of flags also frees the memory. Without it the object is only destroyed in place.
+	/// </summary>
+	internal static void* DeletePathArgument(Json.PathArgument* argument, uint flags)
+	{
+		bam((std.bm*)argument, true, 0u);
+		if ((flags & 1u) != 0u)
+		{
+			delete((void*)argument);
+		}
+		return (void*)argument;
+	}
+
+	internal static void* DeleteString(std.bm* text, uint flags)
+	{
+		bam(text, true, 0u);
+		if ((flags & 1u) != 0u)
+		{
+			delete((void*)text);
+		}
+		return (void*)text;
+	}
+
+	internal static bool CharEquals(sbyte* _Left, sbyte* _Right)
+	{
+		return *_Left == *_Right;
+	}
+
+	internal static int NotEof(int* _Meta)
+	{
+		int value = *_Meta;
+		int result;
+		// EOF (-1) maps to 0, so the result never equals EOF.
+		if (value == -1)
+		{
+			result = 0;
+		}
+		else
+		{
+			result = value;
+		}
+		return result;
+	}
+
+	internal static std.ios_base* SetHex(std.ios_base* _Iosbase)
+	{
+		// Sets 2048 within the 3584 mask, clearing the other bits of that group.
+		cyz(_Iosbase, 2048, 3584);
+		return _Iosbase;
+	}
+
+	internal static std.ios_base* SetUppercase(std.ios_base* _Iosbase)
+	{
+		cyz(_Iosbase, 4);
+		return _Iosbase;
+	}
+
+	internal static bool IsControlCharacter(sbyte ch)
+	{
+		bool result;
+		// (byte)(ch-1) <= 30 accepts exactly 1..31, so NUL doesn't count as a control character.
+		if ((byte)(ch + 255) > 30)
+		{
+			result = false;
+		}
+		else
+		{
+			result = true;
+		}
+		return result;
+	}
+
+	internal static bool ContainsControlCharacter(sbyte* str)
+	{
+		sbyte current = *str;
+		// Scanning stops at the first NUL and uses the same 1..31 range as IsControlCharacter.
+		while (current != 0)
+		{
+			if ((byte)(current + 255) <= 30)
+			{
+				return true;
+			}
+			str++;
+			current = *str;
+		}
+		return false;
+	}
+
+	internal static void DestroyStreamState(std.ro* owner)
+	{
+		std.ro* member = (std.ro*)((byte*)owner + 80);
+		cji(member);
+		czc((std.cq*)member);
+	}
+
+	internal static void EnableYamlCompatibility(Json.FastWriter* writer)
+	{
+		*(sbyte*)((byte*)writer + 28) = 1;
+	}
+
+	internal static void StyledWriterPushValue(Json.StyledWriter* writer, std.bm* value)
+	{
+		// While the flag at offset 72 is set, values are buffered in the vector at offset 4
+		// instead of going straight into the document at offset 16.
+		if (*((byte*)writer + 72) != 0)
+		{
+			dbx((std.pv*)((byte*)writer + 4), value);
+		}
+		else
+		{
+			bfk((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
+		}
+	}
+
+	internal static void StyledWriterWriteIndent(Json.StyledWriter* writer)
+	{
+		uint length = (uint)(*(int*)((byte*)writer + 32));
+		if (length != 0u)
+		{
+			std.bm* document = (std.bm*)((byte*)writer + 16);
+			sbyte* text;
+			if (16u <= (uint)(*(int*)((byte*)document + 20)))
+			{
+				text = *(sbyte**)document;
+			}
+			else
+			{
+				text = (sbyte*)document;
+			}
+			// If the document already ends in a space, the value continues on that line with no
+			// indent. Otherwise a newline is ensured before the indent string at offset 40 is
+			// appended. An empty document gets just the indent.
+			sbyte last = text[length - 1u];
+			if (last == 32)
+			{
+				return;
+			}
+			if (last != 10)
+			{
+				bfk(document, 1u, (sbyte)10);
+			}
+		}
+		bfk((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 40), 0u, uint.MaxValue);
+	}
+
+	internal static void StyledWriterWriteWithIndent(Json.StyledWriter* writer, std.bm* value)
+	{
+		StyledWriterWriteIndent(writer);
+		bfk((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
+	}
+
+	internal static void StyledWriterUnindent(Json.StyledWriter* writer)
+	{
+		// Shortens the indent string by the indent size at offset 68. This must stay paired with
+		// each earlier indent step.
+		bkc((std.bm*)((byte*)writer + 40), (uint)(*(int*)((byte*)writer + 56) - *(int*)((byte*)writer + 68)));
+	}
+
+	internal static bool StyledWriterHasCommentForValue(Json.StyledWriter* writer, Json.Value* value)
+	{
+		bool result;
+		if (bux(value, Json.CommentPlacement.commentBefore) || bux(value, Json.CommentPlacement.commentAfterOnSameLine) || bux(value, Json.CommentPlacement.commentAfter))
+		{
+			result = true;
+		}
+		else
+		{
+			result = false;
+		}
+		return result;
+	}
+
+	internal static void StyledStreamWriterPushValue(Json.StyledStreamWriter* writer, std.bm* value)
+	{
+		// While the flag at offset 68 is set, values are buffered in the vector instead of being
+		// written to the stream.
+		if (*((byte*)writer + 68) != 0)
+		{
+			dbx((std.pv*)writer, value);
+		}
+		else
+		{
+			cla(*(int*)((byte*)writer + 12), value);
+		}
+	}
+
+	internal static void StyledStreamWriterWriteIndent(Json.StyledStreamWriter* writer)
+	{
+		// A newline always comes before the indent string, so every indented write starts a new
+		// line.
+		cla(ckw(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
+	}
+
+	internal static void StyledStreamWriterWriteWithIndent(Json.StyledStreamWriter* writer, std.bm* value)
+	{
+		cla(ckw(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
+		cla(*(int*)((byte*)writer + 12), value);
+	}
+
+	internal static void StyledStreamWriterIndent(Json.StyledStreamWriter* writer)
+	{
+		bfk((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 44), 0u, uint.MaxValue);
+	}
+
+	internal static void StyledStreamWriterUnindent(Json.StyledStreamWriter* writer)
+	{
+		bkc((std.bm*)((byte*)writer + 16), (uint)(*(int*)((byte*)writer + 32) - *(int*)((byte*)writer + 60)));
+	}
+
+	internal static bool StyledStreamWriterHasCommentForValue(Json.StyledStreamWriter* writer, Json.Value* value)
+	{
+		bool result;
+		if (bux(value, Json.CommentPlacement.commentBefore) || bux(value, Json.CommentPlacement.commentAfterOnSameLine) || bux(value, Json.CommentPlacement.commentAfter))
+		{
+			result = true;
+		}
+		else
+		{
+			result = false;
+		}
+		return result;
+	}
+
+	internal static std.bm* ConstructString(std.bm* text, uint _Count, sbyte _Ch)
+	{
+		*(int*)((byte*)text + 16) = 0;
+		*(int*)((byte*)text + 20) = 0;
+		bam(text, false, 0u);
+		baj(text, _Count, _Ch);
+		return text;
+	}
+
+	internal static void DestroyWideString(std.bx* text)
+	{
+		bfs(text, true, 0u);
+	}
+
+	internal static std.rp* StringVectorBegin(std.pv* vector, std.rp* result)
+	{
+		*(int*)result = *(int*)vector;
+		return result;
+	}
+
+	internal static std.rp* StringVectorEnd(std.pv* vector, std.rp* result)
+	{
+		*(int*)result = *(int*)((byte*)vector + 4);
+		return result;
+	}
+
+	internal static bool StringVectorEmpty(std.pv* vector)
+	{
+		return *(int*)vector == *(int*)((byte*)vector + 4);
+	}
+
+	internal static std.bm* StringVectorAt(std.pv* vector, uint _Pos)
+	{
+		// Elements are 24 bytes apart, and _Pos isn't checked against the size.
+		return (std.bm*)(*(byte**)vector + _Pos * 24u);
+	}
+
+	internal static void StringVectorClear(std.pv* vector)
+	{
+		// The elements are destroyed and then the end is set back to the beginning, so capacity is
+		// kept.
+		cyu((std._Container_base0*)vector);
+		cam(vector, *(int*)vector, *(int*)((byte*)vector + 4));
+		*(int*)((byte*)vector + 4) = *(int*)vector;
+	}
+
+	internal static int StringBufferPutBack(std.se* buffer, int _Meta)
+	{
+		if (czh((std.cg*)buffer) != null && czh((std.cg*)buffer) > czg((std.cg*)buffer))
+		{
+			if (_Meta != -1)
+			{
+				sbyte* previous = czh((std.cg*)buffer) - 1;
+				// Putting back a character that differs from the one just read fails when bit 2 of
+				// the mode at offset 60 is set.
+				if ((sbyte)_Meta != *previous && (*(int*)((byte*)buffer + 60) & 2) != 0)
+				{
+					return -1;
+				}
+			}
+			czl((std.cg*)buffer, -1);
+			if (_Meta != -1)
+			{
+				*czh((std.cg*)buffer) = (sbyte)_Meta;
+			}
+			// A put-back EOF reports 0, so the caller doesn't see it as a failure.
+			int result;
+			if (_Meta == -1)
+			{
+				result = 0;
+			}
+			else
+			{
+				result = _Meta;
+			}
+			return result;
+		}
+		return -1;
+	}
+
+	internal static int StringBufferUnderflow(std.se* buffer)
+	{
+		if (czh((std.cg*)buffer) == null)
+		{
+			return -1;
+		}
+		if (czh((std.cg*)buffer) < czk((std.cg*)buffer))
+		{
+			return (byte)(*czh((std.cg*)buffer));
+		}
+		// Bit 4 at offset 60 blocks reading. Otherwise the get area's end is moved up to the
+		// high-water mark at offset 56 so that characters written after the last read become
+		// readable.
+		if ((*(int*)((byte*)buffer + 60) & 4) == 0 && czj((std.cg*)buffer) != null)
+		{
+			sbyte** seekHigh = (sbyte**)((byte*)buffer + 56);
+			if (czj((std.cg*)buffer) > czh((std.cg*)buffer) || *seekHigh > czh((std.cg*)buffer))
+			{
+				if (*seekHigh < czj((std.cg*)buffer))
+				{
+					*seekHigh = czj((std.cg*)buffer);
+				}
+				czm((std.cg*)buffer, czg((std.cg*)buffer), czh((std.cg*)buffer), *seekHigh);
+				return (byte)(*czh((std.cg*)buffer));
+			}
+		}
+		return -1;
+	}
+
+	internal static std.bm* StringVectorIteratorValue(std.rp* iterator)
+	{
+		return *(std.bm**)iterator;
+	}
+
+	internal static std.rp* StringVectorIteratorNext(std.rp* iterator)
+	{
+		*(byte**)iterator += 24;
+		return iterator;
+	}
+
+	internal static bool StringListIteratorEquals(std.sf* iterator, std.sf* _Right)
+	{
+		return *(int*)iterator == *(int*)_Right;
+	}
+
+	internal static bool StringListIteratorNotEquals(std.sf* iterator, std.sf* _Right)
+	{
+		return !(*(int*)iterator == *(int*)_Right);
+	}
+
+	internal static std.bm* ConstructString(std.bm* text, sbyte* _Ptr, uint _Count)
+	{
+		*(int*)((byte*)text + 16) = 0;
+		*(int*)((byte*)text + 20) = 0;
+		bam(text, false, 0u);
+		baj(text, _Ptr, _Count);
+		return text;
+	}
+
+	internal static std.bx* CopyWideString(std.bx* text, std.bx* _Right)
+	{
+		*(int*)((byte*)text + 16) = 0;
+		*(int*)((byte*)text + 20) = 0;
+		bfs(text, false, 0u);
+		bfq(text, _Right, 0u, uint.MaxValue);
+		return text;
+	}
+
+	internal static std.dk* ResetStringSize(std.dk* text, std.dj* unusedAllocator)
+	{
+		*(int*)((byte*)text + 16) = 0;
+		*(int*)((byte*)text + 20) = 0;
+		return text;
+	}
+
+	internal static void StringBufferTidy(std.se* buffer)
+	{
+		// The buffer is freed only when bit 1 is set. Clearing that bit afterwards keeps a second
+		// call from freeing it twice.
+		if ((*(int*)((byte*)buffer + 60) & 1) != 0)
+		{
+			delete((void*)czg((std.cg*)buffer));
+		}
+		czm((std.cg*)buffer, null, null, null);
+		czp((std.cg*)buffer, null, null);
+		*(int*)((byte*)buffer + 56) = 0;
+		*(int*)((byte*)buffer + 60) &= -2;
+	}
+
+	internal static std.rp* StringVectorIteratorInit(std.rp* iterator, std.bm* _Parg, std._Container_base0* _Pvector)
+	{
+		*(std.bm**)iterator = _Parg;
+		return iterator;
+	}
+
+	internal static std.bm* StringListIteratorValue(std.sf* iterator)
+	{
+		return *(std.bm**)iterator;
+	}
+
+	internal static std.sf* StringListIteratorNext(std.sf* iterator)
+	{
+		*(byte**)iterator += 24;
+		return iterator;
+	}
+
+	internal static void CheckIteratorCompatible(std.sf* iterator, std.sf* other)
+	{
+	}
+
+	internal static std.cx* StreamPositionFromOffset(std.cx* position, long _Off)
+	{
+		*(long*)position = _Off;
+		*(long*)((byte*)position + 8) = 0L;
+		*(int*)((byte*)position + 16) = 0;
+		return position;
+	}
+
+	internal static long StreamPositionToOffset(std.cx* position)
+	{
+		// The offset is the sum of the two 64-bit fields, and StreamPositionFromOffset always
+		// stores the second as 0.
+		return *(long*)((byte*)position + 8) + *(long*)position;
+	}
+
+	internal static bool SentryIsOk(std.bw.sentry* sentry)
+	{
+		return *((byte*)sentry + 4) != 0;
+	}
+
+	internal static std.dl* SelectOther(std.dl* current, std.dl* other)
+	{
+		return other;
+	}
+
+	internal static std.dp* ResetBufferSize(std.dp* text)
+	{
+		*(int*)((byte*)text + 16) = 0;
+		*(int*)((byte*)text + 20) = 0;
+		return text;
+	}
+
+	internal static int StringBufferGetState(std.se* buffer, int _Mode)
+	{
+		int state = 0;
+		int initial;
+		// Maps open-mode bits to state bits. Mode 1 gives 2, and mode 0 gives 4|2 = 6.
+		if ((_Mode & 1) != 0)
+		{
+			initial = state;
+		}
+		else
+		{
+			initial = 4;
+		}
+		state = initial;
+		if ((_Mode & 2) == 0)
+		{
+			state |= 2;
+		}
+		if ((_Mode & 8) != 0)
+		{
+			state |= 8;
+		}
+		if ((_Mode & 4) != 0)
+		{
+			state |= 16;
+		}
+		return state;
+	}
+
+	internal static std.sf* StringListIteratorInit(std.sf* iterator, std.bm* _Parg, std._Container_base0* _Pvector)
+	{
+		*(std.bm**)iterator = _Parg;
+		return iterator;
+	}
+
+	internal static std.dl* SelectAllocator(std.dl* current, std.dj* _Right)
+	{
+		return current;
+	}
+
+	internal static std.dj* CopyAllocator(std.dj* current, std.dj* _Al)
+	{
+		return current;
+	}
+
+	internal static std.dj* SelectSourceAllocator(std.dj* current, std.dj* source)
+	{
+		return source;
+	}
+
+	internal static std.sg* StoreCharacter(std.sg* target, sbyte _Ch)
+	{
+		*(sbyte*)target = _Ch;
+		return target;
+	}
+
+	internal static std.bm* ForwardStringValue(std.bm* _Val)
+	{
+		return _Val;
+	}
+
+	internal static void AllocatorConstructString(std.qw* allocator, std.bm* _Ptr, std.bm* source)
+	{
+		ConstructStringValue((std.qu*)allocator, _Ptr, source);
+	}
+
+	internal static void AllocatorConstructStringCopy(std.qw* allocator, std.bm* _Ptr, std.bm* source)
+	{
+		ConstructStringCopy((std.qu*)allocator, _Ptr, source);
+	}
+
+	internal static std.sg* StoreCharacterAt(std.sg* target, sbyte _Ch)
+	{
+		*(sbyte*)target = _Ch;
+		return target;
+	}
+
+	internal static std.bm* ForwardStringArgument(std.bm* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static void ConstructStringWith(std.qu* _Al, std.bm* _Ptr, std.bm* source)
+	{
+		ConstructStringValue(_Al, _Ptr, source);
+	}
+
+	internal static std.bm* ForwardStringSource(std.bm* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal static void ConstructStringWithCopy(std.qu* _Al, std.bm* _Ptr, std.bm* source)
+	{
+		ConstructStringCopy(_Al, _Ptr, source);
+	}
+
+	internal static void ConstructStringCopy(std.qu* allocator, std.bm* _Ptr, std.bm* _Val)
+	{
+		if (_Ptr != null)
+		{
+			*(int*)((byte*)_Ptr + 16) = 0;
+			*(int*)((byte*)_Ptr + 20) = 0;
+			bam(_Ptr, false, 0u);
+			baj(_Ptr, _Val, 0u, uint.MaxValue);
+		}
+	}
+
+	internal static void ConstructStringValue(std.qu* allocator, std.bm* _Ptr, std.bm* source)
+	{
+		if (_Ptr != null)
+		{
+			*(int*)((byte*)_Ptr + 16) = 0;
+			*(int*)((byte*)_Ptr + 20) = 0;
+			bam(_Ptr, false, 0u);
+			baj(_Ptr, source, 0u, uint.MaxValue);
+		}
+	}
+
+	internal static char* wmemchr(char* _S, char _C, uint _N)
+	{
+		while (0u < _N)
+		{
+			if (*_S == _C)
+			{
+				return _S;
+			}
+			_S++;
+			_N--;
+		}
+		return null;
+	}
+
+	internal static int wmemcmp(char* _S1, char* _S2, uint _N)
+	{
+		while (0u < _N)
+		{
+			if (*_S1 != *_S2)
+			{
+				int result = -1;
+				// Compares as unsigned UTF-16 code units.
+				if ((uint)(*_S1) >= (uint)(*_S2))
+				{
+					result = -result;
+				}
+				return result;
+			}
+			_S1++;
+			_S2++;
+			_N--;
+		}
+		return 0;
+	}
+
+	internal static char* wmemset(char* _S, char _C, uint _N)
+	{
+		char* current = _S;
+		if (0u < _N)
+		{
+			do
+			{
+				*current = _C;
+				current++;
+				_N--;
+			}
+			while (_N > 0u);
+		}
+		return _S;
+	}
+
+	internal static int LocalTime(tm* _Tm, long* _Time)
+	{
+		return _localtime64_s(_Tm, _Time);
+	}
+
+	internal static long CurrentTime(long* _Time)
+	{
+		return _time64(_Time);
+	}
+
+	internal static int CompareWideChars(char* _First1, char* _First2, uint _Count)
+	{
+		// A zero count compares as equal without reading either pointer.
+		if (_Count == 0u)
+		{
+			return 0;
+		}
+		char* left = _First1;
+		char* right = _First2;
+		uint remaining = _Count;
+		while (0u < remaining)
+		{
+			if (*left != *right)
+			{
+				int result = -1;
+				if ((uint)(*left) >= (uint)(*right))
+				{
+					result = -result;
+				}
+				return result;
+			}
+			left++;
+			right++;
+			remaining--;
+		}
+		return 0;
+	}
+
+	internal static char* FindWideChar(char* _First, uint _Count, char* _Ch)
+	{
+		if (_Count == 0u)
+		{
+			return null;
+		}
+		char* current = _First;
+		uint remaining = _Count;
+		char wanted = *_Ch;
+		while (0u < remaining)
+		{
+			if (*current == wanted)
+			{
+				return current;
+			}
+			current++;
+			remaining--;
+		}
+		return null;
+	}
+
+	internal static int CompareChars(sbyte* _First1, sbyte* _First2, uint _Count)
+	{
+		if (_Count == 0u)
+		{
+			return 0;
+		}
+		byte* left = (byte*)_First1;
+		byte* right = (byte*)_First2;
+		uint remaining = _Count;
+		while (true)
+		{
+			// Bytes compare as unsigned, so 0x80 sorts after 0x7F.
+			if (*left > *right)
+			{
+				return 1;
+			}
+			if (*left < *right)
+			{
+				return -1;
+			}
+			if (remaining == 1u)
+			{
+				return 0;
+			}
+			remaining--;
+			left++;
+			right++;
+		}
+	}
+
+	internal static bool ReadByte(sbyte* _Byte, _iobuf* _File)
+	{
+		// fgetc returns -1 on both end of file and error, and nothing is stored in that case.
+		int value = fgetc(_File);
+		if (value == -1)
+		{
+			return false;
+		}
+		*_Byte = (sbyte)value;
+		return true;
+	}
+
+	internal static bool WriteByte(sbyte _Byte, _iobuf* _File)
+	{
+		bool result;
+		if (fputc(_Byte, _File) == -1)
+		{
+			result = false;
+		}
+		else
+		{
+			result = true;
+		}
+		return result;
+	}
+
+	internal static bool UnreadByte(sbyte* _Byte, _iobuf* _File)
+	{
+		bool result;
+		// The cast to byte keeps a stored 0xFF as 255, so ungetc doesn't take it for EOF (-1).
+		if (ungetc((byte)(*_Byte), _File) == -1)
+		{
+			result = false;
+		}
+		else
+		{
+			result = true;
+		}
+		return result;
+	}
+
+	internal static void DestroyLibFunc(CLibFunc* libFunc)
+	{
+		bam((std.bm*)libFunc, true, 0u);
+	}
+
+	internal static void DestroyStreamMember(std.ti* owner)
+	{
+		std.ti* member = (std.ti*)((byte*)owner + 120);
+		coz(member);
+		czc((std.cq*)member);
+	}
+
+	internal static void ReplaceAll(CLibFunc* libFunc, std.bx* strSrc, std.bx* strOld, std.bx* strNew)
+	{
+		uint position = 0u;
+		uint oldLength = (uint)(*(int*)((byte*)strOld + 16));
+		uint newLength = (uint)(*(int*)((byte*)strNew + 16));
+		uint* oldCapacity = (uint*)((byte*)strOld + 20);
+		while (true)
+		{
+			uint searchLength = (uint)(*(int*)((byte*)strOld + 16));
+			char* oldText;
+			// A capacity of 8 or more wide chars means the text is on the heap and offset 0 holds
+			// a pointer. Below that, the text sits inline in the object.
+			if (8u <= *oldCapacity)
+			{
+				oldText = *(char**)strOld;
+			}
+			else
+			{
+				oldText = (char*)strOld;
+			}
+			position = cov(strSrc, oldText, position, searchLength);
+			if (position == uint.MaxValue)
+			{
+				break;
+			}
+			cor(strSrc, position, oldLength, strNew, 0u, uint.MaxValue);
+			// Resume after the inserted text so a replacement that contains the old text isn't
+			// matched again.
+			position = newLength + position;
+		}
+	}
+
+	internal static void ReplaceAll(CLibFunc* libFunc, std.bm* strSrc, std.bm* strOld, std.bm* strNew)
+	{
+		uint position = 0u;
+		uint oldLength = (uint)(*(int*)((byte*)strOld + 16));
+		uint newLength = (uint)(*(int*)((byte*)strNew + 16));
+		uint* oldCapacity = (uint*)((byte*)strOld + 20);
+		while (true)
+		{
+			uint searchLength = (uint)(*(int*)((byte*)strOld + 16));
+			sbyte* oldText;
+			// Narrow strings keep up to 16 bytes inline. From a capacity of 16 up, offset 0 holds
+			// a heap pointer.
+			if (16u <= *oldCapacity)
+			{
+				oldText = *(sbyte**)strOld;
+			}
+			else
+			{
+				oldText = (sbyte*)strOld;
+			}
+			position = coo(strSrc, oldText, position, searchLength);
+			if (position == uint.MaxValue)
+			{
+				break;
+			}
+			con(strSrc, position, oldLength, strNew, 0u, uint.MaxValue);
+			position = newLength + position;
+		}
+	}
+
+	internal static void Scramble(CLibFunc* libFunc, sbyte* str, int len)
+	{
+		if (len != 0)
+		{
+			reverse((byte*)str, len);
+			int index = 0;
+			if (0 < len)
+			{
+				// The shift starts at 2*len-6 and drops by 2 per byte. For len 3 the shifts are 0,
+				// -2, -4. Sums wrap in sbyte, so Unscramble can undo them exactly.
+				int shift = len * 2 - 6;
+				do
+				{
+					str[index] = (sbyte)(str[index] + shift);
+					index++;
+					shift = shift - 2;
+				}
+				while (index < len);
+			}
+		}
+	}
+
+	internal static void Unscramble(CLibFunc* libFunc, sbyte* str, int len)
+	{
+		if (len != 0)
+		{
+			int index = 0;
+			if (0 < len)
+			{
+				// (3-len)*2 is the negative of Scramble's first shift, and it rises by 2 where
+				// Scramble's falls. Each byte gets back its original value, and only then is the
+				// order reversed, the opposite of Scramble's order.
+				int shift = (3 - len) << 1;
+				do
+				{
+					str[index] = (sbyte)(str[index] + shift);
+					index++;
+					shift = shift + 2;
+				}
+				while (index < len);
+			}
+			reverse((byte*)str, len);
+		}
+	}
+
+	internal static byte HexDigitValue(CLibFunc* libFunc, byte val)
+	{
+		// Adding 208 in byte arithmetic equals subtracting '0', so one unsigned check covers '0'
+		// to '9'. The later checks do the same for 'A' to 'F' and 'a' to 'f'. Any other byte
+		// yields 0, so invalid input can't be told apart from '0'.
+		if ((byte)(val + 208) <= 9)
+		{
+			return (byte)(val - 48);
+		}
+		if ((byte)(val + 191) <= 5)
+		{
+			return (byte)(val - 55);
+		}
+		if ((byte)(val + 159) <= 5)
+		{
+			return (byte)(val - 87);
+		}
+		return 0;
+	}
+}
