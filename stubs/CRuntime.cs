@@ -1,0 +1,89 @@
+// Stand-in for the C runtime the converted code calls: heap blocks (new, delete, malloc, free),
+// memmove, the failed-allocation handler, byte I/O on a FILE through the machine's C library,
+// and the 64-bit time functions.
+using System;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module1
+{
+	internal static void* memmove(void* dst, void* src, uint n)
+	{
+		Buffer.MemoryCopy(src, dst, n, n);
+		return dst;
+	}
+
+	internal static void* malloc(uint n)
+	{
+		return (void*)Marshal.AllocHGlobal((int)n);
+	}
+
+	internal static void free(void* p)
+	{
+		if (p != null)
+		{
+			Marshal.FreeHGlobal((IntPtr)p);
+		}
+	}
+
+	internal static void* @new(uint n)
+	{
+		// operator new never hands back null for a zero size.
+		return malloc(n == 0u ? 1u : n);
+	}
+
+	internal static void delete(void* p)
+	{
+		free(p);
+	}
+
+	// Placement delete: the storage belongs to someone else, so nothing is freed.
+	internal static void delete(void* p, void* place)
+	{
+	}
+
+	// An allocation that can't be made.
+	internal static void cxq()
+	{
+		throw new OutOfMemoryException("bad allocation");
+	}
+
+	[DllImport("libc")]
+	internal static extern int fgetc(_iobuf* file);
+
+	[DllImport("libc")]
+	internal static extern int fputc(int c, _iobuf* file);
+
+	[DllImport("libc")]
+	internal static extern int ungetc(int c, _iobuf* file);
+
+	internal static long _time64(long* t)
+	{
+		long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		if (t != null)
+		{
+			*t = now;
+		}
+		return now;
+	}
+
+	internal static int _localtime64_s(tm* @out, long* t)
+	{
+		// 22 is EINVAL: no target, no time, or a time before 1970.
+		if (@out == null || t == null || *t < 0L)
+		{
+			return 22;
+		}
+		DateTime local = TimeZoneInfo.ConvertTime(DateTimeOffset.FromUnixTimeSeconds(*t), TimeZoneInfo.Local).DateTime;
+		int* fields = (int*)@out;
+		fields[0] = local.Second;
+		fields[1] = local.Minute;
+		fields[2] = local.Hour;
+		fields[3] = local.Day;
+		fields[4] = local.Month - 1;
+		fields[5] = local.Year - 1900;
+		fields[6] = (int)local.DayOfWeek;
+		fields[7] = local.DayOfYear - 1;
+		fields[8] = TimeZoneInfo.Local.IsDaylightSavingTime(local) ? 1 : 0;
+		return 0;
+	}
+}
