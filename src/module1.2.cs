@@ -370,7 +370,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool btm(Json.Value* self, Json.Value* other)
 	{
-		return !btl(self, other);
+		return !btl(other, self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -691,7 +691,8 @@ internal partial class Module1
 
 	internal unsafe static std.po* bwc(std.qa* self, std.po* result, Json.Value.CZString* _Keyval)
 	{
-		*(int*)result = (int)bxp(self, _Keyval);
+		std.qq* node = bxp(self, _Keyval);
+		*(int*)result = (int)(node == *(std.qq**)self || bsx(_Keyval, bxw(self, node)) ? *(std.qq**)self : node);
 		return result;
 	}
 
