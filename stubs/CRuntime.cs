@@ -1,16 +1,13 @@
 // Stand-in for the C runtime the converted code calls: heap blocks (new, delete, malloc, free),
-// memmove, the failed-allocation handler, byte I/O on a FILE through the machine's C library,
+// memmove and byte I/O on a FILE from the machine's C library, the failed-allocation handler,
 // and the 64-bit time functions.
 using System;
 using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-	internal static void* memmove(void* dst, void* src, uint n)
-	{
-		Buffer.MemoryCopy(src, dst, n, n);
-		return dst;
-	}
+	[DllImport("libc")]
+	internal static extern void* memmove(void* dst, void* src, uint n);
 
 	internal static void* malloc(uint n)
 	{

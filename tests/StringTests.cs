@@ -1,0 +1,122 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Text;
+using Xunit;
+
+public unsafe class StringTests
+{
+	// A 0-terminated copy of text, freed with the process.
+	internal static sbyte* C(string text)
+	{
+		byte[] bytes = Encoding.UTF8.GetBytes(text + "\0");
+		IntPtr p = Marshal.AllocHGlobal(bytes.Length);
+		Marshal.Copy(bytes, 0, p, bytes.Length);
+		return (sbyte*)p;
+	}
+
+	internal static std.bm* Str(string text)
+	{
+		std.bm* s = (std.bm*)Marshal.AllocHGlobal(24);
+		Module1.baf(s);
+		Module1.bjx(s, C(text));
+		return s;
+	}
+
+	internal static string Text(std.bm* s)
+	{
+		sbyte* p = *(int*)((byte*)s + 20) < 16 ? (sbyte*)s : *(sbyte**)s;
+		Assert.Equal(0, p[Module1.bkb(s)]);
+		return new string(p, 0, (int)Module1.bkb(s), Encoding.UTF8);
+	}
+
+	// A wide string laid out by hand (inline up to 7 chars, else outside memory), used only as a source.
+	static std.bx* WideView(string text)
+	{
+		byte* s = (byte*)Marshal.AllocHGlobal(24);
+		char* chars = text.Length < 8 ? (char*)s : (char*)Marshal.AllocHGlobal(2 * text.Length + 2);
+		for (int i = 0; i <= text.Length; i++)
+		{
+			chars[i] = i < text.Length ? text[i] : '\0';
+		}
+		if (text.Length >= 8)
+		{
+			*(char**)s = chars;
+		}
+		*(int*)(s + 16) = text.Length;
+		*(int*)(s + 20) = Math.Max(7, text.Length);
+		return (std.bx*)s;
+	}
+
+	static string WideText(std.bx* s)
+	{
+		int size = *(int*)((byte*)s + 16);
+		char* p = *(int*)((byte*)s + 20) < 8 ? (char*)s : *(char**)s;
+		Assert.Equal('\0', p[size]);
+		return new string(p, 0, size);
+	}
+
+	[Fact]
+	public void StringsCrossFromInlineToHeap()
+	{
+		std.bm* s = Str("0123456789abcde");
+		Assert.Equal(15, *(int*)((byte*)s + 20));
+		Module1.bjy(s, (sbyte)'f');
+		Assert.True(*(int*)((byte*)s + 20) >= 16);
+		Module1.bjy(s, Str("+tail"));
+		Assert.Equal("0123456789abcdef+tail", Text(s));
+		Module1.bjx(s, C("short"));
+		Assert.Equal("short", Text(s));
+		Module1.DestroyString(null, s);
+		Assert.Equal(15, *(int*)((byte*)s + 20));
+		Assert.True(Module1.bke(s));
+		std.bm* filled = (std.bm*)Marshal.AllocHGlobal(24);
+		Module1.ConstructString(filled, 16u, (sbyte)'z');
+		Assert.Equal(new string('z', 16), Text(filled));
+	}
+
+	[Fact]
+	public void AssigningFromItselfKeepsTheText()
+	{
+		std.bm* s = Str("abcdefghijklmnopqrstuvwxyz");
+		Module1.bjx(s, s);
+		Assert.Equal("abcdefghijklmnopqrstuvwxyz", Text(s));
+		// Text from inside the same heap block, then from inside the inline buffer.
+		Module1.bjx(s, *(sbyte**)s + 20);
+		Assert.Equal("uvwxyz", Text(s));
+		s = Str("uvwxyz");
+		Module1.bjx(s, (sbyte*)s + 3);
+		Assert.Equal("xyz", Text(s));
+	}
+
+	[Fact]
+	public void MoveLeavesTheSourceEmptyAndUsable()
+	{
+		std.bm* source = Str("a heap string of some length");
+		std.bm* target = (std.bm*)Marshal.AllocHGlobal(24);
+		Module1.dbn(target, source);
+		Assert.Equal("a heap string of some length", Text(target));
+		Assert.Equal("", Text(source));
+		Module1.bjy(source, C("again"));
+		Assert.Equal("again", Text(source));
+		Module1.dbn(target, source);
+		Assert.Equal("again", Text(target));
+	}
+
+	[Theory]
+	[InlineData("a-b-c-d", "-", "--", "a--b--c--d")]
+	[InlineData("a--b--c", "--", "-", "a-b-c")]
+	[InlineData("one two", "o", "oo", "oone twoo")]
+	[InlineData("nothing here", "xyz", "!", "nothing here")]
+	public void ReplaceAllReplacesEveryMatchOnce(string source, string old, string replacement, string expected)
+	{
+		std.bm* s = Str(source);
+		Module1.ReplaceAll(null, s, Str(old), Str(replacement));
+		Assert.Equal(expected, Text(s));
+		std.bx* w = (std.bx*)Marshal.AllocHGlobal(24);
+		Module1.CopyWideString(w, WideView(source));
+		Module1.ReplaceAll(null, w, WideView(old), WideView(replacement));
+		Assert.Equal(expected, WideText(w));
+		Module1.DestroyWideString(w);
+		Assert.Equal("", WideText(w));
+	}
+}
