@@ -16,7 +16,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void NodeStackPushesAcrossBlocksAndMapGrowth()
 	{
-		std.oc* s = (std.oc*)stackalloc byte[20];
+		std.oc* s = stackalloc std.oc[1];
 		Module1.bki(s);
 		Assert.True(Module1.bkk(s));
 		for (int i = 1; i <= 40; i++)
@@ -78,8 +78,8 @@ public unsafe class ContainerTests
 	[Fact]
 	public void StringVectorMovesCopiesAndClears()
 	{
-		std.pv* v = (std.pv*)stackalloc byte[12];
-		std.bm* s = (std.bm*)stackalloc byte[24];
+		std.pv* v = stackalloc std.pv[1];
+		std.bm* s = stackalloc std.bm[1];
 		Module1.bwn(v);
 		for (int i = 0; i < 3; i++)
 		{
@@ -112,7 +112,7 @@ public unsafe class ContainerTests
 	[Fact]
 	public void UninitializedCopiesAndPathArgumentVectorDestroy()
 	{
-		std.bm* s = (std.bm*)stackalloc byte[48];
+		std.bm* s = stackalloc std.bm[2];
 		Str(s, "a text longer than fifteen");
 		Str(s + 1, "short");
 		std.bm* d = (std.bm*)Marshal.AllocHGlobal(48);
@@ -121,7 +121,7 @@ public unsafe class ContainerTests
 		Assert.Equal("short", Text(d + 1));
 		Assert.NotEqual(*(int*)s, *(int*)d);
 
-		Json.PathArgument* p = (Json.PathArgument*)stackalloc byte[64];
+		Json.PathArgument* p = stackalloc Json.PathArgument[2];
 		Str((std.bm*)p, "first key, long enough");
 		Str((std.bm*)(p + 1), "k");
 		((long*)p)[3] = 0x200000005;
