@@ -1,23 +1,206 @@
 // Stand-in for the C++ standard library's stream buffer, string buffer, input and output streams
 // and ios_base members the converted code calls.
-using System;
+// Stream buffer part (std.cg): [0] get first, [4] get next, [8] get last, [12] put first,
+// [16] put next, [20] put last. Streams (std.bw, std.bt): [0] state (1 eof, 2 fail, 4 bad),
+// [4] format flags, [8] the string buffer, the only stream buffer there is.
 
 internal unsafe partial class Module1
 {
-	internal static sbyte* czg(std.cg* self) { throw new NotImplementedException(); }
-	internal static sbyte* czh(std.cg* self) { throw new NotImplementedException(); }
-	internal static sbyte* czk(std.cg* self) { throw new NotImplementedException(); }
-	internal static sbyte* czj(std.cg* self) { throw new NotImplementedException(); }
-	internal static void czl(std.cg* self, int n) { throw new NotImplementedException(); }
-	internal static void czm(std.cg* self, sbyte* first, sbyte* next, sbyte* last) { throw new NotImplementedException(); }
-	internal static void czp(std.cg* self, sbyte* first, sbyte* last) { throw new NotImplementedException(); }
-	internal static int cyz(std.ios_base* self, int flags, int mask) { throw new NotImplementedException(); }
-	internal static int cyz(std.ios_base* self, int flags) { throw new NotImplementedException(); }
-	internal static int ckw(int os, sbyte ch) { throw new NotImplementedException(); }
-	internal static int cla(int os, std.bm* text) { throw new NotImplementedException(); }
-	internal static std.bt* dbr(std.bt* @is, std.bm* str, sbyte delim) { throw new NotImplementedException(); }
-	internal static void bkh(std.bt._Sentry_base* self) { throw new NotImplementedException(); }
-	internal static void cji(std.ro* self) { throw new NotImplementedException(); }
-	internal static void coz(std.ti* self) { throw new NotImplementedException(); }
-	internal static void czc(std.cq* self) { throw new NotImplementedException(); }
+	internal static sbyte* czg(std.cg* self)
+	{
+		return *(sbyte**)self;
+	}
+
+	internal static sbyte* czh(std.cg* self)
+	{
+		return *(sbyte**)((byte*)self + 4);
+	}
+
+	internal static sbyte* czk(std.cg* self)
+	{
+		return *(sbyte**)((byte*)self + 8);
+	}
+
+	internal static sbyte* czj(std.cg* self)
+	{
+		return *(sbyte**)((byte*)self + 16);
+	}
+
+	internal static void czl(std.cg* self, int n)
+	{
+		*(sbyte**)((byte*)self + 4) += n;
+	}
+
+	internal static void czm(std.cg* self, sbyte* first, sbyte* next, sbyte* last)
+	{
+		*(sbyte**)self = first;
+		*(sbyte**)((byte*)self + 4) = next;
+		*(sbyte**)((byte*)self + 8) = last;
+	}
+
+	internal static void czp(std.cg* self, sbyte* first, sbyte* last)
+	{
+		*(sbyte**)((byte*)self + 12) = first;
+		*(sbyte**)((byte*)self + 16) = first;
+		*(sbyte**)((byte*)self + 20) = last;
+	}
+
+	internal static std.se* ConstructStringBuffer(std.se* buffer, int mode)
+	{
+		czm((std.cg*)buffer, null, null, null);
+		czp((std.cg*)buffer, null, null);
+		*(int*)((byte*)buffer + 56) = 0;
+		*(int*)((byte*)buffer + 60) = StringBufferGetState(buffer, mode);
+		return buffer;
+	}
+
+	// Appends ch; false when the buffer is constant.
+	internal static bool StringBufferWriteChar(std.se* buffer, sbyte ch)
+	{
+		std.cg* part = (std.cg*)buffer;
+		int* state = (int*)((byte*)buffer + 60);
+		if ((*state & 2) != 0)
+		{
+			return false;
+		}
+		if (czj(part) == *(sbyte**)((byte*)buffer + 20))
+		{
+			// Full (or not yet made): move the text into a bigger block, keeping the read position.
+			// The get area is kept even when reading is barred; StringBufferUnderflow checks that.
+			sbyte* old = *(sbyte**)((byte*)buffer + 12);
+			int used = (int)(czj(part) - old);
+			int size = used * 2 + 32;
+			sbyte* grown = (sbyte*)@new((uint)size);
+			memmove(grown, old, (uint)used);
+			czm(part, grown, grown + (czh(part) - old), grown + (czk(part) - old));
+			if ((*state & 1) != 0)
+			{
+				delete((void*)old);
+			}
+			*state |= 1;
+			czp(part, grown, grown + size);
+			*(sbyte**)((byte*)buffer + 16) = grown + used;
+		}
+		*czj(part) = ch;
+		*(sbyte**)((byte*)buffer + 16) += 1;
+		// Writes only append, so the write position is the high-water mark.
+		*(sbyte**)((byte*)buffer + 56) = czj(part);
+		return true;
+	}
+
+	// Input and output streams share this layout, so one stream over a buffer serves as both.
+	internal static std.ios_base* ConstructStream(std.ios_base* stream, std.se* buffer)
+	{
+		*(int*)stream = 0;
+		// skipws | dec, the flags a new stream starts with.
+		*(int*)((byte*)stream + 4) = 513;
+		*(std.se**)((byte*)stream + 8) = buffer;
+		return stream;
+	}
+
+	internal static int cyz(std.ios_base* self, int flags, int mask)
+	{
+		int old = *(int*)((byte*)self + 4);
+		*(int*)((byte*)self + 4) = (old & ~mask) | (flags & mask);
+		return old;
+	}
+
+	internal static int cyz(std.ios_base* self, int flags)
+	{
+		return cyz(self, flags, flags);
+	}
+
+	internal static int ckw(int os, sbyte ch)
+	{
+		if (!StringBufferWriteChar(*(std.se**)((byte*)os + 8), ch))
+		{
+			*(int*)os |= 4;
+		}
+		return os;
+	}
+
+	internal static int cla(int os, std.bm* text)
+	{
+		sbyte* chars = 16u <= *(uint*)((byte*)text + 20) ? *(sbyte**)text : (sbyte*)text;
+		for (int i = 0; i < *(int*)((byte*)text + 16); i++)
+		{
+			ckw(os, chars[i]);
+		}
+		return os;
+	}
+
+	internal static std.bt* dbr(std.bt* @is, std.bm* str, sbyte delim)
+	{
+		std.bt.sentry* sentry = stackalloc std.bt.sentry[1];
+		*(std.bt**)sentry = @is;
+		*((byte*)sentry + 4) = (byte)(*(int*)@is == 0 ? 1 : 0);
+		int state = 2;
+		if (bkg(sentry))
+		{
+			bkc(str, 0u);
+			std.se* buffer = *(std.se**)((byte*)@is + 8);
+			while (true)
+			{
+				int c = StringBufferUnderflow(buffer);
+				if (c == -1)
+				{
+					state |= 1;
+					break;
+				}
+				czl((std.cg*)buffer, 1);
+				// Any char taken, the delimiter included, means the read did not fail.
+				state &= ~2;
+				if ((sbyte)c == delim)
+				{
+					break;
+				}
+				bfk(str, 1u, (sbyte)c);
+			}
+		}
+		*(int*)@is |= state;
+		big(sentry);
+		return @is;
+	}
+
+	// The stand-in's sentry, streams and ios_base hold no lock, locale or owned buffer, so ending
+	// them releases nothing.
+	internal static void bkh(std.bt._Sentry_base* self)
+	{
+	}
+
+	internal static void cji(std.ro* self)
+	{
+	}
+
+	internal static void coz(std.ti* self)
+	{
+	}
+
+	internal static void czc(std.cq* self)
+	{
+	}
+
+	internal static Json.StyledWriter* ConstructStyledWriter(Json.StyledWriter* writer)
+	{
+		*(int*)writer = 0;
+		bwn((std.pv*)((byte*)writer + 4));
+		baf((std.bm*)((byte*)writer + 16));
+		baf((std.bm*)((byte*)writer + 40));
+		*(int*)((byte*)writer + 64) = 74;
+		*(int*)((byte*)writer + 68) = 3;
+		*((byte*)writer + 72) = 0;
+		return writer;
+	}
+
+	// The output stream is given here, as the helpers write to it before any document is written.
+	internal static Json.StyledStreamWriter* ConstructStyledStreamWriter(Json.StyledStreamWriter* writer, int os, sbyte* indentation)
+	{
+		bwn((std.pv*)writer);
+		*(int*)((byte*)writer + 12) = os;
+		baf((std.bm*)((byte*)writer + 16));
+		*(int*)((byte*)writer + 40) = 74;
+		bjx(baf((std.bm*)((byte*)writer + 44)), indentation);
+		*((byte*)writer + 68) = 0;
+		return writer;
+	}
 }
