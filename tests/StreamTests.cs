@@ -99,7 +99,8 @@ public unsafe class StreamTests
 		Module1.cla((int)s, Str("a\n"));
 		Assert.Equal("a", Line(s));
 		Assert.Equal(-1, Module1.StringBufferUnderflow(b));
-		Module1.ckw((int)s, (sbyte)'b');
+		// Past the first block: the buffer grows and keeps the read position.
+		Module1.cla((int)s, Str(new string('b', 40)));
 		Assert.Equal('b', Module1.StringBufferUnderflow(b));
 		s = Stream(2, out b);
 		Module1.ckw((int)s, (sbyte)'x');
