@@ -1,17 +1,482 @@
 // Stand-in for the JSON library's Reader members the converted code calls: the parse, the raw
-// tokenizer, error recording and recovery, and the ErrorInfo copy constructor.
+// tokenizer, error recording and recovery, and the ErrorInfo copy constructor. Also the Reader
+// constructors no file holds, and the parser's value, object, array, number and string steps.
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
+using System.Text;
 
 internal unsafe partial class Module1
 {
+	// A Reader with the default features: comments allowed, any root.
+	internal static Json.Reader* ConstructReader(Json.Reader* self)
+	{
+		Json.Features features;
+		return ConstructReader(self, bik(&features));
+	}
+
+	internal static Json.Reader* ConstructReader(Json.Reader* self, Json.Features* features)
+	{
+		bki((std.oc*)self);
+		// The error list has the node stack's 20-byte deque layout, so blc makes it empty with its proxy.
+		blc((std.oe*)((byte*)self + 20));
+		baf((std.bm*)((byte*)self + 40));
+		baf((std.bm*)((byte*)self + 84));
+		*(short*)((byte*)self + 108) = *(short*)features;
+		return self;
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bir(Json.Reader* self, sbyte* begin, sbyte* end, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments) { throw new NotImplementedException(); }
+	internal static bool bir(Json.Reader* self, sbyte* begin, sbyte* end, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments)
+	{
+		*(sbyte**)((byte*)self + 64) = begin;
+		*(sbyte**)((byte*)self + 68) = end;
+		*(sbyte**)((byte*)self + 72) = begin;
+		*(int*)((byte*)self + 76) = 0;
+		*(int*)((byte*)self + 80) = 0;
+		*((byte*)self + 110) = (byte)(collectComments ? 1 : 0);
+		std.bm* comments = (std.bm*)((byte*)self + 84);
+		bkc(comments, 0u);
+		bkv((std.of*)((byte*)self + 20));
+		// A parse that failed earlier may have left nodes behind.
+		while (!bkk((std.oc*)self))
+		{
+			bkm((std.oc*)self);
+		}
+		bkj((std.oc*)self, &root);
+		ReadValue(self);
+		// One more token, so comments after the root are read too.
+		Json.Reader.Token token;
+		bit(self, &token);
+		if (!bke(comments))
+		{
+			buw(root, comments, Json.CommentPlacement.commentAfter);
+			bkc(comments, 0u);
+		}
+		Json.ValueType type = btj(root);
+		if (*((byte*)self + 109) != 0 && type != Json.ValueType.arrayValue && type != Json.ValueType.objectValue)
+		{
+			int* t = (int*)&token;
+			t[0] = (int)Json.Reader.TokenType.tokenError;
+			t[1] = (int)begin;
+			t[2] = (int)end;
+			AddReaderError(self, "A valid JSON document must be either an array or an object value.", &token, null, null);
+		}
+		return bkt((std.of*)((byte*)self + 20)) == 0u;
+	}
+
+	// Token: [0] type, [4] start, [8] end.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool biv(Json.Reader* self, Json.Reader.Token* token) { throw new NotImplementedException(); }
+	internal static bool biv(Json.Reader* self, Json.Reader.Token* token)
+	{
+		sbyte* end = *(sbyte**)((byte*)self + 68);
+		sbyte* p = *(sbyte**)((byte*)self + 72);
+		while (p != end && bim(*p, (sbyte)' ', (sbyte)'\t', (sbyte)'\r', (sbyte)'\n'))
+		{
+			p++;
+		}
+		sbyte* start = p;
+		Json.Reader.TokenType type = Json.Reader.TokenType.tokenEndOfStream;
+		bool ok = true;
+		if (p != end)
+		{
+			sbyte c = *p++;
+			switch (c)
+			{
+				case (sbyte)'{': type = Json.Reader.TokenType.tokenObjectBegin; break;
+				case (sbyte)'}': type = Json.Reader.TokenType.tokenObjectEnd; break;
+				case (sbyte)'[': type = Json.Reader.TokenType.tokenArrayBegin; break;
+				case (sbyte)']': type = Json.Reader.TokenType.tokenArrayEnd; break;
+				case (sbyte)',': type = Json.Reader.TokenType.tokenArraySeparator; break;
+				case (sbyte)':': type = Json.Reader.TokenType.tokenMemberSeparator; break;
+				case (sbyte)'t': type = Json.Reader.TokenType.tokenTrue; ok = MatchLiteralRest(&p, end, "rue"); break;
+				case (sbyte)'f': type = Json.Reader.TokenType.tokenFalse; ok = MatchLiteralRest(&p, end, "alse"); break;
+				case (sbyte)'n': type = Json.Reader.TokenType.tokenNull; ok = MatchLiteralRest(&p, end, "ull"); break;
+				case (sbyte)'"':
+					type = Json.Reader.TokenType.tokenString;
+					ok = false;
+					while (p != end)
+					{
+						c = *p++;
+						if (c == '"')
+						{
+							ok = true;
+							break;
+						}
+						// An escaped char never closes the string; the escape itself is checked when decoded.
+						if (c == '\\' && p != end)
+						{
+							p++;
+						}
+					}
+					break;
+				case (sbyte)'/':
+					type = Json.Reader.TokenType.tokenComment;
+					ok = p != end && (*p == '*' || *p == '/');
+					if (ok && *p++ == '*')
+					{
+						ok = false;
+						while (!ok && p + 1 < end)
+						{
+							ok = *p++ == '*' && *p == '/';
+						}
+						p = ok ? p + 1 : end;
+					}
+					else if (ok)
+					{
+						while (p != end && *p != '\n' && *p != '\r')
+						{
+							p++;
+						}
+						// The line break ends the comment and belongs to it, CRLF as one break.
+						if (p != end && *p++ == '\r' && p != end && *p == '\n')
+						{
+							p++;
+						}
+					}
+					break;
+				default:
+					type = Json.Reader.TokenType.tokenNumber;
+					ok = c == '-' || c >= '0' && c <= '9';
+					while (p != end && (*p >= '0' && *p <= '9' || bim(*p, (sbyte)'.', (sbyte)'e', (sbyte)'E', (sbyte)'+', (sbyte)'-')))
+					{
+						p++;
+					}
+					break;
+			}
+			if (!ok)
+			{
+				type = Json.Reader.TokenType.tokenError;
+			}
+		}
+		int* t = (int*)token;
+		t[0] = (int)type;
+		t[1] = (int)start;
+		t[2] = (int)p;
+		*(sbyte**)((byte*)self + 72) = p;
+		if (type == Json.Reader.TokenType.tokenComment && *((byte*)self + 110) != 0)
+		{
+			sbyte* lastValueEnd = *(sbyte**)((byte*)self + 76);
+			if (lastValueEnd != null && !bin(lastValueEnd, start))
+			{
+				std.bm text;
+				baf(&text);
+				baj(&text, start, (uint)(p - start));
+				buw(*(Json.Value**)((byte*)self + 80), &text, Json.CommentPlacement.commentAfterOnSameLine);
+				bam(&text, true, 0u);
+			}
+			else
+			{
+				bfk((std.bm*)((byte*)self + 84), start, (uint)(p - start));
+			}
+		}
+		return ok;
+	}
+
+	internal static bool MatchLiteralRest(sbyte** p, sbyte* end, string rest)
+	{
+		if (end - *p < rest.Length)
+		{
+			return false;
+		}
+		for (int i = 0; i < rest.Length; i++)
+		{
+			if ((*p)[i] != rest[i])
+			{
+				return false;
+			}
+		}
+		*p += rest.Length;
+		return true;
+	}
+
+	// ErrorInfo: [0] token, [12] message, [36] extra.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bjl(Json.Reader* self, std.bm* message, Json.Reader.Token* token, sbyte* extra) { throw new NotImplementedException(); }
+	internal static bool bjl(Json.Reader* self, std.bm* message, Json.Reader.Token* token, sbyte* extra)
+	{
+		std.of* errors = (std.of*)((byte*)self + 20);
+		uint count = bkt(errors);
+		bks(errors, count + 1u);
+		byte* info = (byte*)ErrorListElement(errors, (uint)*(int*)((byte*)errors + 12) + count);
+		memmove(info, token, 12u);
+		bjx((std.bm*)(info + 12), message);
+		*(sbyte**)(info + 36) = extra;
+		return false;
+	}
+
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bjo(Json.Reader* self, Json.Reader.TokenType skipUntil) { throw new NotImplementedException(); }
-	internal static Json.Reader.ErrorInfo* bjm(Json.Reader.ErrorInfo* self, Json.Reader.ErrorInfo* source) { throw new NotImplementedException(); }
+	internal static bool bjo(Json.Reader* self, Json.Reader.TokenType skipUntil)
+	{
+		std.of* errors = (std.of*)((byte*)self + 20);
+		uint count = bkt(errors);
+		Json.Reader.Token token;
+		Json.Reader.TokenType type;
+		do
+		{
+			biv(self, &token);
+			type = *(Json.Reader.TokenType*)&token;
+		}
+		while (type != skipUntil && type != Json.Reader.TokenType.tokenEndOfStream);
+		bks(errors, count);
+		return false;
+	}
+
+	internal static Json.Reader.ErrorInfo* bjm(Json.Reader.ErrorInfo* self, Json.Reader.ErrorInfo* source)
+	{
+		memmove(self, source, 12u);
+		ConstructStringCopy(null, (std.bm*)((byte*)self + 12), (std.bm*)((byte*)source + 12));
+		*(int*)((byte*)self + 36) = *(int*)((byte*)source + 36);
+		return self;
+	}
+
+	// Records an error; with skipUntil, also skips ahead to that token (bjp). Returns false.
+	internal static bool AddReaderError(Json.Reader* self, string message, Json.Reader.Token* token, sbyte* extra, Json.Reader.TokenType? skipUntil)
+	{
+		std.bm text;
+		baf(&text);
+		byte[] bytes = Encoding.ASCII.GetBytes(message);
+		fixed (byte* p = bytes)
+		{
+			baj(&text, (sbyte*)p, (uint)bytes.Length);
+		}
+		bool result = skipUntil == null ? bjl(self, &text, token, extra) : bjp(self, &text, token, skipUntil.Value);
+		bam(&text, true, 0u);
+		return result;
+	}
+
+	// Reads one value into the node on top of the stack (bjq).
+	internal static bool ReadValue(Json.Reader* self)
+	{
+		Json.Reader.Token token;
+		bit(self, &token);
+		Json.Value* value = bjq(self);
+		// Comments read before this value's first token are its own; values inside it take later ones.
+		std.bm before;
+		dbn(&before, (std.bm*)((byte*)self + 84));
+		DestroyValue(value);
+		btc(value, Json.ValueType.nullValue);
+		bool ok = true;
+		switch (*(Json.Reader.TokenType*)&token)
+		{
+			case Json.Reader.TokenType.tokenObjectBegin:
+				ok = ReadObject(self, value);
+				break;
+			case Json.Reader.TokenType.tokenArrayBegin:
+				ok = ReadArray(self, value);
+				break;
+			case Json.Reader.TokenType.tokenNumber:
+				ok = DecodeNumber(self, &token, value);
+				break;
+			case Json.Reader.TokenType.tokenString:
+				sbyte* text = DecodeString(self, &token);
+				ok = text != null;
+				if (ok)
+				{
+					btc(value, Json.ValueType.stringValue);
+					*(sbyte**)value = text;
+					// Bit 8: the value owns its text.
+					*(int*)((byte*)value + 8) |= 256;
+				}
+				break;
+			case Json.Reader.TokenType.tokenTrue:
+			case Json.Reader.TokenType.tokenFalse:
+				btc(value, *(Json.Reader.TokenType*)&token == Json.Reader.TokenType.tokenTrue);
+				break;
+			case Json.Reader.TokenType.tokenNull:
+				break;
+			default:
+				ok = AddReaderError(self, "Syntax error: value, object or array expected.", &token, null, null);
+				break;
+		}
+		if (!bke(&before))
+		{
+			buw(value, &before, Json.CommentPlacement.commentBefore);
+		}
+		bam(&before, true, 0u);
+		*(int*)((byte*)self + 76) = *(int*)((byte*)self + 72);
+		*(Json.Value**)((byte*)self + 80) = value;
+		return ok;
+	}
+
+	internal static bool ReadObject(Json.Reader* self, Json.Value* value)
+	{
+		btc(value, Json.ValueType.objectValue);
+		Json.Reader.Token token;
+		Json.Reader.TokenType* type = (Json.Reader.TokenType*)&token;
+		bit(self, &token);
+		if (*type == Json.Reader.TokenType.tokenObjectEnd)
+		{
+			return true;
+		}
+		while (true)
+		{
+			if (*type != Json.Reader.TokenType.tokenString)
+			{
+				return AddReaderError(self, "Missing '}' or object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
+			}
+			sbyte* name = DecodeString(self, &token);
+			if (name == null)
+			{
+				return bjo(self, Json.Reader.TokenType.tokenObjectEnd);
+			}
+			std.bm key;
+			baf(&key);
+			bjx(&key, name);
+			free(name);
+			bit(self, &token);
+			Json.Value* member = *type == Json.Reader.TokenType.tokenMemberSeparator ? bud(value, &key) : null;
+			bam(&key, true, 0u);
+			if (member == null)
+			{
+				return AddReaderError(self, "Missing ':' after object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
+			}
+			bkj((std.oc*)self, &member);
+			bool ok = ReadValue(self);
+			bkm((std.oc*)self);
+			if (!ok)
+			{
+				return bjo(self, Json.Reader.TokenType.tokenObjectEnd);
+			}
+			bit(self, &token);
+			if (*type == Json.Reader.TokenType.tokenObjectEnd)
+			{
+				return true;
+			}
+			if (*type != Json.Reader.TokenType.tokenArraySeparator)
+			{
+				return AddReaderError(self, "Missing ',' or '}' in object declaration", &token, null, Json.Reader.TokenType.tokenObjectEnd);
+			}
+			bit(self, &token);
+		}
+	}
+
+	internal static bool ReadArray(Json.Reader* self, Json.Value* value)
+	{
+		btc(value, Json.ValueType.arrayValue);
+		Json.Reader.Token token;
+		Json.Reader.TokenType* type = (Json.Reader.TokenType*)&token;
+		bit(self, &token);
+		if (*type == Json.Reader.TokenType.tokenArrayEnd)
+		{
+			return true;
+		}
+		// Not empty: that token starts the first element, so step back to read it as a value.
+		*(int*)((byte*)self + 72) = ((int*)&token)[1];
+		for (int index = 0; ; index++)
+		{
+			Json.Value.CZString key;
+			Json.Value* element = FindOrInsertMember(value, bst(&key, index));
+			bkj((std.oc*)self, &element);
+			bool ok = ReadValue(self);
+			bkm((std.oc*)self);
+			if (!ok)
+			{
+				return bjo(self, Json.Reader.TokenType.tokenArrayEnd);
+			}
+			bit(self, &token);
+			if (*type == Json.Reader.TokenType.tokenArrayEnd)
+			{
+				return true;
+			}
+			if (*type != Json.Reader.TokenType.tokenArraySeparator)
+			{
+				return AddReaderError(self, "Missing ',' or ']' in array declaration", &token, null, Json.Reader.TokenType.tokenArrayEnd);
+			}
+		}
+	}
+
+	internal static bool DecodeNumber(Json.Reader* self, Json.Reader.Token* token, Json.Value* value)
+	{
+		sbyte* start = ((sbyte**)token)[1];
+		sbyte* end = ((sbyte**)token)[2];
+		bool negative = *start == '-';
+		sbyte* p = negative ? start + 1 : start;
+		// Digits only, while the magnitude fits 32 bits; a fraction, exponent or overflow makes a double.
+		bool integral = p != end;
+		ulong magnitude = 0;
+		while (integral && p != end)
+		{
+			sbyte c = *p++;
+			magnitude = magnitude * 10 + (ulong)(c - '0');
+			integral = c >= '0' && c <= '9' && magnitude <= uint.MaxValue;
+		}
+		if (integral && (!negative || magnitude <= 2147483648UL))
+		{
+			if (negative)
+			{
+				btc(value, (int)-(long)magnitude);
+			}
+			else if (magnitude <= int.MaxValue)
+			{
+				btc(value, (int)magnitude);
+			}
+			else
+			{
+				btc(value, (uint)magnitude);
+			}
+			return true;
+		}
+		double number;
+		if (double.TryParse(new string(start, 0, (int)(end - start)), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+		{
+			btc(value, number);
+			return true;
+		}
+		return AddReaderError(self, "Bad number.", token, null, null);
+	}
+
+	// The decoded text of a string token in a malloc'd block, or null after recording a bad escape.
+	internal static sbyte* DecodeString(Json.Reader* self, Json.Reader.Token* token)
+	{
+		// The token spans both quotes; decoding never makes the text longer.
+		sbyte* p = ((sbyte**)token)[1] + 1;
+		sbyte* end = ((sbyte**)token)[2] - 1;
+		byte* text = (byte*)malloc((uint)(end - p + 1));
+		byte* o = text;
+		while (p < end)
+		{
+			if (*p != '\\')
+			{
+				*o++ = (byte)*p++;
+				continue;
+			}
+			sbyte* escape = p++;
+			int code = "\"\\/bfnrt".IndexOf((char)*p++);
+			if (code >= 0)
+			{
+				*o++ = (byte)"\"\\/\b\f\n\r\t"[code];
+				continue;
+			}
+			code = p[-1] == 'u' ? ReadHex4(p, end) : -1;
+			if (code >= 0)
+			{
+				p += 4;
+			}
+			int low;
+			if ((code & 0xFC00) == 0xD800 && end - p >= 6 && p[0] == '\\' && p[1] == 'u' && ((low = ReadHex4(p + 2, end)) & 0xFC00) == 0xDC00)
+			{
+				code = 0x10000 + ((code - 0xD800) << 10) + (low - 0xDC00);
+				p += 6;
+			}
+			// Unknown escapes, bad hex digits and unpaired surrogates.
+			if (code < 0 || (code & 0xF800) == 0xD800)
+			{
+				free(text);
+				AddReaderError(self, "Bad escape sequence in string", token, escape, null);
+				return null;
+			}
+			foreach (byte b in Encoding.UTF8.GetBytes(char.ConvertFromUtf32(code)))
+			{
+				*o++ = b;
+			}
+		}
+		*o = 0;
+		return (sbyte*)text;
+	}
+
+	internal static int ReadHex4(sbyte* p, sbyte* end)
+	{
+		int code;
+		return end - p >= 4 && int.TryParse(new string(p, 0, 4), NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out code) ? code : -1;
+	}
 }
