@@ -1,0 +1,82 @@
+// One short example: parses the JSON file named on the command line with the Reader and prints
+// each error with its line and column, or the root's type and size and, when a member name is
+// given as the second argument, that member's value.
+using System;
+using System.IO;
+using System.Text;
+
+internal static unsafe class Example
+{
+	private static int Main(string[] args)
+	{
+		std.bm document = default(std.bm);
+		fixed (byte* bytes = File.ReadAllBytes(args[0]))
+		{
+			Module1.ConstructString(&document, (sbyte*)bytes, (uint)new FileInfo(args[0]).Length);
+		}
+		Json.Reader reader;
+		Module1.ConstructReader(&reader);
+		Json.Value root;
+		Module1.btc(&root, Json.ValueType.nullValue);
+		if (!Module1.bir(&reader, &document, &root, true))
+		{
+			std.of* errors = (std.of*)((byte*)&reader + 20);
+			for (uint i = 0u; i < Module1.bkt(errors); i++)
+			{
+				byte* error = (byte*)Module1.ErrorListElement(errors, i);
+				int line, column;
+				Module1.bjs(&reader, *(sbyte**)(error + 4), &line, &column);
+				Console.WriteLine("line {0}, column {1}: {2}", line, column, Text(error + 12));
+			}
+			return 1;
+		}
+		Console.WriteLine("{0}, size {1}", Module1.btj(&root), Module1.bty(&root));
+		if (args.Length > 1)
+		{
+			std.bm name = default(std.bm);
+			byte[] key = Encoding.UTF8.GetBytes(args[1]);
+			fixed (byte* bytes = key)
+			{
+				Module1.ConstructString(&name, (sbyte*)bytes, (uint)key.Length);
+			}
+			Console.WriteLine("{0}: {1}", args[1], Describe(Module1.dbv(&root, &name)));
+		}
+		return 0;
+	}
+
+	private static string Text(byte* text)
+	{
+		sbyte* chars = 16 <= *(int*)(text + 20) ? *(sbyte**)text : (sbyte*)text;
+		return new string(chars, 0, *(int*)(text + 16), Encoding.UTF8);
+	}
+
+	private static string Describe(Json.Value* value)
+	{
+		switch (Module1.btj(value))
+		{
+			case Json.ValueType.intValue:
+				return (*(int*)value).ToString();
+			case Json.ValueType.uintValue:
+				return (*(uint*)value).ToString();
+			case Json.ValueType.realValue:
+				return (*(double*)value).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			case Json.ValueType.stringValue:
+				return new string(Module1.btr(value), 0, Length(Module1.btr(value)), Encoding.UTF8);
+			case Json.ValueType.booleanValue:
+				return *(byte*)value != 0 ? "true" : "false";
+			case Json.ValueType.nullValue:
+				return "null";
+		}
+		return Module1.btj(value) + ", size " + Module1.bty(value);
+	}
+
+	private static int Length(sbyte* text)
+	{
+		int length = 0;
+		while (text[length] != 0)
+		{
+			length++;
+		}
+		return length;
+	}
+}
