@@ -46,7 +46,7 @@ internal static unsafe class Example
 
 	private static string Text(byte* text)
 	{
-		sbyte* chars = 16 <= *(int*)(text + 20) ? *(sbyte**)text : (sbyte*)text;
+		sbyte* chars = (sbyte*)Module1.StringText(text, 1);
 		return new string(chars, 0, *(int*)(text + 16), Encoding.UTF8);
 	}
 

@@ -121,7 +121,7 @@ internal unsafe partial class Module1
 
 	internal static int cla(int os, std.bm* text)
 	{
-		sbyte* chars = 16u <= *(uint*)((byte*)text + 20) ? *(sbyte**)text : (sbyte*)text;
+		sbyte* chars = (sbyte*)StringText((byte*)text, 1);
 		for (int i = 0; i < *(int*)((byte*)text + 16); i++)
 		{
 			ckw(os, chars[i]);

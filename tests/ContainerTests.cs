@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using Xunit;
+using static StringTests;
 
 public unsafe class ContainerTests
 {
@@ -10,8 +11,6 @@ public unsafe class ContainerTests
 		Module1.bjx(s, (sbyte*)p);
 		Marshal.FreeHGlobal(p);
 	}
-
-	static string Text(std.bm* s) => new string(((int*)s)[5] < 16 ? (sbyte*)s : *(sbyte**)s);
 
 	[Fact]
 	public void NodeStackPushesAcrossBlocksAndMapGrowth()

@@ -2,20 +2,10 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using Xunit;
+using static StringTests;
 
 public unsafe class ReaderTests
 {
-	static std.bm* Str(string s)
-	{
-		byte[] b = Encoding.ASCII.GetBytes(s + "\0");
-		IntPtr p = Marshal.AllocHGlobal(b.Length);
-		Marshal.Copy(b, 0, p, b.Length);
-		std.bm* t = (std.bm*)Marshal.AllocHGlobal(24);
-		Module1.baf(t);
-		Module1.bjx(t, (sbyte*)p);
-		return t;
-	}
-
 	static Json.Reader* NewReader(bool strict = false)
 	{
 		Json.Reader* r = (Json.Reader*)Marshal.AllocHGlobal(112);

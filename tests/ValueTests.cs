@@ -1,11 +1,10 @@
 using System.Runtime.InteropServices;
 using Xunit;
+using static StringTests;
 using V = Json.Value;
 
 public unsafe class ValueTests
 {
-	static sbyte* S(string s) => (sbyte*)Marshal.StringToHGlobalAnsi(s);
-
 	static V* New() => Module1.btc((V*)Marshal.AllocHGlobal(16), Json.ValueType.nullValue);
 
 	// An object with one member per char of keys, each holding its char code.
@@ -14,21 +13,15 @@ public unsafe class ValueTests
 		V* v = Module1.btc(New(), Json.ValueType.objectValue);
 		foreach (char c in keys)
 		{
-			Module1.btc(Module1.bud(v, S(c.ToString())), (int)c);
+			Module1.btc(Module1.bud(v, C(c.ToString())), (int)c);
 		}
 		return v;
-	}
-
-	static std.bm* Text(string s)
-	{
-		std.bm* t = Module1.baf((std.bm*)Marshal.AllocHGlobal(24));
-		return Module1.bjx(t, S(s));
 	}
 
 	static V.CZString* Key(string s)
 	{
 		V.CZString* k = (V.CZString*)Marshal.AllocHGlobal(8);
-		*(sbyte**)k = S(s);
+		*(sbyte**)k = C(s);
 		*(int*)((byte*)k + 4) = 0;
 		return k;
 	}
@@ -37,17 +30,17 @@ public unsafe class ValueTests
 	public void MembersByCharStdStringAndStaticKeys()
 	{
 		V* v = New();
-		Module1.btc(Module1.bud(v, S("b")), 2);
-		Module1.btc(Module1.bud(v, Text("a long key, past sixteen")), 1);
+		Module1.btc(Module1.bud(v, C("b")), 2);
+		Module1.btc(Module1.bud(v, Str("a long key, past sixteen")), 1);
 		Json.StaticString key;
-		Module1.brg(&key, S("c"));
+		Module1.brg(&key, C("c"));
 		Module1.btc(Module1.bud(v, &key), 3);
-		Assert.Equal(1, *(int*)Module1.bud(v, S("a long key, past sixteen")));
-		Assert.Equal(3, *(int*)Module1.dbv(v, Text("c")));
-		Assert.Equal(2, *(int*)Module1.bud(v, Text("b")));
-		Assert.True(Module1.bua(Module1.dbv(v, Text("zz"))));
+		Assert.Equal(1, *(int*)Module1.bud(v, C("a long key, past sixteen")));
+		Assert.Equal(3, *(int*)Module1.dbv(v, Str("c")));
+		Assert.Equal(2, *(int*)Module1.bud(v, Str("b")));
+		Assert.True(Module1.bua(Module1.dbv(v, Str("zz"))));
 		Assert.Equal(3u, Module1.bty(v));
-		Assert.True(Module1.bua(Module1.dbv(New(), Text("a"))));
+		Assert.True(Module1.bua(Module1.dbv(New(), Str("a"))));
 		Module1.DestroyValue(v);
 	}
 
@@ -77,7 +70,7 @@ public unsafe class ValueTests
 		V* v = Object("mcxae");
 		Module1.bub(v);
 		Assert.True(Module1.btz(v));
-		Module1.bud(v, S("k"));
+		Module1.bud(v, C("k"));
 		Assert.Equal(1u, Module1.bty(v));
 		Module1.DestroyValue(v);
 	}
@@ -87,11 +80,11 @@ public unsafe class ValueTests
 	{
 		V* v = Module1.btc(New(), 7);
 		Assert.False(Module1.StyledWriterHasCommentForValue(null, v));
-		Module1.buw(v, S("// one"), Json.CommentPlacement.commentAfter);
+		Module1.buw(v, C("// one"), Json.CommentPlacement.commentAfter);
 		Assert.True(Module1.bux(v, Json.CommentPlacement.commentAfter));
 		Assert.False(Module1.bux(v, Json.CommentPlacement.commentBefore));
 		Assert.True(Module1.StyledWriterHasCommentForValue(null, v));
-		Module1.buw(v, S("/* two */"), Json.CommentPlacement.commentAfter);
+		Module1.buw(v, C("/* two */"), Json.CommentPlacement.commentAfter);
 		Assert.Equal("/* two */", new string((*(sbyte***)((byte*)v + 12))[2]));
 		Module1.DestroyValue(v);
 	}
@@ -100,10 +93,10 @@ public unsafe class ValueTests
 	static string Ops(V* a, V* b) => string.Concat(Module1.btl(a, b) ? 1 : 0, Module1.btm(a, b) ? 1 : 0,
 		Module1.btn(a, b) ? 1 : 0, Module1.bto(a, b) ? 1 : 0, Module1.btp(a, b) ? 1 : 0, Module1.btq(a, b) ? 1 : 0);
 
-	static V* Str(string s)
+	static V* StringValue(string s)
 	{
 		Json.StaticString t;
-		Module1.brg(&t, s == null ? null : S(s));
+		Module1.brg(&t, s == null ? null : C(s));
 		return Module1.btc(New(), &t);
 	}
 
@@ -113,14 +106,14 @@ public unsafe class ValueTests
 		const string less = "110001", equal = "011010", greater = "001101";
 		Assert.Equal(less, Ops(Module1.btc(New(), 1), Module1.btc(New(), 2)));
 		Assert.Equal(greater, Ops(Module1.btc(New(), 2), Module1.btc(New(), 1)));
-		Assert.Equal(less, Ops(Module1.btc(New(), 9), Str("a")));
-		Assert.Equal(equal, Ops(Str("abc"), Str("abc")));
-		Assert.Equal(less, Ops(Str("abc"), Str("abd")));
-		Assert.Equal(less, Ops(Str(null), Str("")));
+		Assert.Equal(less, Ops(Module1.btc(New(), 9), StringValue("a")));
+		Assert.Equal(equal, Ops(StringValue("abc"), StringValue("abc")));
+		Assert.Equal(less, Ops(StringValue("abc"), StringValue("abd")));
+		Assert.Equal(less, Ops(StringValue(null), StringValue("")));
 		// Size decides before members; then the first differing value.
 		Assert.Equal(less, Ops(Object("z"), Object("ab")));
 		V* changed = Object("ab");
-		Module1.btc(Module1.bud(changed, S("b")), 0);
+		Module1.btc(Module1.bud(changed, C("b")), 0);
 		Assert.Equal(greater, Ops(Object("ab"), changed));
 		Assert.Equal(equal, Ops(Object("ab"), Object("ab")));
 	}
