@@ -34,7 +34,8 @@ internal unsafe partial class Module1
 		*(sbyte**)((byte*)self + 72) = begin;
 		*(int*)((byte*)self + 76) = 0;
 		*(int*)((byte*)self + 80) = 0;
-		*((byte*)self + 110) = (byte)(collectComments ? 1 : 0);
+		// Comments are collected only where the features allow them.
+		*((byte*)self + 110) = (byte)(collectComments && *((byte*)self + 108) != 0 ? 1 : 0);
 		std.bm* comments = (std.bm*)((byte*)self + 84);
 		bkc(comments, 0u);
 		bkv((std.of*)((byte*)self + 20));
@@ -157,16 +158,21 @@ internal unsafe partial class Module1
 		if (type == Json.Reader.TokenType.tokenComment && *((byte*)self + 110) != 0)
 		{
 			sbyte* lastValueEnd = *(sbyte**)((byte*)self + 76);
-			if (lastValueEnd != null && !bin(lastValueEnd, start))
+			// On the last value's line, unless a /* */ comment runs onto the next line.
+			if (lastValueEnd != null && !bin(lastValueEnd, start) && (start[1] == '/' || !bin(start, p)))
 			{
 				std.bm text;
-				baf(&text);
-				baj(&text, start, (uint)(p - start));
+				ConstructString(&text, start, (uint)(p - start));
 				buw(*(Json.Value**)((byte*)self + 80), &text, Json.CommentPlacement.commentAfterOnSameLine);
 				bam(&text, true, 0u);
 			}
 			else
 			{
+				// Comments before one value are joined line by line.
+				if (!bke((std.bm*)((byte*)self + 84)))
+				{
+					bfk((std.bm*)((byte*)self + 84), 1u, (sbyte)10);
+				}
 				bfk((std.bm*)((byte*)self + 84), start, (uint)(p - start));
 			}
 		}
@@ -233,11 +239,10 @@ internal unsafe partial class Module1
 	internal static bool AddReaderError(Json.Reader* self, string message, Json.Reader.Token* token, sbyte* extra, Json.Reader.TokenType? skipUntil)
 	{
 		std.bm text;
-		baf(&text);
 		byte[] bytes = Encoding.ASCII.GetBytes(message);
 		fixed (byte* p = bytes)
 		{
-			baj(&text, (sbyte*)p, (uint)bytes.Length);
+			ConstructString(&text, (sbyte*)p, (uint)bytes.Length);
 		}
 		bool result = skipUntil == null ? bjl(self, &text, token, extra) : bjp(self, &text, token, skipUntil.Value);
 		bam(&text, true, 0u);
@@ -417,12 +422,21 @@ internal unsafe partial class Module1
 			return true;
 		}
 		double number;
-		if (double.TryParse(new string(start, 0, (int)(end - start)), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+		try
 		{
-			btc(value, number);
-			return true;
+			number = double.Parse(new string(start, 0, (int)(end - start)), NumberStyles.Float, CultureInfo.InvariantCulture);
 		}
-		return AddReaderError(self, "Bad number.", token, null, null);
+		catch (OverflowException)
+		{
+			// Past the double range, as the C library's %lf reads it: infinity with the number's sign.
+			number = negative ? double.NegativeInfinity : double.PositiveInfinity;
+		}
+		catch (FormatException)
+		{
+			return AddReaderError(self, "Bad number.", token, null, null);
+		}
+		btc(value, number);
+		return true;
 	}
 
 	// The decoded text of a string token in a malloc'd block, or null after recording a bad escape.
@@ -458,8 +472,8 @@ internal unsafe partial class Module1
 				code = 0x10000 + ((code - 0xD800) << 10) + (low - 0xDC00);
 				p += 6;
 			}
-			// Unknown escapes, bad hex digits and unpaired surrogates.
-			if (code < 0 || (code & 0xF800) == 0xD800)
+			// Unknown escapes, bad hex digits and unpaired surrogates; a combined pair is past 0xFFFF.
+			if (code < 0 || code <= 0xFFFF && (code & 0xF800) == 0xD800)
 			{
 				free(text);
 				AddReaderError(self, "Bad escape sequence in string", token, escape, null);

@@ -49,7 +49,7 @@ public unsafe class ReaderTests
 	{
 		Json.Value* root;
 		Assert.True(Parse(NewReader(), "{\"o\": {\"a\": [-12, 4000000000, 1.5, 2e3, true, false, null, []]},\n"
-			+ " \"s\": \"q\\\" b\\\\ s\\/ \\b\\f\\n\\r\\t \\u00e9 \\ud83d\\ude00\"}", out root));
+			+ " \"s\": \"q\\\" b\\\\ s\\/ \\b\\f\\n\\r\\t \\u00e9 \\ud83d\\ude00 \\uD836\\uDC00\", \"n\": [1e400, -1e400]}", out root));
 		Json.Value* a = Member(Member(root, "o"), "a");
 		Assert.Equal(Json.ValueType.arrayValue, Module1.btj(a));
 		Assert.True(Module1.buh(a, 7u));
@@ -70,8 +70,11 @@ public unsafe class ReaderTests
 		Assert.True(Module1.but(s));
 		Assert.Equal(0x100, *(int*)((byte*)s + 8) & 0x100);
 		byte[] expected = { (byte)'q', (byte)'"', 32, (byte)'b', (byte)'\\', 32, (byte)'s', (byte)'/', 32, 8, 12, 10, 13, 9, 32,
-			0xC3, 0xA9, 32, 0xF0, 0x9F, 0x98, 0x80 };
+			0xC3, 0xA9, 32, 0xF0, 0x9F, 0x98, 0x80, 32, 0xF0, 0x9D, 0xA0, 0x80 };
 		Assert.Equal(expected, Bytes(Module1.btr(s)));
+		// Past the double range: infinity, as %lf reads it.
+		Assert.Equal(double.PositiveInfinity, *(double*)At(Member(root, "n"), 0));
+		Assert.Equal(double.NegativeInfinity, *(double*)At(Member(root, "n"), 1));
 	}
 
 	[Fact]
@@ -90,6 +93,13 @@ public unsafe class ReaderTests
 		Assert.Equal("// same\n", Comment(Member(root, "a"), Json.CommentPlacement.commentAfterOnSameLine));
 		Assert.Equal("/* b */", Comment(Member(root, "b"), Json.CommentPlacement.commentBefore));
 		Assert.Null(Comment(Member(root, "b"), Json.CommentPlacement.commentAfterOnSameLine));
+
+		// A /* */ comment running onto the next line goes before the next value; comments before one value join.
+		Assert.True(Parse(NewReader(), "[1 /* a\n b */, 2]", out root, true));
+		Assert.Null(Comment(At(root, 0), Json.CommentPlacement.commentAfterOnSameLine));
+		Assert.Equal("/* a\n b */", Comment(At(root, 1), Json.CommentPlacement.commentBefore));
+		Assert.True(Parse(NewReader(), "/*a*/ /*b*/ 1", out root, true));
+		Assert.Equal("/*a*/\n/*b*/", Comment(root, Json.CommentPlacement.commentBefore));
 	}
 
 	[Fact]
@@ -99,6 +109,11 @@ public unsafe class ReaderTests
 		Assert.True(Parse(NewReader(), "5", out root));
 		Assert.False(Parse(NewReader(true), "5", out root));
 		Assert.True(Parse(NewReader(true), "{}", out root));
+		// Features without comments collect none.
+		Assert.True(Parse(NewReader(true), "[1] // c", out root, true));
+		Assert.False(Module1.StyledWriterHasCommentForValue(null, root));
+		Parse(NewReader(true), "[/* c */ 1]", out root, true);
+		Assert.False(Module1.StyledWriterHasCommentForValue(null, root) || Module1.StyledWriterHasCommentForValue(null, At(root, 0)));
 	}
 
 	[Theory]
