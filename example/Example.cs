@@ -1,6 +1,6 @@
 // One short example: parses the JSON file named on the command line with the Reader and prints
 // each error with its line and column, or the root's type and size and, when a member name is
-// given as the second argument, that member's value.
+// given as the second argument, that member's value when the root is an object.
 using System;
 using System.IO;
 using System.Text;
@@ -31,7 +31,12 @@ internal static unsafe class Example
 			return 1;
 		}
 		Console.WriteLine("{0}, size {1}", Module1.btj(&root), Module1.bty(&root));
-		if (args.Length > 1)
+		if (args.Length > 1 && Module1.btj(&root) != Json.ValueType.objectValue)
+		{
+			// A member can only be looked up in an object.
+			Console.WriteLine("the root is no object, so it has no members");
+		}
+		else if (args.Length > 1)
 		{
 			std.bm name = default(std.bm);
 			byte[] key = Encoding.UTF8.GetBytes(args[1]);

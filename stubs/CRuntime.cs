@@ -65,13 +65,18 @@ internal unsafe partial class Module1
 
 	internal static int _localtime64_s(tm* @out, long* t)
 	{
-		// 22 is EINVAL: no target, no time, or a time before 1970.
-		if (@out == null || t == null || *t < 0L)
+		// 22 is EINVAL: no target, no time, or a time before 1970 or after 3000-12-31 23:59:59 UTC.
+		int* fields = (int*)@out;
+		if (@out == null || t == null || *t < 0L || *t > 32535215999L)
 		{
+			for (int i = 0; @out != null && i < 9; i++)
+			{
+				fields[i] = -1;
+			}
 			return 22;
 		}
-		DateTime local = TimeZoneInfo.ConvertTime(DateTimeOffset.FromUnixTimeSeconds(*t), TimeZoneInfo.Local).DateTime;
-		int* fields = (int*)@out;
+		DateTimeOffset instant = DateTimeOffset.FromUnixTimeSeconds(*t);
+		DateTime local = TimeZoneInfo.ConvertTime(instant, TimeZoneInfo.Local).DateTime;
 		fields[0] = local.Second;
 		fields[1] = local.Minute;
 		fields[2] = local.Hour;
@@ -80,7 +85,8 @@ internal unsafe partial class Module1
 		fields[5] = local.Year - 1900;
 		fields[6] = (int)local.DayOfWeek;
 		fields[7] = local.DayOfYear - 1;
-		fields[8] = TimeZoneInfo.Local.IsDaylightSavingTime(local) ? 1 : 0;
+		// From the instant: in the repeated hour the local clock time alone is ambiguous.
+		fields[8] = TimeZoneInfo.Local.IsDaylightSavingTime(instant) ? 1 : 0;
 		return 0;
 	}
 }

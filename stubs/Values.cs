@@ -55,12 +55,20 @@ internal unsafe partial class Module1
 	}
 
 	// Frees the nodes below and including node; the caller resets the links that led here.
+	// The tree isn't balanced, so a left child is rotated up first instead of recursing: the depth stays flat.
 	private static void DestroySubtree(std.qa* self, std.qq* node)
 	{
 		while (*byf(node) == 0)
 		{
-			DestroySubtree(self, TreeNodeRight(node));
 			std.qq* left = *byg(node);
+			if (*byf(left) == 0)
+			{
+				*byg(node) = TreeNodeRight(left);
+				*(std.qq**)((byte*)left + 8) = node;
+				node = left;
+				continue;
+			}
+			std.qq* right = TreeNodeRight(node);
 			Json.Value.CZString* key = bxw(self, node);
 			// Only policy 1 (duplicate) owns its text.
 			if (*(int*)((byte*)key + 4) == 1)
@@ -69,7 +77,7 @@ internal unsafe partial class Module1
 			}
 			DestroyValue((Json.Value*)((byte*)node + 24));
 			delete(node);
-			node = left;
+			node = right;
 		}
 	}
 
@@ -104,8 +112,10 @@ internal unsafe partial class Module1
 	{
 		if ((sbyte)(*(int*)((byte*)self + 8)) == 0)
 		{
-			DestroyValue(self);
+			// A null value owns nothing but its comments, and keeps them.
+			int comments = *(int*)((byte*)self + 12);
 			btc(self, Json.ValueType.objectValue);
+			*(int*)((byte*)self + 12) = comments;
 		}
 		std.qa* map = (std.qa*)(*(int*)self);
 		std.qq* head = *(std.qq**)map;

@@ -77,8 +77,10 @@ public unsafe class RuntimeTests
 		DateTime local = DateTimeOffset.FromUnixTimeSeconds(instant).ToLocalTime().DateTime;
 		Assert.Equal(new[] { local.Second, local.Minute, local.Hour, local.Day, local.Month - 1, local.Year - 1900, (int)local.DayOfWeek, local.DayOfYear - 1 },
 			new[] { fields[0], fields[1], fields[2], fields[3], fields[4], fields[5], fields[6], fields[7] });
-		long before = -1L;
+		long before = -1L, past = 32535216000L; // one second after the largest time, 3000-12-31 23:59:59 UTC
 		Assert.Equal(22, Module1.LocalTime((tm*)fields, &before));
+		Assert.Equal(22, Module1.LocalTime((tm*)fields, &past));
+		Assert.Equal(new[] { -1, -1, -1, -1, -1, -1, -1, -1, -1 }, new[] { fields[0], fields[1], fields[2], fields[3], fields[4], fields[5], fields[6], fields[7], fields[8] });
 		Assert.Equal(22, Module1.LocalTime((tm*)fields, null));
 	}
 

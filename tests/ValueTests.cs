@@ -65,6 +65,22 @@ public unsafe class ValueTests
 	}
 
 	[Fact]
+	public void LongMemberChainsAreDestroyed()
+	{
+		// Ascending indices make a chain of right children, descending keys one of left children.
+		V* array = Module1.btc(New(), Json.ValueType.arrayValue), obj = New();
+		V.CZString key;
+		for (int i = 0; i < 20000; i++)
+		{
+			Module1.FindOrInsertMember(array, Module1.bst(&key, i));
+			Module1.bud(obj, C((40000 - i).ToString()));
+		}
+		Assert.Equal((20000u, 20000u), (Module1.bty(array), Module1.bty(obj)));
+		Module1.DestroyValue(array);
+		Module1.DestroyValue(obj);
+	}
+
+	[Fact]
 	public void ClearEmptiesAnObjectThatStaysUsable()
 	{
 		V* v = Object("mcxae");
@@ -87,6 +103,11 @@ public unsafe class ValueTests
 		Module1.buw(v, C("/* two */"), Json.CommentPlacement.commentAfter);
 		Assert.Equal("/* two */", new string((*(sbyte***)((byte*)v + 12))[2]));
 		Module1.DestroyValue(v);
+		// A null value that becomes an object keeps its comments.
+		v = New();
+		Module1.buw(v, C("// keep me"), Json.CommentPlacement.commentBefore);
+		Module1.bud(v, C("a"));
+		Assert.True(Module1.bux(v, Json.CommentPlacement.commentBefore));
 	}
 
 	// The six operators for a < b, in the order <, <=, >=, >, ==, !=.
