@@ -169,11 +169,12 @@ internal unsafe partial class Module1
 			else
 			{
 				// Comments before one value are joined line by line.
-				if (!bke((std.bm*)((byte*)self + 84)))
+				std.bm* comments = (std.bm*)((byte*)self + 84);
+				if (!bke(comments))
 				{
-					bfk((std.bm*)((byte*)self + 84), 1u, (sbyte)10);
+					bfk(comments, 1u, (sbyte)10);
 				}
-				bfk((std.bm*)((byte*)self + 84), start, (uint)(p - start));
+				bfk(comments, start, (uint)(p - start));
 			}
 		}
 		return ok;
