@@ -64,7 +64,7 @@ internal static unsafe class Example
 			case Json.ValueType.uintValue:
 				return (*(uint*)value).ToString();
 			case Json.ValueType.realValue:
-				return (*(double*)value).ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return (*(double*)value).ToString("R", System.Globalization.CultureInfo.InvariantCulture);
 			case Json.ValueType.stringValue:
 				return new string(Module1.btr(value), 0, Length(Module1.btr(value)), Encoding.UTF8);
 			case Json.ValueType.booleanValue:

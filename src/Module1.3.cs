@@ -989,7 +989,8 @@ internal unsafe partial class Module1
 				oldText = (char*)strOld;
 			}
 			position = cov(strSrc, oldText, position, searchLength);
-			if (position == uint.MaxValue)
+			// An empty old text matches everywhere: replace nothing instead of looping forever.
+			if (position == uint.MaxValue || oldLength == 0u)
 			{
 				break;
 			}
@@ -1021,7 +1022,8 @@ internal unsafe partial class Module1
 				oldText = (sbyte*)strOld;
 			}
 			position = coo(strSrc, oldText, position, searchLength);
-			if (position == uint.MaxValue)
+			// An empty old text matches everywhere: replace nothing instead of looping forever.
+			if (position == uint.MaxValue || oldLength == 0u)
 			{
 				break;
 			}

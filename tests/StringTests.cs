@@ -107,6 +107,7 @@ public unsafe class StringTests
 	[InlineData("a--b--c", "--", "-", "a-b-c")]
 	[InlineData("one two", "o", "oo", "oone twoo")]
 	[InlineData("nothing here", "xyz", "!", "nothing here")]
+	[InlineData("abc", "", "x", "abc")]
 	public void ReplaceAllReplacesEveryMatchOnce(string source, string old, string replacement, string expected)
 	{
 		std.bm* s = Str(source);
