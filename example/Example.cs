@@ -17,21 +17,21 @@ internal static unsafe class Example
 		Json.Reader reader;
 		Module1.ConstructReader(&reader);
 		Json.Value root;
-		Module1.btc(&root, Json.ValueType.nullValue);
-		if (!Module1.bir(&reader, &document, &root, true))
+		Module1.ConstructValue(&root, Json.ValueType.nullValue);
+		if (!Module1.ReaderParse(&reader, &document, &root, true))
 		{
 			std.of* errors = (std.of*)((byte*)&reader + 20);
-			for (uint i = 0u; i < Module1.bkt(errors); i++)
+			for (uint i = 0u; i < Module1.ErrorInfoDequeSize(errors); i++)
 			{
-				byte* error = (byte*)Module1.ErrorListElement(errors, i);
+				byte* error = (byte*)Module1.ErrorInfoDequeElement(errors, i);
 				int line, column;
-				Module1.bjs(&reader, *(sbyte**)(error + 4), &line, &column);
+				Module1.ReaderGetLocationLineAndColumn(&reader, *(sbyte**)(error + 4), &line, &column);
 				Console.WriteLine("line {0}, column {1}: {2}", line, column, Text(error + 12));
 			}
 			return 1;
 		}
-		Console.WriteLine("{0}, size {1}", Module1.btj(&root), Module1.bty(&root));
-		if (args.Length > 1 && Module1.btj(&root) != Json.ValueType.objectValue)
+		Console.WriteLine("{0}, size {1}", Module1.ValueGetType(&root), Module1.ValueSize(&root));
+		if (args.Length > 1 && Module1.ValueGetType(&root) != Json.ValueType.objectValue)
 		{
 			// A member can only be looked up in an object.
 			Console.WriteLine("the root is no object, so it has no members");
@@ -44,7 +44,7 @@ internal static unsafe class Example
 			{
 				Module1.ConstructString(&name, (sbyte*)bytes, (uint)key.Length);
 			}
-			Console.WriteLine("{0}: {1}", args[1], Describe(Module1.dbv(&root, &name)));
+			Console.WriteLine("{0}: {1}", args[1], Describe(Module1.ValueConstMemberByString(&root, &name)));
 		}
 		return 0;
 	}
@@ -57,7 +57,7 @@ internal static unsafe class Example
 
 	private static string Describe(Json.Value* value)
 	{
-		switch (Module1.btj(value))
+		switch (Module1.ValueGetType(value))
 		{
 			case Json.ValueType.intValue:
 				return (*(int*)value).ToString();
@@ -66,13 +66,13 @@ internal static unsafe class Example
 			case Json.ValueType.realValue:
 				return (*(double*)value).ToString("R", System.Globalization.CultureInfo.InvariantCulture);
 			case Json.ValueType.stringValue:
-				return new string(Module1.btr(value), 0, Length(Module1.btr(value)), Encoding.UTF8);
+				return new string(Module1.ValueAsCString(value), 0, Length(Module1.ValueAsCString(value)), Encoding.UTF8);
 			case Json.ValueType.booleanValue:
 				return *(byte*)value != 0 ? "true" : "false";
 			case Json.ValueType.nullValue:
 				return "null";
 		}
-		return Module1.btj(value) + ", size " + Module1.bty(value);
+		return Module1.ValueGetType(value) + ", size " + Module1.ValueSize(value);
 	}
 
 	private static int Length(sbyte* text)

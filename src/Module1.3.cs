@@ -7,14 +7,14 @@ internal unsafe partial class Module1
 		{
 			*(int*)((byte*)_Ptr + 16) = 0;
 			*(int*)((byte*)_Ptr + 20) = 0;
-			bam(_Ptr, false, 0u);
-			bkz(_Ptr, source);
+			StringTidyStorage(_Ptr, false, 0u);
+			StringMoveFrom(_Ptr, source);
 		}
 	}
 
 	internal static Json.PathArgument* GetTreeNodeValue(std.qa* allocator, std.qq* _Rootnode, std.pq unused1, std.pp unused2, std.pq unused3, int unused4)
 	{
-		return cdy((std.qc*)allocator, (std.pu*)((byte*)_Rootnode + 16));
+		return MapPairSelectKey((std.qc*)allocator, (std.pu*)((byte*)_Rootnode + 16));
 	}
 
 	internal static std.bm* ForwardStringPointer(std.bm* _Src)
@@ -25,7 +25,7 @@ internal unsafe partial class Module1
 	internal static std.bm* UninitializedCopyStrings(std.bm* _First, std.bm* _Last, std.bm* _Dest, std.qw* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return cgp(_First, _Last, _Dest, _Al, null, tag);
+		return CopyConstructStrings(_First, _Last, _Dest, _Al, null, tag);
 	}
 
 	internal static std.bm** StoreStringPointer(std.bm** _Dest, std.bm* _Src)
@@ -55,7 +55,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyPathArgument(std.qk* allocator, Json.PathArgument* _Ptr)
 	{
-		bam((std.bm*)_Ptr, true, 0u);
+		StringTidyStorage((std.bm*)_Ptr, true, 0u);
 	}
 
 	internal static Json.PathArgument* ForwardPathArgument(Json.PathArgument* _Src)
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
 	internal static Json.PathArgument* UninitializedCopyPathArguments(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.qk* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return cgu(_First, _Last, _Dest, _Al, null, tag);
+		return CopyConstructPathArguments(_First, _Last, _Dest, _Al, null, tag);
 	}
 
 	internal static Json.PathArgument** StorePathArgumentPointer(Json.PathArgument** _Dest, Json.PathArgument* _Src)
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyString(std.qw* allocator, std.bm* _Ptr)
 	{
-		bam(_Ptr, true, 0u);
+		StringTidyStorage(_Ptr, true, 0u);
 	}
 
 	internal static void ConstructNodePointer(std.rc* allocator, std.qq** _Ptr, std.qq** source)
@@ -138,9 +138,9 @@ internal unsafe partial class Module1
 		bool result;
 		// Lexicographic order: the key decides first, and values are compared only when neither
 		// key is less than the other.
-		if (!bsx((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right))
+		if (!CZStringLess((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right))
 		{
-			if (bsx((Json.Value.CZString*)_Right, (Json.Value.CZString*)_Left) || !btl((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8)))
+			if (CZStringLess((Json.Value.CZString*)_Right, (Json.Value.CZString*)_Left) || !ValueLess((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8)))
 			{
 				result = false;
 				return result;
@@ -152,7 +152,7 @@ internal unsafe partial class Module1
 
 	internal static bool MapPairEquals(std.pu* _Left, std.pu* _Right)
 	{
-		return bsy((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right) && btp((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8));
+		return CZStringEquals((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right) && ValueEquals((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8));
 	}
 
 	internal static std.qq* SelectNode(std.qa* allocator, std.qq* _Node, std.pu* unused)
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyPathArgumentElement(std.qi* _Al, Json.PathArgument* _Ptr)
 	{
-		bam((std.bm*)_Ptr, true, 0u);
+		StringTidyStorage((std.bm*)_Ptr, true, 0u);
 	}
 
 	internal static Json.PathArgument* NullPathArgument(Json.PathArgument* unused)
@@ -188,7 +188,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyStringElement(std.qu* _Al, std.bm* _Ptr)
 	{
-		bam(_Ptr, true, 0u);
+		StringTidyStorage(_Ptr, true, 0u);
 	}
 
 	internal static std.po* ForwardAddress(std.po* _Arg)
@@ -203,12 +203,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyPathArgumentAt(std.qi* allocator, Json.PathArgument* _Ptr)
 	{
-		bam((std.bm*)_Ptr, true, 0u);
+		StringTidyStorage((std.bm*)_Ptr, true, 0u);
 	}
 
 	internal static void DestroyStringAt(std.qu* allocator, std.bm* _Ptr)
 	{
-		bam(_Ptr, true, 0u);
+		StringTidyStorage(_Ptr, true, 0u);
 	}
 
 	/// <summary>
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void* DeletePathArgument(Json.PathArgument* argument, uint flags)
 	{
-		bam((std.bm*)argument, true, 0u);
+		StringTidyStorage((std.bm*)argument, true, 0u);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)argument);
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
 
 	internal static void* DeleteString(std.bm* text, uint flags)
 	{
-		bam(text, true, 0u);
+		StringTidyStorage(text, true, 0u);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)text);
@@ -258,13 +258,13 @@ internal unsafe partial class Module1
 	internal static std.ios_base* SetHex(std.ios_base* _Iosbase)
 	{
 		// Sets 2048 within the 3584 mask, clearing the other bits of that group.
-		cyz(_Iosbase, 2048, 3584);
+		IosBaseSetFlags(_Iosbase, 2048, 3584);
 		return _Iosbase;
 	}
 
 	internal static std.ios_base* SetUppercase(std.ios_base* _Iosbase)
 	{
-		cyz(_Iosbase, 4);
+		IosBaseSetFlags(_Iosbase, 4);
 		return _Iosbase;
 	}
 
@@ -302,8 +302,8 @@ internal unsafe partial class Module1
 	internal static void DestroyStreamState(std.ro* owner)
 	{
 		std.ro* member = (std.ro*)((byte*)owner + 80);
-		cji(member);
-		czc((std.cq*)member);
+		DestroyStreamStateIos(member);
+		DestroyIosBase((std.cq*)member);
 	}
 
 	internal static void EnableYamlCompatibility(Json.FastWriter* writer)
@@ -317,11 +317,11 @@ internal unsafe partial class Module1
 		// instead of going straight into the document at offset 16.
 		if (*((byte*)writer + 72) != 0)
 		{
-			dbx((std.pv*)((byte*)writer + 4), value);
+			StringVectorPushBackCopy((std.pv*)((byte*)writer + 4), value);
 		}
 		else
 		{
-			bfk((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
+			StringAppend((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
 		}
 	}
 
@@ -350,29 +350,29 @@ internal unsafe partial class Module1
 			}
 			if (last != 10)
 			{
-				bfk(document, 1u, (sbyte)10);
+				StringAppend(document, 1u, (sbyte)10);
 			}
 		}
-		bfk((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 40), 0u, uint.MaxValue);
+		StringAppend((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 40), 0u, uint.MaxValue);
 	}
 
 	internal static void StyledWriterWriteWithIndent(Json.StyledWriter* writer, std.bm* value)
 	{
 		StyledWriterWriteIndent(writer);
-		bfk((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
+		StringAppend((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
 	}
 
 	internal static void StyledWriterUnindent(Json.StyledWriter* writer)
 	{
 		// Shortens the indent string by the indent size at offset 68. This must stay paired with
 		// each earlier indent step.
-		bkc((std.bm*)((byte*)writer + 40), (uint)(*(int*)((byte*)writer + 56) - *(int*)((byte*)writer + 68)));
+		StringResize((std.bm*)((byte*)writer + 40), (uint)(*(int*)((byte*)writer + 56) - *(int*)((byte*)writer + 68)));
 	}
 
 	internal static bool StyledWriterHasCommentForValue(Json.StyledWriter* writer, Json.Value* value)
 	{
 		bool result;
-		if (bux(value, Json.CommentPlacement.commentBefore) || bux(value, Json.CommentPlacement.commentAfterOnSameLine) || bux(value, Json.CommentPlacement.commentAfter))
+		if (ValueHasComment(value, Json.CommentPlacement.commentBefore) || ValueHasComment(value, Json.CommentPlacement.commentAfterOnSameLine) || ValueHasComment(value, Json.CommentPlacement.commentAfter))
 		{
 			result = true;
 		}
@@ -389,11 +389,11 @@ internal unsafe partial class Module1
 		// written to the stream.
 		if (*((byte*)writer + 68) != 0)
 		{
-			dbx((std.pv*)writer, value);
+			StringVectorPushBackCopy((std.pv*)writer, value);
 		}
 		else
 		{
-			cla(*(int*)((byte*)writer + 12), value);
+			OutputStreamWriteString(*(int*)((byte*)writer + 12), value);
 		}
 	}
 
@@ -401,29 +401,29 @@ internal unsafe partial class Module1
 	{
 		// A newline always comes before the indent string, so every indented write starts a new
 		// line.
-		cla(ckw(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
+		OutputStreamWriteString(OutputStreamWriteChar(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
 	}
 
 	internal static void StyledStreamWriterWriteWithIndent(Json.StyledStreamWriter* writer, std.bm* value)
 	{
-		cla(ckw(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
-		cla(*(int*)((byte*)writer + 12), value);
+		OutputStreamWriteString(OutputStreamWriteChar(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
+		OutputStreamWriteString(*(int*)((byte*)writer + 12), value);
 	}
 
 	internal static void StyledStreamWriterIndent(Json.StyledStreamWriter* writer)
 	{
-		bfk((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 44), 0u, uint.MaxValue);
+		StringAppend((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 44), 0u, uint.MaxValue);
 	}
 
 	internal static void StyledStreamWriterUnindent(Json.StyledStreamWriter* writer)
 	{
-		bkc((std.bm*)((byte*)writer + 16), (uint)(*(int*)((byte*)writer + 32) - *(int*)((byte*)writer + 60)));
+		StringResize((std.bm*)((byte*)writer + 16), (uint)(*(int*)((byte*)writer + 32) - *(int*)((byte*)writer + 60)));
 	}
 
 	internal static bool StyledStreamWriterHasCommentForValue(Json.StyledStreamWriter* writer, Json.Value* value)
 	{
 		bool result;
-		if (bux(value, Json.CommentPlacement.commentBefore) || bux(value, Json.CommentPlacement.commentAfterOnSameLine) || bux(value, Json.CommentPlacement.commentAfter))
+		if (ValueHasComment(value, Json.CommentPlacement.commentBefore) || ValueHasComment(value, Json.CommentPlacement.commentAfterOnSameLine) || ValueHasComment(value, Json.CommentPlacement.commentAfter))
 		{
 			result = true;
 		}
@@ -438,14 +438,14 @@ internal unsafe partial class Module1
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
-		bam(text, false, 0u);
-		baj(text, _Count, _Ch);
+		StringTidyStorage(text, false, 0u);
+		StringAssign(text, _Count, _Ch);
 		return text;
 	}
 
 	internal static void DestroyWideString(std.bx* text)
 	{
-		bfs(text, true, 0u);
+		WideStringTidyStorage(text, true, 0u);
 	}
 
 	internal static std.rp* StringVectorBegin(std.pv* vector, std.rp* result)
@@ -475,18 +475,18 @@ internal unsafe partial class Module1
 	{
 		// The elements are destroyed and then the end is set back to the beginning, so capacity is
 		// kept.
-		cyu((std._Container_base0*)vector);
-		cam(vector, *(int*)vector, *(int*)((byte*)vector + 4));
+		UntrackedContainerOrphanAll((std._Container_base0*)vector);
+		StringVectorDestroyRange(vector, *(int*)vector, *(int*)((byte*)vector + 4));
 		*(int*)((byte*)vector + 4) = *(int*)vector;
 	}
 
 	internal static int StringBufferPutBack(std.se* buffer, int _Meta)
 	{
-		if (czh((std.cg*)buffer) != null && czh((std.cg*)buffer) > czg((std.cg*)buffer))
+		if (StreamBufferReadPosition((std.cg*)buffer) != null && StreamBufferReadPosition((std.cg*)buffer) > StreamBufferReadStart((std.cg*)buffer))
 		{
 			if (_Meta != -1)
 			{
-				sbyte* previous = czh((std.cg*)buffer) - 1;
+				sbyte* previous = StreamBufferReadPosition((std.cg*)buffer) - 1;
 				// Putting back a character that differs from the one just read fails when bit 2 of
 				// the mode at offset 60 is set.
 				if ((sbyte)_Meta != *previous && (*(int*)((byte*)buffer + 60) & 2) != 0)
@@ -494,10 +494,10 @@ internal unsafe partial class Module1
 					return -1;
 				}
 			}
-			czl((std.cg*)buffer, -1);
+			StreamBufferMoveReadPosition((std.cg*)buffer, -1);
 			if (_Meta != -1)
 			{
-				*czh((std.cg*)buffer) = (sbyte)_Meta;
+				*StreamBufferReadPosition((std.cg*)buffer) = (sbyte)_Meta;
 			}
 			// A put-back EOF reports 0, so the caller doesn't see it as a failure.
 			int result;
@@ -516,28 +516,28 @@ internal unsafe partial class Module1
 
 	internal static int StringBufferUnderflow(std.se* buffer)
 	{
-		if (czh((std.cg*)buffer) == null)
+		if (StreamBufferReadPosition((std.cg*)buffer) == null)
 		{
 			return -1;
 		}
-		if (czh((std.cg*)buffer) < czk((std.cg*)buffer))
+		if (StreamBufferReadPosition((std.cg*)buffer) < StreamBufferReadEnd((std.cg*)buffer))
 		{
-			return (byte)(*czh((std.cg*)buffer));
+			return (byte)(*StreamBufferReadPosition((std.cg*)buffer));
 		}
 		// Bit 4 at offset 60 blocks reading. Otherwise the get area's end is moved up to the
 		// high-water mark at offset 56 so that characters written after the last read become
 		// readable.
-		if ((*(int*)((byte*)buffer + 60) & 4) == 0 && czj((std.cg*)buffer) != null)
+		if ((*(int*)((byte*)buffer + 60) & 4) == 0 && StreamBufferWritePosition((std.cg*)buffer) != null)
 		{
 			sbyte** seekHigh = (sbyte**)((byte*)buffer + 56);
-			if (czj((std.cg*)buffer) > czh((std.cg*)buffer) || *seekHigh > czh((std.cg*)buffer))
+			if (StreamBufferWritePosition((std.cg*)buffer) > StreamBufferReadPosition((std.cg*)buffer) || *seekHigh > StreamBufferReadPosition((std.cg*)buffer))
 			{
-				if (*seekHigh < czj((std.cg*)buffer))
+				if (*seekHigh < StreamBufferWritePosition((std.cg*)buffer))
 				{
-					*seekHigh = czj((std.cg*)buffer);
+					*seekHigh = StreamBufferWritePosition((std.cg*)buffer);
 				}
-				czm((std.cg*)buffer, czg((std.cg*)buffer), czh((std.cg*)buffer), *seekHigh);
-				return (byte)(*czh((std.cg*)buffer));
+				StreamBufferSetReadArea((std.cg*)buffer, StreamBufferReadStart((std.cg*)buffer), StreamBufferReadPosition((std.cg*)buffer), *seekHigh);
+				return (byte)(*StreamBufferReadPosition((std.cg*)buffer));
 			}
 		}
 		return -1;
@@ -568,8 +568,8 @@ internal unsafe partial class Module1
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
-		bam(text, false, 0u);
-		baj(text, _Ptr, _Count);
+		StringTidyStorage(text, false, 0u);
+		StringAssign(text, _Ptr, _Count);
 		return text;
 	}
 
@@ -577,8 +577,8 @@ internal unsafe partial class Module1
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
-		bfs(text, false, 0u);
-		bfq(text, _Right, 0u, uint.MaxValue);
+		WideStringTidyStorage(text, false, 0u);
+		WideStringAssign(text, _Right, 0u, uint.MaxValue);
 		return text;
 	}
 
@@ -595,10 +595,10 @@ internal unsafe partial class Module1
 		// call from freeing it twice.
 		if ((*(int*)((byte*)buffer + 60) & 1) != 0)
 		{
-			delete((void*)czg((std.cg*)buffer));
+			delete((void*)StreamBufferReadStart((std.cg*)buffer));
 		}
-		czm((std.cg*)buffer, null, null, null);
-		czp((std.cg*)buffer, null, null);
+		StreamBufferSetReadArea((std.cg*)buffer, null, null, null);
+		StreamBufferSetWriteArea((std.cg*)buffer, null, null);
 		*(int*)((byte*)buffer + 56) = 0;
 		*(int*)((byte*)buffer + 60) &= -2;
 	}
@@ -759,8 +759,8 @@ internal unsafe partial class Module1
 		{
 			*(int*)((byte*)_Ptr + 16) = 0;
 			*(int*)((byte*)_Ptr + 20) = 0;
-			bam(_Ptr, false, 0u);
-			baj(_Ptr, _Val, 0u, uint.MaxValue);
+			StringTidyStorage(_Ptr, false, 0u);
+			StringAssign(_Ptr, _Val, 0u, uint.MaxValue);
 		}
 	}
 
@@ -770,8 +770,8 @@ internal unsafe partial class Module1
 		{
 			*(int*)((byte*)_Ptr + 16) = 0;
 			*(int*)((byte*)_Ptr + 20) = 0;
-			bam(_Ptr, false, 0u);
-			baj(_Ptr, source, 0u, uint.MaxValue);
+			StringTidyStorage(_Ptr, false, 0u);
+			StringAssign(_Ptr, source, 0u, uint.MaxValue);
 		}
 	}
 
@@ -958,14 +958,14 @@ internal unsafe partial class Module1
 
 	internal static void DestroyLibFunc(CLibFunc* libFunc)
 	{
-		bam((std.bm*)libFunc, true, 0u);
+		StringTidyStorage((std.bm*)libFunc, true, 0u);
 	}
 
 	internal static void DestroyStreamMember(std.ti* owner)
 	{
 		std.ti* member = (std.ti*)((byte*)owner + 120);
-		coz(member);
-		czc((std.cq*)member);
+		DestroyStreamMemberIos(member);
+		DestroyIosBase((std.cq*)member);
 	}
 
 	internal static void ReplaceAll(CLibFunc* libFunc, std.bx* strSrc, std.bx* strOld, std.bx* strNew)
@@ -988,13 +988,13 @@ internal unsafe partial class Module1
 			{
 				oldText = (char*)strOld;
 			}
-			position = cov(strSrc, oldText, position, searchLength);
+			position = WideStringFindChars(strSrc, oldText, position, searchLength);
 			// An empty old text matches everywhere: replace nothing instead of looping forever.
 			if (position == uint.MaxValue || oldLength == 0u)
 			{
 				break;
 			}
-			cor(strSrc, position, oldLength, strNew, 0u, uint.MaxValue);
+			WideStringReplaceWithString(strSrc, position, oldLength, strNew, 0u, uint.MaxValue);
 			// Resume after the inserted text so a replacement that contains the old text isn't
 			// matched again.
 			position = newLength + position;
@@ -1021,13 +1021,13 @@ internal unsafe partial class Module1
 			{
 				oldText = (sbyte*)strOld;
 			}
-			position = coo(strSrc, oldText, position, searchLength);
+			position = StringFindChars(strSrc, oldText, position, searchLength);
 			// An empty old text matches everywhere: replace nothing instead of looping forever.
 			if (position == uint.MaxValue || oldLength == 0u)
 			{
 				break;
 			}
-			con(strSrc, position, oldLength, strNew, 0u, uint.MaxValue);
+			StringReplaceWithString(strSrc, position, oldLength, strNew, 0u, uint.MaxValue);
 			position = newLength + position;
 		}
 	}

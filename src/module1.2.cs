@@ -7,7 +7,7 @@ internal partial class Module1
 	/// Releases the string member at offset 12 of an ErrorInfo constructed in place. A null slot is
 	/// skipped, so a failed allocation leaves nothing to undo.
 	/// </summary>
-	internal unsafe static void bqr(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void ErrorInfoAllocatorConstruct(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr)
 	{
 		try
 		{
@@ -18,7 +18,7 @@ internal partial class Module1
 			std.bm* text = (std.bm*)((byte*)_Ptr + 12);
 			*(int*)((byte*)text + 16) = 0;
 			*(int*)((byte*)text + 20) = 0;
-			bam(text, false, 0u);
+			StringTidyStorage(text, false, 0u);
 		}
 		catch
 		{
@@ -27,7 +27,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bqr(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* _Val)
+	internal unsafe static void ErrorInfoAllocatorConstruct(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* _Val)
 	{
 		try
 		{
@@ -35,7 +35,7 @@ internal partial class Module1
 			{
 				return;
 			}
-			bjm(_Ptr, _Val);
+			ConstructErrorInfo(_Ptr, _Val);
 		}
 		catch
 		{
@@ -44,7 +44,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bqs(std.ot* allocator, Json.Value** _Ptr, Json.Value** _Val)
+	internal unsafe static void ValuePointerAllocatorConstruct(std.ot* allocator, Json.Value** _Ptr, Json.Value** _Val)
 	{
 		try
 		{
@@ -61,20 +61,20 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bqt(std.ot* allocator, Json.Value** _Ptr)
+	internal unsafe static void ValuePointerAllocatorDestroy(std.ot* allocator, Json.Value** _Ptr)
 	{
 	}
 
-	internal unsafe static void bqu(std.ot* allocator, Json.Value*** _Ptr)
+	internal unsafe static void ValuePointerAllocatorDestroyBlock(std.ot* allocator, Json.Value*** _Ptr)
 	{
 	}
 
-	internal unsafe static void bqv(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void ErrorInfoAllocatorDestroy(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr)
 	{
-		bam((std.bm*)((byte*)_Ptr + 12), true, 0u);
+		StringTidyStorage((std.bm*)((byte*)_Ptr + 12), true, 0u);
 	}
 
-	internal unsafe static Json.Reader.ErrorInfo** bqw(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oz* allocator, std._Scalar_ptr_iterator_tag tag)
+	internal unsafe static Json.Reader.ErrorInfo** CopyErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oz* allocator, std._Scalar_ptr_iterator_tag tag)
 	{
 		// The byte count is the pointer span rounded down to whole 4-byte elements. For example,
 		// three pointers give 12 bytes. memmove allows the source and destination to overlap, and
@@ -83,7 +83,7 @@ internal partial class Module1
 		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static Json.Reader.ErrorInfo** bqx(Json.Reader.ErrorInfo** _Dest, uint _Count, Json.Reader.ErrorInfo** _Val)
+	internal unsafe static Json.Reader.ErrorInfo** FillErrorInfoPointers(Json.Reader.ErrorInfo** _Dest, uint _Count, Json.Reader.ErrorInfo** _Val)
 	{
 		// A count of zero writes nothing and returns _Dest unchanged.
 		if (0u < _Count)
@@ -98,11 +98,11 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static void bqy(std.oh* allocator, Json.Reader.ErrorInfo** _Ptr)
+	internal unsafe static void ErrorInfoAllocatorDestroyPointer(std.oh* allocator, Json.Reader.ErrorInfo** _Ptr)
 	{
 	}
 
-	internal unsafe static Json.Value*** bqz(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oy* allocator, std._Scalar_ptr_iterator_tag tag)
+	internal unsafe static Json.Value*** CopyValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oy* allocator, std._Scalar_ptr_iterator_tag tag)
 	{
 		// Same as the ErrorInfo range copy. The count is 4 bytes per element and the ranges may
 		// overlap.
@@ -110,7 +110,7 @@ internal partial class Module1
 		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
 	}
 
-	internal unsafe static Json.Value*** bra(Json.Value*** _Dest, uint _Count, Json.Value*** _Val)
+	internal unsafe static Json.Value*** FillValueBlockPointers(Json.Value*** _Dest, uint _Count, Json.Value*** _Val)
 	{
 		if (0u < _Count)
 		{
@@ -124,15 +124,15 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static void brb(std.pe* allocator, std._Container_proxy* _Ptr)
+	internal unsafe static void ContainerProxyAllocatorDestroy(std.pe* allocator, std._Container_proxy* _Ptr)
 	{
 	}
 
-	internal unsafe static void* brd(Json.Reader.ErrorInfo* self, uint flags)
+	internal unsafe static void* DeleteErrorInfo(Json.Reader.ErrorInfo* self, uint flags)
 	{
 		// The string member is always destroyed, but the storage is freed only when bit 0 of flags
 		// is set. The returned pointer must not be dereferenced once it has been freed.
-		bam((std.bm*)((byte*)self + 12), true, 0u);
+		StringTidyStorage((std.bm*)((byte*)self + 12), true, 0u);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self);
@@ -140,37 +140,37 @@ internal partial class Module1
 		return (void*)self;
 	}
 
-	internal unsafe static void bre(std._Iterator_base0* self, void* parent)
+	internal unsafe static void UntrackedIteratorAdopt(std._Iterator_base0* self, void* parent)
 	{
 	}
 
-	internal unsafe static std._Container_base0* brf(std._Iterator_base0* self)
+	internal unsafe static std._Container_base0* UntrackedIteratorGetContainer(std._Iterator_base0* self)
 	{
 		return null;
 	}
 
-	internal unsafe static Json.StaticString* brg(Json.StaticString* self, sbyte* czstring)
+	internal unsafe static Json.StaticString* ConstructStaticString(Json.StaticString* self, sbyte* czstring)
 	{
 		*(int*)self = (int)czstring;
 		return self;
 	}
 
-	internal unsafe static sbyte* brh(Json.StaticString* self)
+	internal unsafe static sbyte* StaticStringToCharPointer(Json.StaticString* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
-	internal unsafe static sbyte* bri(Json.StaticString* self)
+	internal unsafe static sbyte* StaticStringCStr(Json.StaticString* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
-	internal unsafe static void brj(Json.PathArgument* self)
+	internal unsafe static void DestroyPathArgumentKey(Json.PathArgument* self)
 	{
-		bam((std.bm*)self, true, 0u);
+		StringTidyStorage((std.bm*)self, true, 0u);
 	}
 
-	internal unsafe static void bru(Json.DefaultValueAllocator* self, sbyte* value)
+	internal unsafe static void ValueAllocatorReleaseString(Json.DefaultValueAllocator* self, sbyte* value)
 	{
 		// Null is accepted and frees nothing.
 		if (value != null)
@@ -179,31 +179,31 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Json.ValueIteratorBase* bsc(Json.ValueIteratorBase* self)
+	internal unsafe static Json.ValueIteratorBase* ConstructValueIteratorBase(Json.ValueIteratorBase* self)
 	{
 		*(int*)self = 0;
 		*(sbyte*)((byte*)self + 4) = 1;
 		return self;
 	}
 
-	internal unsafe static Json.Value* bsd(Json.ValueIteratorBase* self)
+	internal unsafe static Json.Value* ValueIteratorDeref(Json.ValueIteratorBase* self)
 	{
 		// The value sits 24 bytes into the node the iterator points to.
 		return (Json.Value*)(*(int*)self + 24);
 	}
 
-	internal unsafe static void bse(Json.ValueIteratorBase* self)
+	internal unsafe static void ValueIteratorIncrement(Json.ValueIteratorBase* self)
 	{
-		byn((std.pr*)self);
+		TreeIteratorIncrement((std.pr*)self);
 	}
 
-	internal unsafe static void bsf(Json.ValueIteratorBase* self)
+	internal unsafe static void ValueIteratorDecrement(Json.ValueIteratorBase* self)
 	{
-		byo((std.pr*)self);
+		TreeIteratorDecrement((std.pr*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bsh(Json.ValueIteratorBase* self, Json.ValueIteratorBase* other)
+	internal unsafe static bool ValueIteratorIsEqual(Json.ValueIteratorBase* self, Json.ValueIteratorBase* other)
 	{
 		// When self carries the flag at offset 4, the two are equal only if other carries it too.
 		// Otherwise the node words at offset 0 are compared.
@@ -214,34 +214,34 @@ internal partial class Module1
 		return *(int*)self == *(int*)other;
 	}
 
-	internal unsafe static Json.ValueConstIterator* bsm(Json.ValueConstIterator* self)
+	internal unsafe static Json.ValueConstIterator* ConstructValueConstIterator(Json.ValueConstIterator* self)
 	{
 		*(int*)self = 0;
 		*(sbyte*)((byte*)self + 4) = 1;
 		return self;
 	}
 
-	internal unsafe static Json.ValueIterator* bso(Json.ValueIterator* self)
+	internal unsafe static Json.ValueIterator* ConstructValueIterator(Json.ValueIterator* self)
 	{
 		*(int*)self = 0;
 		*(sbyte*)((byte*)self + 4) = 1;
 		return self;
 	}
 
-	internal unsafe static Json.Value.CommentInfo* bsq(Json.Value.CommentInfo* self)
+	internal unsafe static Json.Value.CommentInfo* ConstructCommentInfo(Json.Value.CommentInfo* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal unsafe static Json.Value.CZString* bst(Json.Value.CZString* self, int index)
+	internal unsafe static Json.Value.CZString* ConstructCZStringIndex(Json.Value.CZString* self, int index)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = index;
 		return self;
 	}
 
-	internal unsafe static void bsv(Json.Value.CZString* self, Json.Value.CZString* other)
+	internal unsafe static void CZStringSwap(Json.Value.CZString* self, Json.Value.CZString* other)
 	{
 		int text = *(int*)self;
 		*(int*)self = *(int*)other;
@@ -251,23 +251,23 @@ internal partial class Module1
 		*(int*)((byte*)other + 4) = index;
 	}
 
-	internal unsafe static int bsz(Json.Value.CZString* self)
+	internal unsafe static int CZStringIndex(Json.Value.CZString* self)
 	{
 		return *(int*)((byte*)self + 4);
 	}
 
-	internal unsafe static sbyte* bta(Json.Value.CZString* self)
+	internal unsafe static sbyte* CZStringCStr(Json.Value.CZString* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool btb(Json.Value.CZString* self)
+	internal unsafe static bool CZStringIsStatic(Json.Value.CZString* self)
 	{
 		return *(int*)((byte*)self + 4) == 0;
 	}
 
-	internal unsafe static Json.Value* btc(Json.Value* self, Json.ValueType type)
+	internal unsafe static Json.Value* ConstructValue(Json.Value* self, Json.ValueType type)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -512 | (int)type & 255;
 		*(int*)((byte*)self + 12) = 0;
@@ -300,7 +300,7 @@ internal partial class Module1
 						{
 							*(int*)map = 0;
 							*(int*)((byte*)map + 4) = 0;
-							*(int*)map = (int)cbq((std.qr*)map);
+							*(int*)map = (int)TreeCreateHeadNode((std.qr*)map);
 						}
 					}
 					catch
@@ -315,7 +315,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Json.Value* btc(Json.Value* self, int value)
+	internal unsafe static Json.Value* ConstructValue(Json.Value* self, int value)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -255 | 1;
 		*(int*)((byte*)self + 12) = 0;
@@ -323,7 +323,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Json.Value* btc(Json.Value* self, uint value)
+	internal unsafe static Json.Value* ConstructValue(Json.Value* self, uint value)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -254 | 2;
 		*(int*)((byte*)self + 12) = 0;
@@ -331,7 +331,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Json.Value* btc(Json.Value* self, double value)
+	internal unsafe static Json.Value* ConstructValue(Json.Value* self, double value)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -253 | 3;
 		*(int*)((byte*)self + 12) = 0;
@@ -339,7 +339,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Json.Value* btc(Json.Value* self, Json.StaticString* value)
+	internal unsafe static Json.Value* ConstructValue(Json.Value* self, Json.StaticString* value)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -508 | 4;
 		*(int*)((byte*)self + 12) = 0;
@@ -347,7 +347,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Json.Value* btc(Json.Value* self, [MarshalAs(UnmanagedType.U1)] bool value)
+	internal unsafe static Json.Value* ConstructValue(Json.Value* self, [MarshalAs(UnmanagedType.U1)] bool value)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -251 | 5;
 		*(int*)((byte*)self + 12) = 0;
@@ -355,50 +355,50 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static Json.ValueType btj(Json.Value* self)
+	internal unsafe static Json.ValueType ValueGetType(Json.Value* self)
 	{
 		// The kind lives in the signed low byte of the word at offset 8. All the kind checks below
 		// read it the same way.
 		return (Json.ValueType)(sbyte)(*(int*)((byte*)self + 8));
 	}
 
-	internal unsafe static int btk(Json.Value* self, Json.Value* other)
+	internal unsafe static int ValueCompare(Json.Value* self, Json.Value* other)
 	{
 		return 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool btm(Json.Value* self, Json.Value* other)
+	internal unsafe static bool ValueLessOrEqual(Json.Value* self, Json.Value* other)
 	{
-		return !btl(other, self);
+		return !ValueLess(other, self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool btn(Json.Value* self, Json.Value* other)
+	internal unsafe static bool ValueGreaterOrEqual(Json.Value* self, Json.Value* other)
 	{
-		return !btl(self, other);
+		return !ValueLess(self, other);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bto(Json.Value* self, Json.Value* other)
+	internal unsafe static bool ValueGreater(Json.Value* self, Json.Value* other)
 	{
-		// The operands are swapped, so bto(a, b) is btl(b, a).
-		return btl(other, self);
+		// The operands are swapped, so ValueGreater(a, b) is ValueLess(b, a).
+		return ValueLess(other, self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool btq(Json.Value* self, Json.Value* other)
+	internal unsafe static bool ValueNotEquals(Json.Value* self, Json.Value* other)
 	{
-		return !btp(self, other);
+		return !ValueEquals(self, other);
 	}
 
-	internal unsafe static sbyte* btr(Json.Value* self)
+	internal unsafe static sbyte* ValueAsCString(Json.Value* self)
 	{
 		return (sbyte*)(*(int*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool btz(Json.Value* self)
+	internal unsafe static bool ValueEmpty(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
 		// Only kinds 0, 6 and 7 are measured by size. Every other kind reports false whatever it
@@ -407,38 +407,38 @@ internal partial class Module1
 		{
 			return false;
 		}
-		return bty(self) == 0u;
+		return ValueSize(self) == 0u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bua(Json.Value* self)
+	internal unsafe static bool ValueLogicalNot(Json.Value* self)
 	{
 		return (sbyte)(*(int*)((byte*)self + 8)) == 0;
 	}
 
-	internal unsafe static void bub(Json.Value* self)
+	internal unsafe static void ValueClear(Json.Value* self)
 	{
 		// Subtracting 6 as unsigned sends kinds 0 to 5 above 1. For example, kind 5 gives
 		// 0xFFFFFFFF, so only kinds 6 and 7 reach the map.
 		if ((uint)((sbyte)(*(int*)((byte*)self + 8)) - 6) <= 1u)
 		{
-			bwa((std.pt*)(*(int*)self));
+			ValueMapClear((std.pt*)(*(int*)self));
 		}
 	}
 
-	internal unsafe static Json.Value* bud(Json.Value* self, sbyte* key)
+	internal unsafe static Json.Value* ValueMemberOrInsert(Json.Value* self, sbyte* key)
 	{
-		return buf(self, key, false);
+		return ValueResolveReference(self, key, false);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool buh(Json.Value* self, uint index)
+	internal unsafe static bool ValueIsValidIndex(Json.Value* self, uint index)
 	{
-		// Valid indices run from 0 up to but not including the size reported by bty.
-		return index < bty(self);
+		// Valid indices run from 0 up to but not including the size reported by ValueSize.
+		return index < ValueSize(self);
 	}
 
-	internal unsafe static Json.Value* bud(Json.Value* self, std.bm* key)
+	internal unsafe static Json.Value* ValueMemberOrInsert(Json.Value* self, std.bm* key)
 	{
 		sbyte* text;
 		// A capacity of 16 or more at offset 20 means the characters sit on the heap behind the
@@ -452,10 +452,10 @@ internal partial class Module1
 		{
 			text = (sbyte*)key;
 		}
-		return buf(self, text, false);
+		return ValueResolveReference(self, text, false);
 	}
 
-	internal unsafe static Json.Value* dbv(Json.Value* self, std.bm* key)
+	internal unsafe static Json.Value* ValueConstMemberByString(Json.Value* self, std.bm* key)
 	{
 		sbyte* text;
 		if (16u <= (uint)(*(int*)((byte*)key + 20)))
@@ -466,43 +466,43 @@ internal partial class Module1
 		{
 			text = (sbyte*)key;
 		}
-		return dbu(self, text);
+		return ValueConstMember(self, text);
 	}
 
-	internal unsafe static Json.Value* bud(Json.Value* self, Json.StaticString* key)
+	internal unsafe static Json.Value* ValueMemberOrInsert(Json.Value* self, Json.StaticString* key)
 	{
 		sbyte* text = (sbyte*)(*(int*)key);
-		// This overload passes true to buf, while the char-pointer and string overloads pass
+		// This overload passes true to ValueResolveReference, while the char-pointer and string overloads pass
 		// false.
-		return buf(self, text, true);
+		return ValueResolveReference(self, text, true);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bum(Json.Value* self)
+	internal unsafe static bool ValueIsNull(Json.Value* self)
 	{
 		return (sbyte)(*(int*)((byte*)self + 8)) == 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bun(Json.Value* self)
+	internal unsafe static bool ValueIsBool(Json.Value* self)
 	{
 		return (sbyte)(*(int*)((byte*)self + 8)) == 5;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool buo(Json.Value* self)
+	internal unsafe static bool ValueIsInt(Json.Value* self)
 	{
 		return (sbyte)(*(int*)((byte*)self + 8)) == 1;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bup(Json.Value* self)
+	internal unsafe static bool ValueIsUInt(Json.Value* self)
 	{
 		return (sbyte)(*(int*)((byte*)self + 8)) == 2;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool buq(Json.Value* self)
+	internal unsafe static bool ValueIsIntegral(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
 		// Kind 5 counts as integral here, alongside kinds 1 and 2.
@@ -510,25 +510,25 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bur(Json.Value* self)
+	internal unsafe static bool ValueIsDouble(Json.Value* self)
 	{
 		return (sbyte)(*(int*)((byte*)self + 8)) == 3;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bus(Json.Value* self)
+	internal unsafe static bool ValueIsNumeric(Json.Value* self)
 	{
-		return buq(self) || (sbyte)(*(int*)((byte*)self + 8)) == 3;
+		return ValueIsIntegral(self) || (sbyte)(*(int*)((byte*)self + 8)) == 3;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool but(Json.Value* self)
+	internal unsafe static bool ValueIsString(Json.Value* self)
 	{
 		return (sbyte)(*(int*)((byte*)self + 8)) == 4;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool buu(Json.Value* self)
+	internal unsafe static bool ValueIsArray(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
 		// Kind 0 passes both this check and the one for kind 7.
@@ -536,13 +536,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool buv(Json.Value* self)
+	internal unsafe static bool ValueIsObject(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
 		return type == 0 || type == 7;
 	}
 
-	internal unsafe static void buw(Json.Value* self, std.bm* comment, Json.CommentPlacement placement)
+	internal unsafe static void ValueSetComment(Json.Value* self, std.bm* comment, Json.CommentPlacement placement)
 	{
 		sbyte* text;
 		if (16u <= (uint)(*(int*)((byte*)comment + 20)))
@@ -553,14 +553,14 @@ internal partial class Module1
 		{
 			text = (sbyte*)comment;
 		}
-		buw(self, text, placement);
+		ValueSetComment(self, text, placement);
 	}
 
-	internal unsafe static void bvg(Json.Path* self, std.bm* path, int location)
+	internal unsafe static void PathInvalidPath(Json.Path* self, std.bm* path, int location)
 	{
 	}
 
-	internal unsafe static std.pw* bvj(std.pw* self)
+	internal unsafe static std.pw* ConstructPathArgumentPointerVector(std.pw* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -568,12 +568,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void bvk(std.pw* self, Json.PathArgument** _Val)
+	internal unsafe static void PathArgumentPointerVectorPushBack(std.pw* self, Json.PathArgument** _Val)
 	{
 		uint last = (uint)(*(int*)((byte*)self + 4));
 		// _Val may point into this vector's own storage, and growing it could move that storage.
 		// In that case the element index is taken first and the source is rebuilt from the new
-		// base after bwz.
+		// base after PathArgumentPointerVectorReserve.
 		bool inside = !((uint)_Val >= last) && !((uint)(*(int*)self) > (uint)_Val);
 		if (inside)
 		{
@@ -581,7 +581,7 @@ internal partial class Module1
 			int index = ((int)_Val - *(int*)self) >> 2;
 			if ((int)last == *(int*)((byte*)self + 8))
 			{
-				bwz(self, 1u);
+				PathArgumentPointerVectorReserve(self, 1u);
 			}
 			Json.PathArgument** source = (Json.PathArgument**)(index * 4 + *(int*)self);
 			Json.PathArgument** target = (Json.PathArgument**)(*(int*)((byte*)self + 4));
@@ -603,7 +603,7 @@ internal partial class Module1
 		{
 			if ((int)last == *(int*)((byte*)self + 8))
 			{
-				bwz(self, 1u);
+				PathArgumentPointerVectorReserve(self, 1u);
 			}
 			Json.PathArgument** target = (Json.PathArgument**)(*(int*)((byte*)self + 4));
 			try
@@ -622,24 +622,24 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bvl(std.pw* self)
+	internal unsafe static void DestroyPathArgumentPointerVector(std.pw* self)
 	{
-		bxa(self);
+		PathArgumentPointerVectorTidy(self);
 	}
 
-	internal unsafe static std.px* bvm(std.pw* self, std.px* result)
+	internal unsafe static std.px* PathArgumentPointerVectorBegin(std.pw* self, std.px* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.px* bvn(std.pw* self, std.px* result)
+	internal unsafe static std.px* PathArgumentPointerVectorEnd(std.pw* self, std.px* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
-	internal unsafe static std.py* bvo(std.py* self)
+	internal unsafe static std.py* ConstructPathArgumentVector(std.py* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -647,113 +647,113 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void bvq(std.py* self)
+	internal unsafe static void DestroyPathArgumentVector(std.py* self)
 	{
-		bxh(self);
+		PathArgumentVectorTidy(self);
 	}
 
-	internal unsafe static std.pz* bvr(std.py* self, std.pz* result)
+	internal unsafe static std.pz* PathArgumentVectorBegin(std.py* self, std.pz* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.pz* bvs(std.py* self, std.pz* result)
+	internal unsafe static std.pz* PathArgumentVectorEnd(std.py* self, std.pz* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
-	internal unsafe static std.pt* bvt(std.pt* self)
+	internal unsafe static std.pt* ConstructValueMap(std.pt* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		*(int*)self = (int)cbq((std.qr*)self);
+		*(int*)self = (int)TreeCreateHeadNode((std.qr*)self);
 		return self;
 	}
 
-	internal unsafe static std.po* bvw(std.qa* self, std.po* result)
+	internal unsafe static std.po* TreeEnd(std.qa* self, std.po* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static uint bvx(std.qa* self)
+	internal unsafe static uint TreeSize(std.qa* self)
 	{
 		return (uint)(*(int*)((byte*)self + 4));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bvy(std.qa* self)
+	internal unsafe static bool TreeEmpty(std.qa* self)
 	{
 		return *(int*)((byte*)self + 4) == 0;
 	}
 
-	internal unsafe static std.po* bwc(std.qa* self, std.po* result, Json.Value.CZString* _Keyval)
+	internal unsafe static std.po* TreeFind(std.qa* self, std.po* result, Json.Value.CZString* _Keyval)
 	{
-		std.qq* node = bxp(self, _Keyval);
-		*(int*)result = (int)(node == *(std.qq**)self || bsx(_Keyval, bxw(self, node)) ? *(std.qq**)self : node);
+		std.qq* node = TreeLowerBoundNode(self, _Keyval);
+		*(int*)result = (int)(node == *(std.qq**)self || CZStringLess(_Keyval, TreeNodeKey(self, node)) ? *(std.qq**)self : node);
 		return result;
 	}
 
-	internal unsafe static std.po* bwd(std.po* self)
+	internal unsafe static std.po* ConstructMapIterator(std.po* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal unsafe static std.pu* bwe(std.po* self)
+	internal unsafe static std.pu* MapIteratorDereference(std.po* self)
 	{
 		return (std.pu*)(*(int*)self + 16);
 	}
 
-	internal unsafe static std.pu* bwf(std.po* self)
+	internal unsafe static std.pu* MapIteratorArrow(std.po* self)
 	{
 		return (std.pu*)(*(int*)self + 16);
 	}
 
-	internal unsafe static std.po* bwg(std.po* self)
+	internal unsafe static std.po* MapIteratorNext(std.po* self)
 	{
-		byn((std.pr*)self);
+		TreeIteratorIncrement((std.pr*)self);
 		return self;
 	}
 
-	internal unsafe static std.po* bwh(std.po* self)
+	internal unsafe static std.po* MapIteratorPrevious(std.po* self)
 	{
-		byo((std.pr*)self);
+		TreeIteratorDecrement((std.pr*)self);
 		return self;
 	}
 
-	internal unsafe static std.pu* bwi(std.pn* self)
+	internal unsafe static std.pu* MapConstIteratorDereference(std.pn* self)
 	{
 		return (std.pu*)(*(int*)self + 16);
 	}
 
-	internal unsafe static std.pn* bwj(std.pn* self)
+	internal unsafe static std.pn* MapConstIteratorNext(std.pn* self)
 	{
-		byn((std.pr*)self);
+		TreeIteratorIncrement((std.pr*)self);
 		return self;
 	}
 
-	internal unsafe static std.pn* bwk(std.pn* self)
+	internal unsafe static std.pn* MapConstIteratorPrevious(std.pn* self)
 	{
-		byo((std.pr*)self);
+		TreeIteratorDecrement((std.pr*)self);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bwl(std.pn* self, std.pn* _Right)
+	internal unsafe static bool MapConstIteratorEquals(std.pn* self, std.pn* _Right)
 	{
 		return *(int*)self == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bwm(std.pn* self, std.pn* _Right)
+	internal unsafe static bool MapConstIteratorNotEquals(std.pn* self, std.pn* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal unsafe static std.pv* bwn(std.pv* self)
+	internal unsafe static std.pv* ConstructStringVector(std.pv* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -761,12 +761,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.pv* bwn(std.pv* self, std.pv* _Right)
+	internal unsafe static std.pv* ConstructStringVector(std.pv* self, std.pv* _Right)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
-		cyv((std._Container_base0*)self, (std._Container_base0*)_Right);
+		UntrackedContainerSwapAll((std._Container_base0*)self, (std._Container_base0*)_Right);
 		*(int*)self = *(int*)_Right;
 		*(int*)((byte*)self + 4) = *(int*)((byte*)_Right + 4);
 		*(int*)((byte*)self + 8) = *(int*)((byte*)_Right + 8);
@@ -776,7 +776,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void bwo(std.pv* self, std.bm* _Val)
+	internal unsafe static void StringVectorPushBackMoved(std.pv* self, std.bm* _Val)
 	{
 		uint last = (uint)(*(int*)((byte*)self + 4));
 		bool inside = !((uint)_Val >= last) && !((uint)(*(int*)self) > (uint)_Val);
@@ -787,7 +787,7 @@ internal partial class Module1
 			int index = ((int)_Val - *(int*)self) / 24;
 			if ((int)last == *(int*)((byte*)self + 8))
 			{
-				byv(self, 1u);
+				StringVectorReserve(self, 1u);
 			}
 			std.bm* source = (std.bm*)(index * 24 + *(int*)self);
 			std.bm* target = (std.bm*)(*(int*)((byte*)self + 4));
@@ -797,8 +797,8 @@ internal partial class Module1
 				{
 					*(int*)((byte*)target + 16) = 0;
 					*(int*)((byte*)target + 20) = 0;
-					bam(target, false, 0u);
-					bkz(target, source);
+					StringTidyStorage(target, false, 0u);
+					StringMoveFrom(target, source);
 				}
 			}
 			catch
@@ -812,7 +812,7 @@ internal partial class Module1
 		{
 			if ((int)last == *(int*)((byte*)self + 8))
 			{
-				byv(self, 1u);
+				StringVectorReserve(self, 1u);
 			}
 			std.bm* target = (std.bm*)(*(int*)((byte*)self + 4));
 			try
@@ -821,8 +821,8 @@ internal partial class Module1
 				{
 					*(int*)((byte*)target + 16) = 0;
 					*(int*)((byte*)target + 20) = 0;
-					bam(target, false, 0u);
-					bkz(target, _Val);
+					StringTidyStorage(target, false, 0u);
+					StringMoveFrom(target, _Val);
 				}
 			}
 			catch
@@ -834,63 +834,63 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bwp(std.pv* self)
+	internal unsafe static void DestroyStringVector(std.pv* self)
 	{
-		byw(self);
+		StringVectorTidy(self);
 	}
 
-	internal unsafe static Json.PathArgument** bwr(std.px* self)
+	internal unsafe static Json.PathArgument** PathArgumentPointerVectorIteratorValue(std.px* self)
 	{
 		return (Json.PathArgument**)(*(int*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bws(std.px* self, std.px* _Right)
+	internal unsafe static bool PathArgumentPointerVectorIteratorEquals(std.px* self, std.px* _Right)
 	{
 		return *(int*)self == *(int*)_Right;
 	}
 
-	internal unsafe static Json.PathArgument* bwt(std.pz* self)
+	internal unsafe static Json.PathArgument* PathArgumentVectorIteratorValue(std.pz* self)
 	{
 		return (Json.PathArgument*)(*(int*)self);
 	}
 
-	internal unsafe static std.pz* bwu(std.pz* self)
+	internal unsafe static std.pz* PathArgumentVectorIteratorNext(std.pz* self)
 	{
 		*(int*)self = *(int*)self + 32;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bwv(std.pz* self, std.pz* _Right)
+	internal unsafe static bool PathArgumentVectorIteratorNotEquals(std.pz* self, std.pz* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal unsafe static void bww(std.qb* self)
+	internal unsafe static void DestroyTreeComparatorBase(std.qb* self)
 	{
 		delete((void*)(*(int*)self));
 	}
 
-	internal unsafe static void bwx(std.qc* self)
+	internal unsafe static void DestroyTreeTraitsBase(std.qc* self)
 	{
 		delete((void*)(*(int*)self));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bwy(std.pw* self, Json.PathArgument** _Ptr)
+	internal unsafe static bool PathArgumentPointerVectorInside(std.pw* self, Json.PathArgument** _Ptr)
 	{
 		// The range is half-open: a pointer equal to the end pointer counts as outside.
 		return !((uint)_Ptr >= (uint)(*(int*)((byte*)self + 4))) && !((uint)(*(int*)self) > (uint)_Ptr);
 	}
 
-	internal unsafe static void bxa(std.pw* self)
+	internal unsafe static void PathArgumentPointerVectorTidy(std.pw* self)
 	{
 		// Storage is released only when the first pointer is set. All three pointers are reset, so
 		// a second call does nothing.
 		if (*(int*)self != 0)
 		{
-			cyu((std._Container_base0*)self);
+			UntrackedContainerOrphanAll((std._Container_base0*)self);
 			delete((void*)(*(int*)self));
 			*(int*)self = 0;
 			*(int*)((byte*)self + 4) = 0;
@@ -898,16 +898,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bxb(std.pw* self, Json.PathArgument** first, Json.PathArgument** last)
+	internal unsafe static void PathArgumentPointerVectorOrphanRange(std.pw* self, Json.PathArgument** first, Json.PathArgument** last)
 	{
 	}
 
-	internal unsafe static std.qd* bxc(std.qd* self)
+	internal unsafe static std.qd* ConstructPathArgumentPointerAllocator(std.qd* self)
 	{
 		return self;
 	}
 
-	internal unsafe static std.qe* bxd(std.qe* self, std.qd* allocator)
+	internal unsafe static std.qe* ConstructPathArgumentPointerVectorBase(std.qe* self, std.qd* allocator)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -915,24 +915,24 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.qf* bxe(std.qe* self, std.qf* result)
+	internal unsafe static std.qf* PathArgumentPointerVectorGetAllocator(std.qe* self, std.qf* result)
 	{
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bxf(std.py* self, Json.PathArgument* _Ptr)
+	internal unsafe static bool PathArgumentVectorInside(std.py* self, Json.PathArgument* _Ptr)
 	{
 		return !((uint)_Ptr >= (uint)(*(int*)((byte*)self + 4))) && !((uint)(*(int*)self) > (uint)_Ptr);
 	}
 
-	internal unsafe static void bxh(std.py* self)
+	internal unsafe static void PathArgumentVectorTidy(std.py* self)
 	{
 		if (*(int*)self != 0)
 		{
-			cyu((std._Container_base0*)self);
-			// The elements are destroyed through bzu before their storage is deleted.
-			bzu(self, (Json.PathArgument*)(*(int*)self), (Json.PathArgument*)(*(int*)((byte*)self + 4)));
+			UntrackedContainerOrphanAll((std._Container_base0*)self);
+			// The elements are destroyed through PathArgumentVectorDestroyRange before their storage is deleted.
+			PathArgumentVectorDestroyRange(self, (Json.PathArgument*)(*(int*)self), (Json.PathArgument*)(*(int*)((byte*)self + 4)));
 			delete((void*)(*(int*)self));
 			*(int*)self = 0;
 			*(int*)((byte*)self + 4) = 0;
@@ -940,16 +940,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void bxi(std.py* self, Json.PathArgument* first, Json.PathArgument* last)
+	internal unsafe static void PathArgumentVectorOrphanRange(std.py* self, Json.PathArgument* first, Json.PathArgument* last)
 	{
 	}
 
-	internal unsafe static std.qi* bxj(std.qi* self)
+	internal unsafe static std.qi* ConstructPathArgumentAllocator(std.qi* self)
 	{
 		return self;
 	}
 
-	internal unsafe static std.qj* bxk(std.qj* self, std.qi* allocator)
+	internal unsafe static std.qj* ConstructPathArgumentVectorBase(std.qj* self, std.qi* allocator)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -957,41 +957,41 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.qk* bxl(std.qj* self, std.qk* result)
+	internal unsafe static std.qk* PathArgumentVectorGetAllocator(std.qj* self, std.qk* result)
 	{
 		return result;
 	}
 
-	internal unsafe static std.qa* bxm(std.qa* self, std.qn* _Parg, std.qo* _Al)
+	internal unsafe static std.qa* ConstructTreeWithComparator(std.qa* self, std.qn* _Parg, std.qo* _Al)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		*(int*)self = (int)cbq((std.qr*)self);
+		*(int*)self = (int)TreeCreateHeadNode((std.qr*)self);
 		return self;
 	}
 
-	internal unsafe static std.qp* bxn(std.qa* self, std.qp* result, Json.Value.CZString* _Keyval)
+	internal unsafe static std.qp* TreeEqualRange(std.qa* self, std.qp* result, Json.Value.CZString* _Keyval)
 	{
-		cac(self, result, _Keyval);
+		TreeEqualRangeNodes(self, result, _Keyval);
 		return result;
 	}
 
-	internal unsafe static std.qq** bxq(std.qa* self)
+	internal unsafe static std.qq** TreeLeftmostNode(std.qa* self)
 	{
 		return (std.qq**)(*(int*)self);
 	}
 
-	internal unsafe static std.qq** bxs(std.qa* self)
+	internal unsafe static std.qq** TreeRightmostNode(std.qa* self)
 	{
 		return (std.qq**)(*(int*)self + 8);
 	}
 
-	internal unsafe static std.qq** bxt(std.qa* self)
+	internal unsafe static std.qq** TreeRootNode(std.qa* self)
 	{
 		return (std.qq**)(*(int*)self + 4);
 	}
 
-	internal unsafe static Json.Value.CZString* bxw(std.qa* self, std.qq* _Pnode)
+	internal unsafe static Json.Value.CZString* TreeNodeKey(std.qa* self, std.qq* _Pnode)
 	{
 		// In a tree node the key starts at offset 16. The bytes at 12 and 13 and the link words at
 		// 0 and 4 come before it.
@@ -999,57 +999,57 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool bxx(std.qn* self, Json.Value.CZString* _Left, Json.Value.CZString* _Right)
+	internal unsafe static bool MapKeyCompare(std.qn* self, Json.Value.CZString* _Left, Json.Value.CZString* _Right)
 	{
-		return bsx(_Left, _Right);
+		return CZStringLess(_Left, _Right);
 	}
 
-	internal unsafe static std.qn* bxy(std.qb* self, std.qn* result)
+	internal unsafe static std.qn* TreeGetKeyCompare(std.qb* self, std.qn* result)
 	{
 		return result;
 	}
 
-	internal unsafe static std.qo* bxz(std.qo* self)
+	internal unsafe static std.qo* ConstructMapAllocator(std.qo* self)
 	{
 		return self;
 	}
 
-	internal unsafe static void bya(std.qr* self)
+	internal unsafe static void FreeTreeHeadNode(std.qr* self)
 	{
 		delete((void*)(*(int*)self));
 	}
 
-	internal unsafe static std.qs* byb(std.qr* self, std.qs* result)
+	internal unsafe static std.qs* TreeGetNodeAllocator(std.qr* self, std.qs* result)
 	{
 		return result;
 	}
 
-	internal unsafe static std.qs* byc(std.qs* self, std.qs* result)
+	internal unsafe static std.qs* TreeNodeAllocatorSelectForCopy(std.qs* self, std.qs* result)
 	{
 		return result;
 	}
 
-	internal unsafe static void byd(std.qs* self, std.qq* _Ptr, uint _Count)
+	internal unsafe static void TreeNodeAllocatorDeallocate(std.qs* self, std.qq* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* bye(std.qq* _Pnode)
+	internal unsafe static sbyte* TreeNodeColor(std.qq* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
-	internal unsafe static sbyte* byf(std.qq* _Pnode)
+	internal unsafe static sbyte* TreeNodeIsNil(std.qq* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 13);
 	}
 
-	internal unsafe static std.qq** byg(std.qq* _Pnode)
+	internal unsafe static std.qq** TreeNodeLeft(std.qq* _Pnode)
 	{
 		return (std.qq**)_Pnode;
 	}
 
-	internal unsafe static std.qq** byh(std.qq* _Pnode)
+	internal unsafe static std.qq** TreeNodeParent(std.qq* _Pnode)
 	{
 		return (std.qq**)((byte*)_Pnode + 4);
 	}

@@ -39,7 +39,7 @@ internal unsafe partial class Module1
 	}
 
 	// An allocation that can't be made.
-	internal static void cxq()
+	internal static void ThrowBadAllocation()
 	{
 		throw new OutOfMemoryException("bad allocation");
 	}

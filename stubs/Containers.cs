@@ -3,9 +3,9 @@
 
 internal unsafe partial class Module1
 {
-	internal static std.oe* blc(std.oe* self)
+	internal static std.oe* ConstructValuePointerDeque(std.oe* self)
 	{
-		std._Container_proxy* proxy = bnq(null, 1u);
+		std._Container_proxy* proxy = DequeProxyAllocatorAllocate(null, 1u);
 		*(int*)proxy = (int)self;
 		*(int*)((byte*)proxy + 4) = 0;
 		*(int*)self = (int)proxy;
@@ -17,57 +17,57 @@ internal unsafe partial class Module1
 	}
 
 	// The slot of a Value* deque at offset off: 4 slots per block.
-	internal static Json.Value** NodeStackSlot(std.oe* deque, uint off)
+	internal static Json.Value** ValuePointerDequeSlot(std.oe* deque, uint off)
 	{
 		Json.Value*** map = *(Json.Value****)((byte*)deque + 4);
-		return map[bmi((std.oq*)deque, off)] + (off & 3u);
+		return map[ValuePointerDequeGetBlock((std.oq*)deque, off)] + (off & 3u);
 	}
 
-	internal static void bld(std.oe* self, Json.Value** val)
+	internal static void ValuePointerDequePushBack(std.oe* self, Json.Value** val)
 	{
 		uint mapsize = (uint)(*(int*)((byte*)self + 8));
 		uint next = (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16));
-		// Only push back exists and blg resets the offset when empty, so the elements never wrap
+		// Only push back exists and ValuePointerDequePopBack resets the offset when empty, so the elements never wrap
 		// round the map: a grown map keeps each block pointer in its old slot.
 		if (mapsize <= next >> 2)
 		{
 			uint newsize = mapsize != 0u ? mapsize * 2u : 8u;
 			Json.Value*** old = *(Json.Value****)((byte*)self + 4);
-			Json.Value*** map = bng(null, newsize);
+			Json.Value*** map = ValuePointerDequeAllocateMap(null, newsize);
 			Json.Value** none = null;
-			bra(bqi(old, old + mapsize, map, null), newsize - mapsize, &none);
-			bmh(null, old, mapsize);
+			FillValueBlockPointers(UninitializedCopyValueBlockPointers(old, old + mapsize, map, null), newsize - mapsize, &none);
+			ValuePointerDequeFreeMap(null, old, mapsize);
 			*(int*)((byte*)self + 4) = (int)map;
 			*(int*)((byte*)self + 8) = (int)newsize;
 		}
 		// A block left behind by a pop back is used again.
-		Json.Value*** block = *(Json.Value****)((byte*)self + 4) + bmi((std.oq*)self, next);
+		Json.Value*** block = *(Json.Value****)((byte*)self + 4) + ValuePointerDequeGetBlock((std.oq*)self, next);
 		if (*block == null)
 		{
-			*block = bnd(null, 4u);
+			*block = ValuePointerAllocatorAllocate(null, 4u);
 		}
-		bqs(null, *block + (next & 3u), val);
+		ValuePointerAllocatorConstruct(null, *block + (next & 3u), val);
 		*(int*)((byte*)self + 16) += 1;
 	}
 
-	internal static Json.Value** blf(std.oe* self)
+	internal static Json.Value** ValuePointerDequeBack(std.oe* self)
 	{
-		return NodeStackSlot(self, (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16) - 1));
+		return ValuePointerDequeSlot(self, (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16) - 1));
 	}
 
-	internal static Json.Value** bno(std.os* self)
+	internal static Json.Value** ValuePointerDequeConstIteratorValue(std.os* self)
 	{
 		// The iterator holds the proxy, whose first word is the deque.
-		return NodeStackSlot(*(std.oe**)(*(int*)self), (uint)(*(int*)((byte*)self + 8)));
+		return ValuePointerDequeSlot(*(std.oe**)(*(int*)self), (uint)(*(int*)((byte*)self + 8)));
 	}
 
 	// The ErrorInfo at offset off: one element per block.
-	internal static Json.Reader.ErrorInfo* ErrorListElement(std.of* deque, uint off)
+	internal static Json.Reader.ErrorInfo* ErrorInfoDequeElement(std.of* deque, uint off)
 	{
-		return (*(Json.Reader.ErrorInfo***)((byte*)deque + 4))[blr((std.oo*)deque, off)];
+		return (*(Json.Reader.ErrorInfo***)((byte*)deque + 4))[ErrorInfoDequeGetBlock((std.oo*)deque, off)];
 	}
 
-	internal static void bol(std.of* self)
+	internal static void ErrorInfoDequePushBackDefault(std.of* self)
 	{
 		uint mapsize = (uint)(*(int*)((byte*)self + 8));
 		uint next = (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16));
@@ -77,25 +77,25 @@ internal unsafe partial class Module1
 		{
 			uint newsize = mapsize != 0u ? mapsize * 2u : 8u;
 			Json.Reader.ErrorInfo** old = *(Json.Reader.ErrorInfo***)((byte*)self + 4);
-			Json.Reader.ErrorInfo** map = bmr(null, newsize);
+			Json.Reader.ErrorInfo** map = ErrorInfoDequeAllocateMap(null, newsize);
 			Json.Reader.ErrorInfo* none = null;
-			bqx(bqb(old, old + mapsize, map, null), newsize - mapsize, &none);
-			bms(null, old, mapsize);
+			FillErrorInfoPointers(UninitializedCopyErrorInfoPointers(old, old + mapsize, map, null), newsize - mapsize, &none);
+			ErrorInfoDequeFreeMap(null, old, mapsize);
 			*(int*)((byte*)self + 4) = (int)map;
 			*(int*)((byte*)self + 8) = (int)newsize;
 		}
-		Json.Reader.ErrorInfo** block = *(Json.Reader.ErrorInfo***)((byte*)self + 4) + blr((std.oo*)self, next);
+		Json.Reader.ErrorInfo** block = *(Json.Reader.ErrorInfo***)((byte*)self + 4) + ErrorInfoDequeGetBlock((std.oo*)self, next);
 		if (*block == null)
 		{
-			*block = blq(null, 1u);
+			*block = ErrorInfoDequeAllocateBlock(null, 1u);
 		}
-		bjm(*block);
+		ConstructErrorInfo(*block);
 		*(int*)((byte*)self + 16) += 1;
 	}
 
-	internal static void blj(std.of* self)
+	internal static void ErrorInfoDequePopBack(std.of* self)
 	{
-		bjn(ErrorListElement(self, (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16) - 1)));
+		DestroyErrorInfo(ErrorInfoDequeElement(self, (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16) - 1)));
 		*(int*)((byte*)self + 16) -= 1;
 		if (*(int*)((byte*)self + 16) == 0)
 		{
@@ -104,40 +104,40 @@ internal unsafe partial class Module1
 	}
 
 	// The proxy at [0] stays: the list is still in use after a clear.
-	internal static void bll(std.of* self)
+	internal static void ErrorInfoDequeTidy(std.of* self)
 	{
 		while (*(int*)((byte*)self + 16) != 0)
 		{
-			blj(self);
+			ErrorInfoDequePopBack(self);
 		}
 		uint mapsize = (uint)(*(int*)((byte*)self + 8));
 		Json.Reader.ErrorInfo** map = *(Json.Reader.ErrorInfo***)((byte*)self + 4);
 		for (uint i = 0u; i < mapsize; i++)
 		{
-			bmq(null, map[i], 1u);
+			ErrorInfoDequeFreeBlock(null, map[i], 1u);
 		}
-		bms(null, map, mapsize);
+		ErrorInfoDequeFreeMap(null, map, mapsize);
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)((byte*)self + 16) = 0;
 	}
 
-	// Iterator tracking: bmv stores only the proxy and never chains an iterator to it, so there are
+	// Iterator tracking: ErrorInfoDequeIteratorAdopt stores only the proxy and never chains an iterator to it, so there are
 	// no tracked iterators to orphan or swap.
-	internal static void cym(std._Container_base12* self)
+	internal static void DestroyTrackedContainerBase(std._Container_base12* self)
 	{
 	}
 
-	internal static void cyn(std._Container_base12* self)
+	internal static void TrackedContainerOrphanAll(std._Container_base12* self)
 	{
 	}
 
-	internal static void cyu(std._Container_base0* self)
+	internal static void UntrackedContainerOrphanAll(std._Container_base0* self)
 	{
 	}
 
-	internal static void cyv(std._Container_base0* self, std._Container_base0* right)
+	internal static void UntrackedContainerSwapAll(std._Container_base0* self, std._Container_base0* right)
 	{
 	}
 
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
 		return capacity < size + count ? size + count : capacity;
 	}
 
-	internal static void bwz(std.pw* self, uint count)
+	internal static void PathArgumentPointerVectorReserve(std.pw* self, uint count)
 	{
 		uint capacity = GrowVectorCapacity(self, count, 4u);
 		Json.PathArgument** first = *(Json.PathArgument***)self;
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 8) = (int)(data + capacity);
 	}
 
-	internal static void byv(std.pv* self, uint count)
+	internal static void StringVectorReserve(std.pv* self, uint count)
 	{
 		uint capacity = GrowVectorCapacity(self, count, 24u);
 		std.bm* first = *(std.bm**)self;
@@ -172,23 +172,23 @@ internal unsafe partial class Module1
 		{
 			ConstructStringInPlace(null, target++, source);
 		}
-		cam(self, (int)first, (int)last);
+		StringVectorDestroyRange(self, (int)first, (int)last);
 		delete(first);
 		*(int*)self = (int)data;
 		*(int*)((byte*)self + 4) = (int)target;
 		*(int*)((byte*)self + 8) = (int)(data + capacity);
 	}
 
-	internal static void byw(std.pv* self)
+	internal static void StringVectorTidy(std.pv* self)
 	{
-		cam(self, *(int*)self, *(int*)((byte*)self + 4));
+		StringVectorDestroyRange(self, *(int*)self, *(int*)((byte*)self + 4));
 		delete(*(void**)self);
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
 	}
 
-	internal static void cam(std.pv* self, int first, int last)
+	internal static void StringVectorDestroyRange(std.pv* self, int first, int last)
 	{
 		for (std.bm* text = (std.bm*)first; text != (std.bm*)last; text++)
 		{
@@ -196,15 +196,15 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void dbx(std.pv* self, std.bm* val)
+	internal static void StringVectorPushBackCopy(std.pv* self, std.bm* val)
 	{
 		std.bm copy;
 		ConstructStringCopy(null, &copy, val);
-		bwo(self, &copy);
+		StringVectorPushBackMoved(self, &copy);
 		DestroyString(null, &copy);
 	}
 
-	internal static void bzu(std.py* self, Json.PathArgument* first, Json.PathArgument* last)
+	internal static void PathArgumentVectorDestroyRange(std.py* self, Json.PathArgument* first, Json.PathArgument* last)
 	{
 		for (; first != last; first++)
 		{
@@ -212,7 +212,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.bm* cgp(std.bm* first, std.bm* last, std.bm* dest, std.qw* al, std.bm* unused, std._Nonscalar_ptr_iterator_tag tag)
+	internal static std.bm* CopyConstructStrings(std.bm* first, std.bm* last, std.bm* dest, std.qw* al, std.bm* unused, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; first != last; first++)
 		{
@@ -221,7 +221,7 @@ internal unsafe partial class Module1
 		return dest;
 	}
 
-	internal static Json.PathArgument* cgu(Json.PathArgument* first, Json.PathArgument* last, Json.PathArgument* dest, std.qk* al, Json.PathArgument* unused, std._Nonscalar_ptr_iterator_tag tag)
+	internal static Json.PathArgument* CopyConstructPathArguments(Json.PathArgument* first, Json.PathArgument* last, Json.PathArgument* dest, std.qk* al, Json.PathArgument* unused, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; first != last; first++, dest++)
 		{

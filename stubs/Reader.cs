@@ -12,22 +12,22 @@ internal unsafe partial class Module1
 	internal static Json.Reader* ConstructReader(Json.Reader* self)
 	{
 		Json.Features features;
-		return ConstructReader(self, bik(&features));
+		return ConstructReader(self, FeaturesAll(&features));
 	}
 
 	internal static Json.Reader* ConstructReader(Json.Reader* self, Json.Features* features)
 	{
-		bki((std.oc*)self);
-		// The error list has the node stack's 20-byte deque layout, so blc makes it empty with its proxy.
-		blc((std.oe*)((byte*)self + 20));
-		baf((std.bm*)((byte*)self + 40));
-		baf((std.bm*)((byte*)self + 84));
+		ConstructNodeStack((std.oc*)self);
+		// The error list has the node stack's 20-byte deque layout, so ConstructValuePointerDeque makes it empty with its proxy.
+		ConstructValuePointerDeque((std.oe*)((byte*)self + 20));
+		ConstructEmptyString((std.bm*)((byte*)self + 40));
+		ConstructEmptyString((std.bm*)((byte*)self + 84));
 		*(short*)((byte*)self + 108) = *(short*)features;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bir(Json.Reader* self, sbyte* begin, sbyte* end, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments)
+	internal static bool ReaderParse(Json.Reader* self, sbyte* begin, sbyte* end, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments)
 	{
 		*(sbyte**)((byte*)self + 64) = begin;
 		*(sbyte**)((byte*)self + 68) = end;
@@ -37,24 +37,24 @@ internal unsafe partial class Module1
 		// Comments are collected only where the features allow them.
 		*((byte*)self + 110) = (byte)(collectComments && *((byte*)self + 108) != 0 ? 1 : 0);
 		std.bm* comments = (std.bm*)((byte*)self + 84);
-		bkc(comments, 0u);
-		bkv((std.of*)((byte*)self + 20));
+		StringResize(comments, 0u);
+		ErrorInfoDequeClear((std.of*)((byte*)self + 20));
 		// A parse that failed earlier may have left nodes behind.
-		while (!bkk((std.oc*)self))
+		while (!NodeStackEmpty((std.oc*)self))
 		{
-			bkm((std.oc*)self);
+			NodeStackPop((std.oc*)self);
 		}
-		bkj((std.oc*)self, &root);
+		NodeStackPush((std.oc*)self, &root);
 		ReadValue(self);
 		// One more token, so comments after the root are read too.
 		Json.Reader.Token token;
-		bit(self, &token);
-		if (!bke(comments))
+		ReaderSkipCommentTokens(self, &token);
+		if (!StringEmpty(comments))
 		{
-			buw(root, comments, Json.CommentPlacement.commentAfter);
-			bkc(comments, 0u);
+			ValueSetComment(root, comments, Json.CommentPlacement.commentAfter);
+			StringResize(comments, 0u);
 		}
-		Json.ValueType type = btj(root);
+		Json.ValueType type = ValueGetType(root);
 		if (*((byte*)self + 109) != 0 && type != Json.ValueType.arrayValue && type != Json.ValueType.objectValue)
 		{
 			int* t = (int*)&token;
@@ -63,16 +63,16 @@ internal unsafe partial class Module1
 			t[2] = (int)end;
 			AddReaderError(self, "A valid JSON document must be either an array or an object value.", &token, null, null);
 		}
-		return bkt((std.of*)((byte*)self + 20)) == 0u;
+		return ErrorInfoDequeSize((std.of*)((byte*)self + 20)) == 0u;
 	}
 
 	// Token: [0] type, [4] start, [8] end.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool biv(Json.Reader* self, Json.Reader.Token* token)
+	internal static bool ReaderReadToken(Json.Reader* self, Json.Reader.Token* token)
 	{
 		sbyte* end = *(sbyte**)((byte*)self + 68);
 		sbyte* p = *(sbyte**)((byte*)self + 72);
-		while (p != end && bim(*p, (sbyte)' ', (sbyte)'\t', (sbyte)'\r', (sbyte)'\n'))
+		while (p != end && CharIsOneOf(*p, (sbyte)' ', (sbyte)'\t', (sbyte)'\r', (sbyte)'\n'))
 		{
 			p++;
 		}
@@ -139,7 +139,7 @@ internal unsafe partial class Module1
 				default:
 					type = Json.Reader.TokenType.tokenNumber;
 					ok = c == '-' || c >= '0' && c <= '9';
-					while (p != end && (*p >= '0' && *p <= '9' || bim(*p, (sbyte)'.', (sbyte)'e', (sbyte)'E', (sbyte)'+', (sbyte)'-')))
+					while (p != end && (*p >= '0' && *p <= '9' || CharIsOneOf(*p, (sbyte)'.', (sbyte)'e', (sbyte)'E', (sbyte)'+', (sbyte)'-')))
 					{
 						p++;
 					}
@@ -159,22 +159,22 @@ internal unsafe partial class Module1
 		{
 			sbyte* lastValueEnd = *(sbyte**)((byte*)self + 76);
 			// On the last value's line, unless a /* */ comment runs onto the next line.
-			if (lastValueEnd != null && !bin(lastValueEnd, start) && (start[1] == '/' || !bin(start, p)))
+			if (lastValueEnd != null && !ContainsNewLine(lastValueEnd, start) && (start[1] == '/' || !ContainsNewLine(start, p)))
 			{
 				std.bm text;
 				ConstructString(&text, start, (uint)(p - start));
-				buw(*(Json.Value**)((byte*)self + 80), &text, Json.CommentPlacement.commentAfterOnSameLine);
-				bam(&text, true, 0u);
+				ValueSetComment(*(Json.Value**)((byte*)self + 80), &text, Json.CommentPlacement.commentAfterOnSameLine);
+				StringTidyStorage(&text, true, 0u);
 			}
 			else
 			{
 				// Comments before one value are joined line by line.
 				std.bm* comments = (std.bm*)((byte*)self + 84);
-				if (!bke(comments))
+				if (!StringEmpty(comments))
 				{
-					bfk(comments, 1u, (sbyte)10);
+					StringAppend(comments, 1u, (sbyte)10);
 				}
-				bfk(comments, start, (uint)(p - start));
+				StringAppend(comments, start, (uint)(p - start));
 			}
 		}
 		return ok;
@@ -199,36 +199,36 @@ internal unsafe partial class Module1
 
 	// ErrorInfo: [0] token, [12] message, [36] extra.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bjl(Json.Reader* self, std.bm* message, Json.Reader.Token* token, sbyte* extra)
+	internal static bool ReaderAddError(Json.Reader* self, std.bm* message, Json.Reader.Token* token, sbyte* extra)
 	{
 		std.of* errors = (std.of*)((byte*)self + 20);
-		uint count = bkt(errors);
-		bks(errors, count + 1u);
-		byte* info = (byte*)ErrorListElement(errors, (uint)*(int*)((byte*)errors + 12) + count);
+		uint count = ErrorInfoDequeSize(errors);
+		ErrorInfoDequeResize(errors, count + 1u);
+		byte* info = (byte*)ErrorInfoDequeElement(errors, (uint)*(int*)((byte*)errors + 12) + count);
 		memmove(info, token, 12u);
-		bjx((std.bm*)(info + 12), message);
+		StringAssignOperator((std.bm*)(info + 12), message);
 		*(sbyte**)(info + 36) = extra;
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bjo(Json.Reader* self, Json.Reader.TokenType skipUntil)
+	internal static bool ReaderRecoverFromError(Json.Reader* self, Json.Reader.TokenType skipUntil)
 	{
 		std.of* errors = (std.of*)((byte*)self + 20);
-		uint count = bkt(errors);
+		uint count = ErrorInfoDequeSize(errors);
 		Json.Reader.Token token;
 		Json.Reader.TokenType type;
 		do
 		{
-			biv(self, &token);
+			ReaderReadToken(self, &token);
 			type = *(Json.Reader.TokenType*)&token;
 		}
 		while (type != skipUntil && type != Json.Reader.TokenType.tokenEndOfStream);
-		bks(errors, count);
+		ErrorInfoDequeResize(errors, count);
 		return false;
 	}
 
-	internal static Json.Reader.ErrorInfo* bjm(Json.Reader.ErrorInfo* self, Json.Reader.ErrorInfo* source)
+	internal static Json.Reader.ErrorInfo* ConstructErrorInfo(Json.Reader.ErrorInfo* self, Json.Reader.ErrorInfo* source)
 	{
 		memmove(self, source, 12u);
 		ConstructStringCopy(null, (std.bm*)((byte*)self + 12), (std.bm*)((byte*)source + 12));
@@ -236,7 +236,7 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	// Records an error; with skipUntil, also skips ahead to that token (bjp). Returns false.
+	// Records an error; with skipUntil, also skips ahead to that token (ReaderAddErrorAndRecover). Returns false.
 	internal static bool AddReaderError(Json.Reader* self, string message, Json.Reader.Token* token, sbyte* extra, Json.Reader.TokenType? skipUntil)
 	{
 		std.bm text;
@@ -245,22 +245,22 @@ internal unsafe partial class Module1
 		{
 			ConstructString(&text, (sbyte*)p, (uint)bytes.Length);
 		}
-		bool result = skipUntil == null ? bjl(self, &text, token, extra) : bjp(self, &text, token, skipUntil.Value);
-		bam(&text, true, 0u);
+		bool result = skipUntil == null ? ReaderAddError(self, &text, token, extra) : ReaderAddErrorAndRecover(self, &text, token, skipUntil.Value);
+		StringTidyStorage(&text, true, 0u);
 		return result;
 	}
 
-	// Reads one value into the node on top of the stack (bjq).
+	// Reads one value into the node on top of the stack (ReaderCurrentValue).
 	internal static bool ReadValue(Json.Reader* self)
 	{
 		Json.Reader.Token token;
-		bit(self, &token);
-		Json.Value* value = bjq(self);
+		ReaderSkipCommentTokens(self, &token);
+		Json.Value* value = ReaderCurrentValue(self);
 		// Comments read before this value's first token are its own; values inside it take later ones.
 		std.bm before;
-		dbn(&before, (std.bm*)((byte*)self + 84));
+		ConstructStringByMove(&before, (std.bm*)((byte*)self + 84));
 		DestroyValue(value);
-		btc(value, Json.ValueType.nullValue);
+		ConstructValue(value, Json.ValueType.nullValue);
 		bool ok = true;
 		switch (*(Json.Reader.TokenType*)&token)
 		{
@@ -278,7 +278,7 @@ internal unsafe partial class Module1
 				ok = text != null;
 				if (ok)
 				{
-					btc(value, Json.ValueType.stringValue);
+					ConstructValue(value, Json.ValueType.stringValue);
 					*(sbyte**)value = text;
 					// Bit 8: the value owns its text.
 					*(int*)((byte*)value + 8) |= 256;
@@ -286,7 +286,7 @@ internal unsafe partial class Module1
 				break;
 			case Json.Reader.TokenType.tokenTrue:
 			case Json.Reader.TokenType.tokenFalse:
-				btc(value, *(Json.Reader.TokenType*)&token == Json.Reader.TokenType.tokenTrue);
+				ConstructValue(value, *(Json.Reader.TokenType*)&token == Json.Reader.TokenType.tokenTrue);
 				break;
 			case Json.Reader.TokenType.tokenNull:
 				break;
@@ -294,11 +294,11 @@ internal unsafe partial class Module1
 				ok = AddReaderError(self, "Syntax error: value, object or array expected.", &token, null, null);
 				break;
 		}
-		if (!bke(&before))
+		if (!StringEmpty(&before))
 		{
-			buw(value, &before, Json.CommentPlacement.commentBefore);
+			ValueSetComment(value, &before, Json.CommentPlacement.commentBefore);
 		}
-		bam(&before, true, 0u);
+		StringTidyStorage(&before, true, 0u);
 		*(int*)((byte*)self + 76) = *(int*)((byte*)self + 72);
 		*(Json.Value**)((byte*)self + 80) = value;
 		return ok;
@@ -306,10 +306,10 @@ internal unsafe partial class Module1
 
 	internal static bool ReadObject(Json.Reader* self, Json.Value* value)
 	{
-		btc(value, Json.ValueType.objectValue);
+		ConstructValue(value, Json.ValueType.objectValue);
 		Json.Reader.Token token;
 		Json.Reader.TokenType* type = (Json.Reader.TokenType*)&token;
-		bit(self, &token);
+		ReaderSkipCommentTokens(self, &token);
 		if (*type == Json.Reader.TokenType.tokenObjectEnd)
 		{
 			return true;
@@ -323,27 +323,27 @@ internal unsafe partial class Module1
 			sbyte* name = DecodeString(self, &token);
 			if (name == null)
 			{
-				return bjo(self, Json.Reader.TokenType.tokenObjectEnd);
+				return ReaderRecoverFromError(self, Json.Reader.TokenType.tokenObjectEnd);
 			}
 			std.bm key;
-			baf(&key);
-			bjx(&key, name);
+			ConstructEmptyString(&key);
+			StringAssignOperator(&key, name);
 			free(name);
-			bit(self, &token);
-			Json.Value* member = *type == Json.Reader.TokenType.tokenMemberSeparator ? bud(value, &key) : null;
-			bam(&key, true, 0u);
+			ReaderSkipCommentTokens(self, &token);
+			Json.Value* member = *type == Json.Reader.TokenType.tokenMemberSeparator ? ValueMemberOrInsert(value, &key) : null;
+			StringTidyStorage(&key, true, 0u);
 			if (member == null)
 			{
 				return AddReaderError(self, "Missing ':' after object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
 			}
-			bkj((std.oc*)self, &member);
+			NodeStackPush((std.oc*)self, &member);
 			bool ok = ReadValue(self);
-			bkm((std.oc*)self);
+			NodeStackPop((std.oc*)self);
 			if (!ok)
 			{
-				return bjo(self, Json.Reader.TokenType.tokenObjectEnd);
+				return ReaderRecoverFromError(self, Json.Reader.TokenType.tokenObjectEnd);
 			}
-			bit(self, &token);
+			ReaderSkipCommentTokens(self, &token);
 			if (*type == Json.Reader.TokenType.tokenObjectEnd)
 			{
 				return true;
@@ -352,16 +352,16 @@ internal unsafe partial class Module1
 			{
 				return AddReaderError(self, "Missing ',' or '}' in object declaration", &token, null, Json.Reader.TokenType.tokenObjectEnd);
 			}
-			bit(self, &token);
+			ReaderSkipCommentTokens(self, &token);
 		}
 	}
 
 	internal static bool ReadArray(Json.Reader* self, Json.Value* value)
 	{
-		btc(value, Json.ValueType.arrayValue);
+		ConstructValue(value, Json.ValueType.arrayValue);
 		Json.Reader.Token token;
 		Json.Reader.TokenType* type = (Json.Reader.TokenType*)&token;
-		bit(self, &token);
+		ReaderSkipCommentTokens(self, &token);
 		if (*type == Json.Reader.TokenType.tokenArrayEnd)
 		{
 			return true;
@@ -371,15 +371,15 @@ internal unsafe partial class Module1
 		for (int index = 0; ; index++)
 		{
 			Json.Value.CZString key;
-			Json.Value* element = FindOrInsertMember(value, bst(&key, index));
-			bkj((std.oc*)self, &element);
+			Json.Value* element = FindOrInsertMember(value, ConstructCZStringIndex(&key, index));
+			NodeStackPush((std.oc*)self, &element);
 			bool ok = ReadValue(self);
-			bkm((std.oc*)self);
+			NodeStackPop((std.oc*)self);
 			if (!ok)
 			{
-				return bjo(self, Json.Reader.TokenType.tokenArrayEnd);
+				return ReaderRecoverFromError(self, Json.Reader.TokenType.tokenArrayEnd);
 			}
-			bit(self, &token);
+			ReaderSkipCommentTokens(self, &token);
 			if (*type == Json.Reader.TokenType.tokenArrayEnd)
 			{
 				return true;
@@ -410,15 +410,15 @@ internal unsafe partial class Module1
 		{
 			if (negative)
 			{
-				btc(value, (int)-(long)magnitude);
+				ConstructValue(value, (int)-(long)magnitude);
 			}
 			else if (magnitude <= int.MaxValue)
 			{
-				btc(value, (int)magnitude);
+				ConstructValue(value, (int)magnitude);
 			}
 			else
 			{
-				btc(value, (uint)magnitude);
+				ConstructValue(value, (uint)magnitude);
 			}
 			return true;
 		}
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
 		{
 			return AddReaderError(self, "Bad number.", token, null, null);
 		}
-		btc(value, number);
+		ConstructValue(value, number);
 		return true;
 	}
 

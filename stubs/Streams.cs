@@ -6,39 +6,39 @@
 
 internal unsafe partial class Module1
 {
-	internal static sbyte* czg(std.cg* self)
+	internal static sbyte* StreamBufferReadStart(std.cg* self)
 	{
 		return *(sbyte**)self;
 	}
 
-	internal static sbyte* czh(std.cg* self)
+	internal static sbyte* StreamBufferReadPosition(std.cg* self)
 	{
 		return *(sbyte**)((byte*)self + 4);
 	}
 
-	internal static sbyte* czk(std.cg* self)
+	internal static sbyte* StreamBufferReadEnd(std.cg* self)
 	{
 		return *(sbyte**)((byte*)self + 8);
 	}
 
-	internal static sbyte* czj(std.cg* self)
+	internal static sbyte* StreamBufferWritePosition(std.cg* self)
 	{
 		return *(sbyte**)((byte*)self + 16);
 	}
 
-	internal static void czl(std.cg* self, int n)
+	internal static void StreamBufferMoveReadPosition(std.cg* self, int n)
 	{
 		*(sbyte**)((byte*)self + 4) += n;
 	}
 
-	internal static void czm(std.cg* self, sbyte* first, sbyte* next, sbyte* last)
+	internal static void StreamBufferSetReadArea(std.cg* self, sbyte* first, sbyte* next, sbyte* last)
 	{
 		*(sbyte**)self = first;
 		*(sbyte**)((byte*)self + 4) = next;
 		*(sbyte**)((byte*)self + 8) = last;
 	}
 
-	internal static void czp(std.cg* self, sbyte* first, sbyte* last)
+	internal static void StreamBufferSetWriteArea(std.cg* self, sbyte* first, sbyte* last)
 	{
 		*(sbyte**)((byte*)self + 12) = first;
 		*(sbyte**)((byte*)self + 16) = first;
@@ -47,8 +47,8 @@ internal unsafe partial class Module1
 
 	internal static std.se* ConstructStringBuffer(std.se* buffer, int mode)
 	{
-		czm((std.cg*)buffer, null, null, null);
-		czp((std.cg*)buffer, null, null);
+		StreamBufferSetReadArea((std.cg*)buffer, null, null, null);
+		StreamBufferSetWriteArea((std.cg*)buffer, null, null);
 		*(int*)((byte*)buffer + 56) = 0;
 		*(int*)((byte*)buffer + 60) = StringBufferGetState(buffer, mode);
 		return buffer;
@@ -63,28 +63,28 @@ internal unsafe partial class Module1
 		{
 			return false;
 		}
-		if (czj(part) == *(sbyte**)((byte*)buffer + 20))
+		if (StreamBufferWritePosition(part) == *(sbyte**)((byte*)buffer + 20))
 		{
 			// Full (or not yet made): move the text into a bigger block, keeping the read position.
 			// The get area is kept even when reading is barred; StringBufferUnderflow checks that.
 			sbyte* old = *(sbyte**)((byte*)buffer + 12);
-			int used = (int)(czj(part) - old);
+			int used = (int)(StreamBufferWritePosition(part) - old);
 			int size = used * 2 + 32;
 			sbyte* grown = (sbyte*)@new((uint)size);
 			memmove(grown, old, (uint)used);
-			czm(part, grown, grown + (czh(part) - old), grown + (czk(part) - old));
+			StreamBufferSetReadArea(part, grown, grown + (StreamBufferReadPosition(part) - old), grown + (StreamBufferReadEnd(part) - old));
 			if ((*state & 1) != 0)
 			{
 				delete((void*)old);
 			}
 			*state |= 1;
-			czp(part, grown, grown + size);
+			StreamBufferSetWriteArea(part, grown, grown + size);
 			*(sbyte**)((byte*)buffer + 16) = grown + used;
 		}
-		*czj(part) = ch;
+		*StreamBufferWritePosition(part) = ch;
 		*(sbyte**)((byte*)buffer + 16) += 1;
 		// Writes only append, so the write position is the high-water mark.
-		*(sbyte**)((byte*)buffer + 56) = czj(part);
+		*(sbyte**)((byte*)buffer + 56) = StreamBufferWritePosition(part);
 		return true;
 	}
 
@@ -98,19 +98,19 @@ internal unsafe partial class Module1
 		return stream;
 	}
 
-	internal static int cyz(std.ios_base* self, int flags, int mask)
+	internal static int IosBaseSetFlags(std.ios_base* self, int flags, int mask)
 	{
 		int old = *(int*)((byte*)self + 4);
 		*(int*)((byte*)self + 4) = (old & ~mask) | (flags & mask);
 		return old;
 	}
 
-	internal static int cyz(std.ios_base* self, int flags)
+	internal static int IosBaseSetFlags(std.ios_base* self, int flags)
 	{
-		return cyz(self, flags, flags);
+		return IosBaseSetFlags(self, flags, flags);
 	}
 
-	internal static int ckw(int os, sbyte ch)
+	internal static int OutputStreamWriteChar(int os, sbyte ch)
 	{
 		if (!StringBufferWriteChar(*(std.se**)((byte*)os + 8), ch))
 		{
@@ -119,25 +119,25 @@ internal unsafe partial class Module1
 		return os;
 	}
 
-	internal static int cla(int os, std.bm* text)
+	internal static int OutputStreamWriteString(int os, std.bm* text)
 	{
 		sbyte* chars = (sbyte*)StringText((byte*)text, 1);
 		for (int i = 0; i < *(int*)((byte*)text + 16); i++)
 		{
-			ckw(os, chars[i]);
+			OutputStreamWriteChar(os, chars[i]);
 		}
 		return os;
 	}
 
-	internal static std.bt* dbr(std.bt* @is, std.bm* str, sbyte delim)
+	internal static std.bt* InputStreamGetLine(std.bt* @is, std.bm* str, sbyte delim)
 	{
 		std.bt.sentry* sentry = stackalloc std.bt.sentry[1];
 		*(std.bt**)sentry = @is;
 		*((byte*)sentry + 4) = (byte)(*(int*)@is == 0 ? 1 : 0);
 		int state = 2;
-		if (bkg(sentry))
+		if (InputSentryIsOk(sentry))
 		{
-			bkc(str, 0u);
+			StringResize(str, 0u);
 			std.se* buffer = *(std.se**)((byte*)@is + 8);
 			while (true)
 			{
@@ -147,45 +147,45 @@ internal unsafe partial class Module1
 					state |= 1;
 					break;
 				}
-				czl((std.cg*)buffer, 1);
+				StreamBufferMoveReadPosition((std.cg*)buffer, 1);
 				// Any char taken, the delimiter included, means the read did not fail.
 				state &= ~2;
 				if ((sbyte)c == delim)
 				{
 					break;
 				}
-				bfk(str, 1u, (sbyte)c);
+				StringAppend(str, 1u, (sbyte)c);
 			}
 		}
 		*(int*)@is |= state;
-		big(sentry);
+		DestroyInputSentry(sentry);
 		return @is;
 	}
 
 	// The stand-in's sentry, streams and ios_base hold no lock, locale or owned buffer, so ending
 	// them releases nothing.
-	internal static void bkh(std.bt._Sentry_base* self)
+	internal static void DestroyInputSentryBase(std.bt._Sentry_base* self)
 	{
 	}
 
-	internal static void cji(std.ro* self)
+	internal static void DestroyStreamStateIos(std.ro* self)
 	{
 	}
 
-	internal static void coz(std.ti* self)
+	internal static void DestroyStreamMemberIos(std.ti* self)
 	{
 	}
 
-	internal static void czc(std.cq* self)
+	internal static void DestroyIosBase(std.cq* self)
 	{
 	}
 
 	internal static Json.StyledWriter* ConstructStyledWriter(Json.StyledWriter* writer)
 	{
 		*(int*)writer = 0;
-		bwn((std.pv*)((byte*)writer + 4));
-		baf((std.bm*)((byte*)writer + 16));
-		baf((std.bm*)((byte*)writer + 40));
+		ConstructStringVector((std.pv*)((byte*)writer + 4));
+		ConstructEmptyString((std.bm*)((byte*)writer + 16));
+		ConstructEmptyString((std.bm*)((byte*)writer + 40));
 		*(int*)((byte*)writer + 64) = 74;
 		*(int*)((byte*)writer + 68) = 3;
 		*((byte*)writer + 72) = 0;
@@ -195,11 +195,11 @@ internal unsafe partial class Module1
 	// The output stream is given here, as the helpers write to it before any document is written.
 	internal static Json.StyledStreamWriter* ConstructStyledStreamWriter(Json.StyledStreamWriter* writer, int os, sbyte* indentation)
 	{
-		bwn((std.pv*)writer);
+		ConstructStringVector((std.pv*)writer);
 		*(int*)((byte*)writer + 12) = os;
-		baf((std.bm*)((byte*)writer + 16));
+		ConstructEmptyString((std.bm*)((byte*)writer + 16));
 		*(int*)((byte*)writer + 40) = 74;
-		bjx(baf((std.bm*)((byte*)writer + 44)), indentation);
+		StringAssignOperator(ConstructEmptyString((std.bm*)((byte*)writer + 44)), indentation);
 		*((byte*)writer + 68) = 0;
 		return writer;
 	}

@@ -6,50 +6,50 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-	internal static void bam(std.bm* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
+	internal static void StringTidyStorage(std.bm* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
 	{
 		StringTidy((byte*)self, built, newsize, 1);
 	}
 
-	internal static std.bm* baj(std.bm* self, std.bm* right, uint off, uint count)
+	internal static std.bm* StringAssign(std.bm* self, std.bm* right, uint off, uint count)
 	{
 		StringReplace((byte*)self, 0u, uint.MaxValue, StringText((byte*)right, 1) + off, StringCountFrom((byte*)right, off, count), 1);
 		return self;
 	}
 
-	internal static std.bm* baj(std.bm* self, sbyte* p, uint count)
+	internal static std.bm* StringAssign(std.bm* self, sbyte* p, uint count)
 	{
 		StringReplace((byte*)self, 0u, uint.MaxValue, (byte*)p, count, 1);
 		return self;
 	}
 
-	internal static std.bm* baj(std.bm* self, uint count, sbyte ch)
+	internal static std.bm* StringAssign(std.bm* self, uint count, sbyte ch)
 	{
 		StringReplaceWithChars((byte*)self, 0u, uint.MaxValue, count, ch);
 		return self;
 	}
 
-	internal static std.bm* bfk(std.bm* self, std.bm* right, uint off, uint count)
+	internal static std.bm* StringAppend(std.bm* self, std.bm* right, uint off, uint count)
 	{
-		StringReplace((byte*)self, bkb(self), 0u, StringText((byte*)right, 1) + off, StringCountFrom((byte*)right, off, count), 1);
+		StringReplace((byte*)self, StringSize(self), 0u, StringText((byte*)right, 1) + off, StringCountFrom((byte*)right, off, count), 1);
 		return self;
 	}
 
-	internal static std.bm* bfk(std.bm* self, sbyte* p, uint count)
+	internal static std.bm* StringAppend(std.bm* self, sbyte* p, uint count)
 	{
-		StringReplace((byte*)self, bkb(self), 0u, (byte*)p, count, 1);
+		StringReplace((byte*)self, StringSize(self), 0u, (byte*)p, count, 1);
 		return self;
 	}
 
-	internal static std.bm* bfk(std.bm* self, uint count, sbyte ch)
+	internal static std.bm* StringAppend(std.bm* self, uint count, sbyte ch)
 	{
-		StringReplaceWithChars((byte*)self, bkb(self), 0u, count, ch);
+		StringReplaceWithChars((byte*)self, StringSize(self), 0u, count, ch);
 		return self;
 	}
 
-	internal static void bkc(std.bm* self, uint newsize)
+	internal static void StringResize(std.bm* self, uint newsize)
 	{
-		uint size = bkb(self);
+		uint size = StringSize(self);
 		// Growing pads with 0 chars, as resize does; shrinking cuts the tail.
 		if (newsize > size)
 		{
@@ -61,34 +61,34 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static uint coo(std.bm* self, sbyte* p, uint off, uint count)
+	internal static uint StringFindChars(std.bm* self, sbyte* p, uint off, uint count)
 	{
 		return StringFind((byte*)self, (byte*)p, off, count, 1);
 	}
 
-	internal static std.bm* con(std.bm* self, uint pos, uint len, std.bm* right, uint roff, uint count)
+	internal static std.bm* StringReplaceWithString(std.bm* self, uint pos, uint len, std.bm* right, uint roff, uint count)
 	{
 		StringReplace((byte*)self, pos, len, StringText((byte*)right, 1) + roff, StringCountFrom((byte*)right, roff, count), 1);
 		return self;
 	}
 
-	internal static void bfs(std.bx* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
+	internal static void WideStringTidyStorage(std.bx* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
 	{
 		StringTidy((byte*)self, built, newsize, 2);
 	}
 
-	internal static std.bx* bfq(std.bx* self, std.bx* right, uint off, uint count)
+	internal static std.bx* WideStringAssign(std.bx* self, std.bx* right, uint off, uint count)
 	{
 		StringReplace((byte*)self, 0u, uint.MaxValue, StringText((byte*)right, 2) + off * 2u, StringCountFrom((byte*)right, off, count), 2);
 		return self;
 	}
 
-	internal static uint cov(std.bx* self, char* p, uint off, uint count)
+	internal static uint WideStringFindChars(std.bx* self, char* p, uint off, uint count)
 	{
 		return StringFind((byte*)self, (byte*)p, off, count, 2);
 	}
 
-	internal static std.bx* cor(std.bx* self, uint pos, uint len, std.bx* right, uint roff, uint count)
+	internal static std.bx* WideStringReplaceWithString(std.bx* self, uint pos, uint len, std.bx* right, uint roff, uint count)
 	{
 		StringReplace((byte*)self, pos, len, StringText((byte*)right, 2) + roff * 2u, StringCountFrom((byte*)right, roff, count), 2);
 		return self;

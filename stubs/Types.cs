@@ -34,7 +34,7 @@ namespace std
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sentry { }
 	}
-	// Stream buffer part (layout ours, read through czg..czp) and the string buffer around it.
+	// Stream buffer part (layout ours, read through StreamBufferReadStart..StreamBufferSetWriteArea) and the string buffer around it.
 	[StructLayout(LayoutKind.Sequential, Size = 56)] internal struct cg { }
 	[StructLayout(LayoutKind.Sequential, Size = 64)] internal struct se { }
 	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct cx { }

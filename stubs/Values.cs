@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
 	// Answers read-only lookups of missing members; nobody owns or frees it.
-	private static readonly Json.Value* SharedNullValue = btc((Json.Value*)@new(16u), Json.ValueType.nullValue);
+	private static readonly Json.Value* SharedNullValue = ConstructValue((Json.Value*)@new(16u), Json.ValueType.nullValue);
 
 	// strcmp: bytes compare as unsigned.
 	private static int CompareText(sbyte* left, sbyte* right)
@@ -18,7 +18,7 @@ internal unsafe partial class Module1
 		return (byte)*left - (byte)*right;
 	}
 
-	// A malloc'd copy, so that bru can free it.
+	// A malloc'd copy, so that ValueAllocatorReleaseString can free it.
 	private static sbyte* DuplicateText(sbyte* text)
 	{
 		uint length = 0u;
@@ -38,13 +38,13 @@ internal unsafe partial class Module1
 	private static std.qq* TreeBound(std.qa* self, Json.Value.CZString* key, bool upper)
 	{
 		std.qq* result = *(std.qq**)self;
-		std.qq* node = *byh(result);
-		while (*byf(node) == 0)
+		std.qq* node = *TreeNodeParent(result);
+		while (*TreeNodeIsNil(node) == 0)
 		{
-			if (upper ? bsx(key, bxw(self, node)) : !bsx(bxw(self, node), key))
+			if (upper ? CZStringLess(key, TreeNodeKey(self, node)) : !CZStringLess(TreeNodeKey(self, node), key))
 			{
 				result = node;
-				node = *byg(node);
+				node = *TreeNodeLeft(node);
 			}
 			else
 			{
@@ -58,22 +58,22 @@ internal unsafe partial class Module1
 	// The tree isn't balanced, so a left child is rotated up first instead of recursing: the depth stays flat.
 	private static void DestroySubtree(std.qa* self, std.qq* node)
 	{
-		while (*byf(node) == 0)
+		while (*TreeNodeIsNil(node) == 0)
 		{
-			std.qq* left = *byg(node);
-			if (*byf(left) == 0)
+			std.qq* left = *TreeNodeLeft(node);
+			if (*TreeNodeIsNil(left) == 0)
 			{
-				*byg(node) = TreeNodeRight(left);
+				*TreeNodeLeft(node) = TreeNodeRight(left);
 				*(std.qq**)((byte*)left + 8) = node;
 				node = left;
 				continue;
 			}
 			std.qq* right = TreeNodeRight(node);
-			Json.Value.CZString* key = bxw(self, node);
+			Json.Value.CZString* key = TreeNodeKey(self, node);
 			// Only policy 1 (duplicate) owns its text.
 			if (*(int*)((byte*)key + 4) == 1)
 			{
-				bru(null, bta(key));
+				ValueAllocatorReleaseString(null, CZStringCStr(key));
 			}
 			DestroyValue((Json.Value*)((byte*)node + 24));
 			delete(node);
@@ -87,13 +87,13 @@ internal unsafe partial class Module1
 		// Bit 8 of the type word marks a string the value owns.
 		if (type == 4 && (*(int*)((byte*)value + 8) & 256) != 0)
 		{
-			bru(null, btr(value));
+			ValueAllocatorReleaseString(null, ValueAsCString(value));
 		}
 		else if (type == 6 || type == 7)
 		{
 			std.pt* map = (std.pt*)(*(int*)value);
-			bwa(map);
-			bya((std.qr*)map);
+			ValueMapClear(map);
+			FreeTreeHeadNode((std.qr*)map);
 			delete(map);
 		}
 		sbyte** comments = *(sbyte***)((byte*)value + 12);
@@ -101,7 +101,7 @@ internal unsafe partial class Module1
 		{
 			for (int i = 0; i < 3; i++)
 			{
-				bru(null, comments[i]);
+				ValueAllocatorReleaseString(null, comments[i]);
 			}
 			delete(comments);
 		}
@@ -114,102 +114,102 @@ internal unsafe partial class Module1
 		{
 			// A null value owns nothing but its comments, and keeps them.
 			int comments = *(int*)((byte*)self + 12);
-			btc(self, Json.ValueType.objectValue);
+			ConstructValue(self, Json.ValueType.objectValue);
 			*(int*)((byte*)self + 12) = comments;
 		}
 		std.qa* map = (std.qa*)(*(int*)self);
 		std.qq* head = *(std.qq**)map;
 		std.qq* parent = head;
-		std.qq* node = *byh(head);
+		std.qq* node = *TreeNodeParent(head);
 		bool less = true;
-		while (*byf(node) == 0)
+		while (*TreeNodeIsNil(node) == 0)
 		{
 			parent = node;
-			less = bsx(key, bxw(map, node));
-			if (!less && !bsx(bxw(map, node), key))
+			less = CZStringLess(key, TreeNodeKey(map, node));
+			if (!less && !CZStringLess(TreeNodeKey(map, node), key))
 			{
 				if (*(int*)((byte*)key + 4) == 1)
 				{
-					bru(null, bta(key));
+					ValueAllocatorReleaseString(null, CZStringCStr(key));
 				}
 				return (Json.Value*)((byte*)node + 24);
 			}
-			node = less ? *byg(node) : TreeNodeRight(node);
+			node = less ? *TreeNodeLeft(node) : TreeNodeRight(node);
 		}
 		node = (std.qq*)@new(40u);
-		*byg(node) = head;
-		*byh(node) = parent;
+		*TreeNodeLeft(node) = head;
+		*TreeNodeParent(node) = parent;
 		*(std.qq**)((byte*)node + 8) = head;
-		*bye(node) = 0;
-		*byf(node) = 0;
-		*(long*)bxw(map, node) = *(long*)key;
-		btc((Json.Value*)((byte*)node + 24), Json.ValueType.nullValue);
+		*TreeNodeColor(node) = 0;
+		*TreeNodeIsNil(node) = 0;
+		*(long*)TreeNodeKey(map, node) = *(long*)key;
+		ConstructValue((Json.Value*)((byte*)node + 24), Json.ValueType.nullValue);
 		// Keep the head's first (left), root (parent) and last (right) links right.
 		if (parent == head)
 		{
-			*byg(head) = node;
-			*byh(head) = node;
-			*bxs(map) = node;
+			*TreeNodeLeft(head) = node;
+			*TreeNodeParent(head) = node;
+			*TreeRightmostNode(map) = node;
 		}
 		else if (less)
 		{
-			*byg(parent) = node;
-			if (*byg(head) == parent)
+			*TreeNodeLeft(parent) = node;
+			if (*TreeNodeLeft(head) == parent)
 			{
-				*byg(head) = node;
+				*TreeNodeLeft(head) = node;
 			}
 		}
 		else
 		{
 			*(std.qq**)((byte*)parent + 8) = node;
-			if (*bxs(map) == parent)
+			if (*TreeRightmostNode(map) == parent)
 			{
-				*bxs(map) = node;
+				*TreeRightmostNode(map) = node;
 			}
 		}
 		*(int*)((byte*)map + 4) += 1;
 		return (Json.Value*)((byte*)node + 24);
 	}
 
-	internal static std.qq* cbq(std.qr* self)
+	internal static std.qq* TreeCreateHeadNode(std.qr* self)
 	{
 		std.qq* head = (std.qq*)@new(40u);
-		*byg(head) = head;
-		*byh(head) = head;
+		*TreeNodeLeft(head) = head;
+		*TreeNodeParent(head) = head;
 		*(std.qq**)((byte*)head + 8) = head;
-		*bye(head) = 1;
-		*byf(head) = 1;
+		*TreeNodeColor(head) = 1;
+		*TreeNodeIsNil(head) = 1;
 		return head;
 	}
 
-	internal static std.qq* bxp(std.qa* self, Json.Value.CZString* key)
+	internal static std.qq* TreeLowerBoundNode(std.qa* self, Json.Value.CZString* key)
 	{
 		return TreeBound(self, key, false);
 	}
 
-	internal static std.qp* cac(std.qa* self, std.qp* result, Json.Value.CZString* key)
+	internal static std.qp* TreeEqualRangeNodes(std.qa* self, std.qp* result, Json.Value.CZString* key)
 	{
 		*(std.qq**)result = TreeBound(self, key, false);
 		*(std.qq**)((byte*)result + 4) = TreeBound(self, key, true);
 		return result;
 	}
 
-	internal static std.pr* byn(std.pr* self)
+	internal static std.pr* TreeIteratorIncrement(std.pr* self)
 	{
 		std.qq* node = *(std.qq**)self;
-		if (*byf(TreeNodeRight(node)) == 0)
+		if (*TreeNodeIsNil(TreeNodeRight(node)) == 0)
 		{
 			node = TreeNodeRight(node);
-			while (*byf(*byg(node)) == 0)
+			while (*TreeNodeIsNil(*TreeNodeLeft(node)) == 0)
 			{
-				node = *byg(node);
+				node = *TreeNodeLeft(node);
 			}
 		}
 		else
 		{
 			// Climb while coming up from a right child; the head ends the walk.
 			std.qq* parent;
-			while (*byf(parent = *byh(node)) == 0 && node == TreeNodeRight(parent))
+			while (*TreeNodeIsNil(parent = *TreeNodeParent(node)) == 0 && node == TreeNodeRight(parent))
 			{
 				node = parent;
 			}
@@ -219,18 +219,18 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static std.pr* byo(std.pr* self)
+	internal static std.pr* TreeIteratorDecrement(std.pr* self)
 	{
 		std.qq* node = *(std.qq**)self;
-		if (*byf(node) != 0)
+		if (*TreeNodeIsNil(node) != 0)
 		{
 			// Back from the head (end) is the last node.
 			node = TreeNodeRight(node);
 		}
-		else if (*byf(*byg(node)) == 0)
+		else if (*TreeNodeIsNil(*TreeNodeLeft(node)) == 0)
 		{
-			node = *byg(node);
-			while (*byf(TreeNodeRight(node)) == 0)
+			node = *TreeNodeLeft(node);
+			while (*TreeNodeIsNil(TreeNodeRight(node)) == 0)
 			{
 				node = TreeNodeRight(node);
 			}
@@ -238,7 +238,7 @@ internal unsafe partial class Module1
 		else
 		{
 			std.qq* parent;
-			while (*byf(parent = *byh(node)) == 0 && node == *byg(parent))
+			while (*TreeNodeIsNil(parent = *TreeNodeParent(node)) == 0 && node == *TreeNodeLeft(parent))
 			{
 				node = parent;
 			}
@@ -248,48 +248,48 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static void bwa(std.pt* self)
+	internal static void ValueMapClear(std.pt* self)
 	{
 		std.qq* head = *(std.qq**)self;
-		DestroySubtree((std.qa*)self, *byh(head));
-		*byg(head) = head;
-		*byh(head) = head;
+		DestroySubtree((std.qa*)self, *TreeNodeParent(head));
+		*TreeNodeLeft(head) = head;
+		*TreeNodeParent(head) = head;
 		*(std.qq**)((byte*)head + 8) = head;
 		*(int*)((byte*)self + 4) = 0;
 	}
 
-	internal static Json.PathArgument* cdy(std.qc* self, std.pu* pair)
+	internal static Json.PathArgument* MapPairSelectKey(std.qc* self, std.pu* pair)
 	{
 		return (Json.PathArgument*)pair;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bsx(Json.Value.CZString* self, Json.Value.CZString* other)
+	internal static bool CZStringLess(Json.Value.CZString* self, Json.Value.CZString* other)
 	{
-		if (bta(self) != null)
+		if (CZStringCStr(self) != null)
 		{
-			return CompareText(bta(self), bta(other)) < 0;
+			return CompareText(CZStringCStr(self), CZStringCStr(other)) < 0;
 		}
-		return bsz(self) < bsz(other);
+		return CZStringIndex(self) < CZStringIndex(other);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bsy(Json.Value.CZString* self, Json.Value.CZString* other)
+	internal static bool CZStringEquals(Json.Value.CZString* self, Json.Value.CZString* other)
 	{
-		if (bta(self) != null)
+		if (CZStringCStr(self) != null)
 		{
-			return CompareText(bta(self), bta(other)) == 0;
+			return CompareText(CZStringCStr(self), CZStringCStr(other)) == 0;
 		}
-		return bsz(self) == bsz(other);
+		return CZStringIndex(self) == CZStringIndex(other);
 	}
 
 	// Walks two maps of equal size pair by pair; with less, the first differing pair decides.
 	private static bool CompareMaps(std.qa* left, std.qa* right, bool less)
 	{
 		std.qq* head = *(std.qq**)left;
-		std.qq* l = *byg(head);
-		std.qq* r = *byg(*(std.qq**)right);
-		for (; l != head; byn((std.pr*)&l), byn((std.pr*)&r))
+		std.qq* l = *TreeNodeLeft(head);
+		std.qq* r = *TreeNodeLeft(*(std.qq**)right);
+		for (; l != head; TreeIteratorIncrement((std.pr*)&l), TreeIteratorIncrement((std.pr*)&r))
 		{
 			std.pu* a = (std.pu*)((byte*)l + 16);
 			std.pu* b = (std.pu*)((byte*)r + 16);
@@ -306,12 +306,12 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool btl(Json.Value* self, Json.Value* other)
+	internal static bool ValueLess(Json.Value* self, Json.Value* other)
 	{
-		Json.ValueType type = btj(self);
-		if (type != btj(other))
+		Json.ValueType type = ValueGetType(self);
+		if (type != ValueGetType(other))
 		{
-			return type < btj(other);
+			return type < ValueGetType(other);
 		}
 		switch (type)
 		{
@@ -325,14 +325,14 @@ internal unsafe partial class Module1
 				return *(byte*)self < *(byte*)other;
 			case Json.ValueType.stringValue:
 				// A null string sorts first.
-				return btr(other) != null && (btr(self) == null || CompareText(btr(self), btr(other)) < 0);
+				return ValueAsCString(other) != null && (ValueAsCString(self) == null || CompareText(ValueAsCString(self), ValueAsCString(other)) < 0);
 			case Json.ValueType.arrayValue:
 			case Json.ValueType.objectValue:
 				std.qa* left = (std.qa*)(*(int*)self);
 				std.qa* right = (std.qa*)(*(int*)other);
-				if (bvx(left) != bvx(right))
+				if (TreeSize(left) != TreeSize(right))
 				{
-					return bvx(left) < bvx(right);
+					return TreeSize(left) < TreeSize(right);
 				}
 				return CompareMaps(left, right, true);
 		}
@@ -340,10 +340,10 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool btp(Json.Value* self, Json.Value* other)
+	internal static bool ValueEquals(Json.Value* self, Json.Value* other)
 	{
-		Json.ValueType type = btj(self);
-		if (type != btj(other))
+		Json.ValueType type = ValueGetType(self);
+		if (type != ValueGetType(other))
 		{
 			return false;
 		}
@@ -357,31 +357,31 @@ internal unsafe partial class Module1
 			case Json.ValueType.booleanValue:
 				return *(byte*)self == *(byte*)other;
 			case Json.ValueType.stringValue:
-				return btr(self) == btr(other) || btr(self) != null && btr(other) != null && CompareText(btr(self), btr(other)) == 0;
+				return ValueAsCString(self) == ValueAsCString(other) || ValueAsCString(self) != null && ValueAsCString(other) != null && CompareText(ValueAsCString(self), ValueAsCString(other)) == 0;
 			case Json.ValueType.arrayValue:
 			case Json.ValueType.objectValue:
 				std.qa* left = (std.qa*)(*(int*)self);
 				std.qa* right = (std.qa*)(*(int*)other);
-				return bvx(left) == bvx(right) && CompareMaps(left, right, false);
+				return TreeSize(left) == TreeSize(right) && CompareMaps(left, right, false);
 		}
 		return true;
 	}
 
-	internal static uint bty(Json.Value* self)
+	internal static uint ValueSize(Json.Value* self)
 	{
 		std.qa* map = (std.qa*)(*(int*)self);
-		switch (btj(self))
+		switch (ValueGetType(self))
 		{
 			case Json.ValueType.arrayValue:
 				// Array members are keyed by index; the last node holds the highest.
-				return bvy(map) ? 0u : (uint)(bsz(bxw(map, *bxs(map))) + 1);
+				return TreeEmpty(map) ? 0u : (uint)(CZStringIndex(TreeNodeKey(map, *TreeRightmostNode(map))) + 1);
 			case Json.ValueType.objectValue:
-				return bvx(map);
+				return TreeSize(map);
 		}
 		return 0u;
 	}
 
-	internal static Json.Value* buf(Json.Value* self, sbyte* key, [MarshalAs(UnmanagedType.U1)] bool isStatic)
+	internal static Json.Value* ValueResolveReference(Json.Value* self, sbyte* key, [MarshalAs(UnmanagedType.U1)] bool isStatic)
 	{
 		Json.Value.CZString* actualKey = stackalloc Json.Value.CZString[1];
 		*(int*)actualKey = (int)(isStatic ? key : DuplicateText(key));
@@ -389,9 +389,9 @@ internal unsafe partial class Module1
 		return FindOrInsertMember(self, actualKey);
 	}
 
-	internal static Json.Value* dbu(Json.Value* self, sbyte* key)
+	internal static Json.Value* ValueConstMember(Json.Value* self, sbyte* key)
 	{
-		if (btj(self) == Json.ValueType.nullValue)
+		if (ValueGetType(self) == Json.ValueType.nullValue)
 		{
 			return SharedNullValue;
 		}
@@ -400,7 +400,7 @@ internal unsafe partial class Module1
 		*(int*)((byte*)actualKey + 4) = 0;
 		std.qa* map = (std.qa*)(*(int*)self);
 		std.po* found = stackalloc std.po[1];
-		bwc(map, found, actualKey);
+		TreeFind(map, found, actualKey);
 		if (*(std.qq**)found == *(std.qq**)map)
 		{
 			return SharedNullValue;
@@ -409,25 +409,25 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool bux(Json.Value* self, Json.CommentPlacement placement)
+	internal static bool ValueHasComment(Json.Value* self, Json.CommentPlacement placement)
 	{
 		sbyte** comments = *(sbyte***)((byte*)self + 12);
 		return comments != null && comments[(int)placement] != null;
 	}
 
-	internal static void buw(Json.Value* self, sbyte* text, Json.CommentPlacement placement)
+	internal static void ValueSetComment(Json.Value* self, sbyte* text, Json.CommentPlacement placement)
 	{
 		if (*(int*)((byte*)self + 12) == 0)
 		{
 			Json.Value.CommentInfo* comments = (Json.Value.CommentInfo*)@new(12u);
 			for (int i = 0; i < 3; i++)
 			{
-				bsq(comments + i);
+				ConstructCommentInfo(comments + i);
 			}
 			*(int*)((byte*)self + 12) = (int)comments;
 		}
 		sbyte** slot = *(sbyte***)((byte*)self + 12) + (int)placement;
-		bru(null, *slot);
+		ValueAllocatorReleaseString(null, *slot);
 		*slot = DuplicateText(text);
 	}
 }

@@ -7,8 +7,8 @@ public unsafe class ContainerTests
 	static void Str(std.bm* s, string text)
 	{
 		System.IntPtr p = Marshal.StringToHGlobalAnsi(text);
-		Module1.baf(s);
-		Module1.bjx(s, (sbyte*)p);
+		Module1.ConstructEmptyString(s);
+		Module1.StringAssignOperator(s, (sbyte*)p);
 		Marshal.FreeHGlobal(p);
 	}
 
@@ -16,43 +16,43 @@ public unsafe class ContainerTests
 	public void NodeStackPushesAcrossBlocksAndMapGrowth()
 	{
 		std.oc* s = stackalloc std.oc[1];
-		Module1.bki(s);
-		Assert.True(Module1.bkk(s));
+		Module1.ConstructNodeStack(s);
+		Assert.True(Module1.NodeStackEmpty(s));
 		for (int i = 1; i <= 40; i++)
 		{
 			Json.Value* v = (Json.Value*)i;
-			Module1.bkj(s, &v);
-			Assert.Equal(i, (int)*Module1.bkl(s));
+			Module1.NodeStackPush(s, &v);
+			Assert.Equal(i, (int)*Module1.NodeStackTop(s));
 		}
 		Assert.Equal(16, ((int*)s)[2]);
 		int* it = stackalloc int[3];
-		Module1.bmv((std.od*)it, (std.oo*)s);
+		Module1.ErrorInfoDequeIteratorAdopt((std.od*)it, (std.oo*)s);
 		it[2] = 37;
-		Assert.Equal(38, (int)*Module1.bmw((std.op*)it));
+		Assert.Equal(38, (int)*Module1.ValuePointerDequeIteratorValue((std.op*)it));
 		for (int i = 40; i > 0; i--)
 		{
-			Assert.Equal(i, (int)*Module1.bkl(s));
-			Module1.bkm(s);
+			Assert.Equal(i, (int)*Module1.NodeStackTop(s));
+			Module1.NodeStackPop(s);
 		}
-		Assert.True(Module1.bkk(s));
+		Assert.True(Module1.NodeStackEmpty(s));
 		Json.Value* w = (Json.Value*)99;
-		Module1.bkj(s, &w);
-		Assert.Equal(99, (int)*Module1.bkl(s));
+		Module1.NodeStackPush(s, &w);
+		Assert.Equal(99, (int)*Module1.NodeStackTop(s));
 	}
 
 	[Fact]
 	public void ErrorListGrowsShrinksAndClears()
 	{
 		int* e = stackalloc int[5];
-		Module1.bks((std.of*)e, 10);
-		Assert.Equal(10u, Module1.bkt((std.of*)e));
+		Module1.ErrorInfoDequeResize((std.of*)e, 10);
+		Assert.Equal(10u, Module1.ErrorInfoDequeSize((std.of*)e));
 		Assert.Equal(16, e[2]);
 		Assert.Equal(0, *(int*)(((byte**)e[1])[9] + 28));
-		Module1.bks((std.of*)e, 3);
-		Assert.Equal(3u, Module1.bkt((std.of*)e));
-		Module1.bks((std.of*)e, 5);
-		Assert.Equal(5u, Module1.bkt((std.of*)e));
-		Module1.bkv((std.of*)e);
+		Module1.ErrorInfoDequeResize((std.of*)e, 3);
+		Assert.Equal(3u, Module1.ErrorInfoDequeSize((std.of*)e));
+		Module1.ErrorInfoDequeResize((std.of*)e, 5);
+		Assert.Equal(5u, Module1.ErrorInfoDequeSize((std.of*)e));
+		Module1.ErrorInfoDequeClear((std.of*)e);
 		Assert.Equal(new[] { 0, 0, 0, 0 }, new[] { e[1], e[2], e[3], e[4] });
 	}
 
@@ -60,17 +60,17 @@ public unsafe class ContainerTests
 	public void PointerVectorGrowsAndPushesItsOwnElement()
 	{
 		int* v = stackalloc int[3];
-		Module1.bvj((std.pw*)v);
+		Module1.ConstructPathArgumentPointerVector((std.pw*)v);
 		for (int i = 1; i <= 4; i++)
 		{
 			Json.PathArgument* p = (Json.PathArgument*)i;
-			Module1.bvk((std.pw*)v, &p);
+			Module1.PathArgumentPointerVectorPushBack((std.pw*)v, &p);
 		}
 		Assert.Equal(v[1], v[2]);
-		Module1.bvk((std.pw*)v, (Json.PathArgument**)v[0] + 1);
+		Module1.PathArgumentPointerVectorPushBack((std.pw*)v, (Json.PathArgument**)v[0] + 1);
 		int* a = (int*)v[0];
 		Assert.Equal(new[] { 1, 2, 3, 4, 2 }, new[] { a[0], a[1], a[2], a[3], a[4] });
-		Module1.bvl((std.pw*)v);
+		Module1.DestroyPathArgumentPointerVector((std.pw*)v);
 		Assert.Equal(0, v[0]);
 	}
 
@@ -79,14 +79,14 @@ public unsafe class ContainerTests
 	{
 		std.pv* v = stackalloc std.pv[1];
 		std.bm* s = stackalloc std.bm[1];
-		Module1.bwn(v);
+		Module1.ConstructStringVector(v);
 		for (int i = 0; i < 3; i++)
 		{
 			Str(s, "long string number " + i);
-			Module1.bwo(v, s);
+			Module1.StringVectorPushBackMoved(v, s);
 		}
 		Assert.Equal(((int*)v)[1], ((int*)v)[2]);
-		Module1.bwo(v, Module1.StringVectorAt(v, 1));
+		Module1.StringVectorPushBackMoved(v, Module1.StringVectorAt(v, 1));
 		Assert.Equal("long string number 1", Text(Module1.StringVectorAt(v, 3)));
 		Assert.Equal("long string number 2", Text(Module1.StringVectorAt(v, 2)));
 		Assert.Equal("", Text(Module1.StringVectorAt(v, 1)));
@@ -96,7 +96,7 @@ public unsafe class ContainerTests
 		Assert.Equal(96, *(int*)&e - *(int*)&b);
 		Module1.StringVectorClear(v);
 		Assert.True(Module1.StringVectorEmpty(v) && ((int*)v)[2] != ((int*)v)[0]);
-		Module1.bwp(v);
+		Module1.DestroyStringVector(v);
 		Assert.Equal(0, ((int*)v)[2]);
 
 		byte* w = stackalloc byte[76];
@@ -105,7 +105,7 @@ public unsafe class ContainerTests
 		Module1.StyledWriterPushValue((Json.StyledWriter*)w, s);
 		Assert.Equal("a value that stays put", Text(s));
 		Assert.Equal("a value that stays put", Text(Module1.StringVectorAt((std.pv*)(w + 4), 0)));
-		Module1.bwp((std.pv*)(w + 4));
+		Module1.DestroyStringVector((std.pv*)(w + 4));
 	}
 
 	[Fact]
@@ -131,7 +131,7 @@ public unsafe class ContainerTests
 		Assert.Equal("k", Text((std.bm*)(q + 1)));
 		Assert.Equal(0x200000005, ((long*)q)[3]);
 		int* v = stackalloc int[3] { (int)q, (int)end, (int)end };
-		Module1.bvq((std.py*)v);
+		Module1.DestroyPathArgumentVector((std.py*)v);
 		Assert.Equal(new[] { 0, 0, 0 }, new[] { v[0], v[1], v[2] });
 	}
 }

@@ -10,23 +10,23 @@ public unsafe class ReaderTests
 	{
 		Json.Reader* r = (Json.Reader*)Marshal.AllocHGlobal(112);
 		Json.Features f;
-		return strict ? Module1.ConstructReader(r, Module1.bil(&f)) : Module1.ConstructReader(r);
+		return strict ? Module1.ConstructReader(r, Module1.FeaturesStrictMode(&f)) : Module1.ConstructReader(r);
 	}
 
 	static bool Parse(Json.Reader* r, string doc, out Json.Value* root, bool collect = false)
 	{
-		root = Module1.btc((Json.Value*)Marshal.AllocHGlobal(16), Json.ValueType.nullValue);
-		return Module1.bir(r, Str(doc), root, collect);
+		root = Module1.ConstructValue((Json.Value*)Marshal.AllocHGlobal(16), Json.ValueType.nullValue);
+		return Module1.ReaderParse(r, Str(doc), root, collect);
 	}
 
-	static Json.Value* Member(Json.Value* v, string key) => Module1.dbv(v, Str(key));
+	static Json.Value* Member(Json.Value* v, string key) => Module1.ValueConstMemberByString(v, Str(key));
 
 	static Json.Value* At(Json.Value* array, int i)
 	{
 		Json.Value.CZString key;
 		std.po it;
-		Module1.bwc(*(std.qa**)array, &it, Module1.bst(&key, i));
-		return Module1.bsd((Json.ValueIteratorBase*)&it);
+		Module1.TreeFind(*(std.qa**)array, &it, Module1.ConstructCZStringIndex(&key, i));
+		return Module1.ValueIteratorDeref((Json.ValueIteratorBase*)&it);
 	}
 
 	static byte[] Bytes(sbyte* s)
@@ -51,27 +51,27 @@ public unsafe class ReaderTests
 		Assert.True(Parse(NewReader(), "{\"o\": {\"a\": [-12, 4000000000, 1.5, 2e3, true, false, null, []]},\n"
 			+ " \"s\": \"q\\\" b\\\\ s\\/ \\b\\f\\n\\r\\t \\u00e9 \\ud83d\\ude00 \\uD836\\uDC00\", \"n\": [1e400, -1e400]}", out root));
 		Json.Value* a = Member(Member(root, "o"), "a");
-		Assert.Equal(Json.ValueType.arrayValue, Module1.btj(a));
-		Assert.True(Module1.buh(a, 7u));
-		Assert.False(Module1.buh(a, 8u));
-		Assert.Equal(Json.ValueType.intValue, Module1.btj(At(a, 0)));
+		Assert.Equal(Json.ValueType.arrayValue, Module1.ValueGetType(a));
+		Assert.True(Module1.ValueIsValidIndex(a, 7u));
+		Assert.False(Module1.ValueIsValidIndex(a, 8u));
+		Assert.Equal(Json.ValueType.intValue, Module1.ValueGetType(At(a, 0)));
 		Assert.Equal(-12, *(int*)At(a, 0));
-		Assert.Equal(Json.ValueType.uintValue, Module1.btj(At(a, 1)));
+		Assert.Equal(Json.ValueType.uintValue, Module1.ValueGetType(At(a, 1)));
 		Assert.Equal(4000000000u, *(uint*)At(a, 1));
-		Assert.Equal(Json.ValueType.realValue, Module1.btj(At(a, 2)));
+		Assert.Equal(Json.ValueType.realValue, Module1.ValueGetType(At(a, 2)));
 		Assert.Equal(1.5, *(double*)At(a, 2));
-		Assert.Equal(Json.ValueType.realValue, Module1.btj(At(a, 3)));
+		Assert.Equal(Json.ValueType.realValue, Module1.ValueGetType(At(a, 3)));
 		Assert.Equal(2000.0, *(double*)At(a, 3));
-		Assert.True(Module1.bun(At(a, 4)) && *(bool*)At(a, 4));
-		Assert.True(Module1.bun(At(a, 5)) && !*(bool*)At(a, 5));
-		Assert.True(Module1.bum(At(a, 6)));
-		Assert.Equal(Json.ValueType.arrayValue, Module1.btj(At(a, 7)));
+		Assert.True(Module1.ValueIsBool(At(a, 4)) && *(bool*)At(a, 4));
+		Assert.True(Module1.ValueIsBool(At(a, 5)) && !*(bool*)At(a, 5));
+		Assert.True(Module1.ValueIsNull(At(a, 6)));
+		Assert.Equal(Json.ValueType.arrayValue, Module1.ValueGetType(At(a, 7)));
 		Json.Value* s = Member(root, "s");
-		Assert.True(Module1.but(s));
+		Assert.True(Module1.ValueIsString(s));
 		Assert.Equal(0x100, *(int*)((byte*)s + 8) & 0x100);
 		byte[] expected = { (byte)'q', (byte)'"', 32, (byte)'b', (byte)'\\', 32, (byte)'s', (byte)'/', 32, 8, 12, 10, 13, 9, 32,
 			0xC3, 0xA9, 32, 0xF0, 0x9F, 0x98, 0x80, 32, 0xF0, 0x9D, 0xA0, 0x80 };
-		Assert.Equal(expected, Bytes(Module1.btr(s)));
+		Assert.Equal(expected, Bytes(Module1.ValueAsCString(s)));
 		// Past the double range: infinity, as %lf reads it.
 		Assert.Equal(double.PositiveInfinity, *(double*)At(Member(root, "n"), 0));
 		Assert.Equal(double.NegativeInfinity, *(double*)At(Member(root, "n"), 1));
@@ -134,10 +134,10 @@ public unsafe class ReaderTests
 			Json.Reader* r = NewReader();
 			Json.Value* root;
 			Assert.False(Parse(r, doc.Replace("{0}", nl), out root));
-			Assert.Equal(1u, Module1.bkt((std.of*)((byte*)r + 20)));
+			Assert.Equal(1u, Module1.ErrorInfoDequeSize((std.of*)((byte*)r + 20)));
 			byte* info = **(byte***)((byte*)r + 24);
 			int l, c;
-			Module1.bjs(r, *(sbyte**)(info + 4), &l, &c);
+			Module1.ReaderGetLocationLineAndColumn(r, *(sbyte**)(info + 4), &l, &c);
 			Assert.Equal((line, column), (l, c));
 		}
 	}

@@ -14,7 +14,7 @@ public unsafe class StreamTests
 	static string Line(std.bt* s)
 	{
 		std.bm* line = Str("?");
-		Module1.bog(s, line, (sbyte)'\n');
+		Module1.InputStreamReadLine(s, line, (sbyte)'\n');
 		return Text(line);
 	}
 
@@ -67,12 +67,12 @@ public unsafe class StreamTests
 		Json.StyledWriter* w = stackalloc Json.StyledWriter[1];
 		Module1.ConstructStyledWriter(w);
 		std.bm* doc = (std.bm*)((byte*)w + 16);
-		Module1.bjx((std.bm*)((byte*)w + 40), C("   "));
+		Module1.StringAssignOperator((std.bm*)((byte*)w + 40), C("   "));
 		Module1.StyledWriterWriteWithIndent(w, Str("a"));
 		Module1.StyledWriterWriteWithIndent(w, Str("b"));
-		Module1.bjy(doc, (sbyte)'\n');
+		Module1.StringAppendOperator(doc, (sbyte)'\n');
 		Module1.StyledWriterWriteWithIndent(w, Str("c"));
-		Module1.bjy(doc, (sbyte)' ');
+		Module1.StringAppendOperator(doc, (sbyte)' ');
 		Module1.StyledWriterWriteWithIndent(w, Str("d"));
 		Assert.Equal("   a\n   b\n   c d", Text(doc));
 		Module1.StyledWriterUnindent(w);
@@ -83,9 +83,9 @@ public unsafe class StreamTests
 	public void PutBackNeedsAReadCharAndKeepsConstantText()
 	{
 		std.bt* s = Stream(3, out std.se* b);
-		Module1.ckw((int)s, (sbyte)'a');
+		Module1.OutputStreamWriteChar((int)s, (sbyte)'a');
 		Assert.Equal(-1, Module1.StringBufferPutBack(b, 'a'));
-		Module1.bog(s, Str(""), (sbyte)'a');
+		Module1.InputStreamReadLine(s, Str(""), (sbyte)'a');
 		*(int*)((byte*)b + 60) |= 2;
 		Assert.Equal(-1, Module1.StringBufferPutBack(b, 'x'));
 		Assert.Equal('a', Module1.StringBufferPutBack(b, 'a'));
@@ -96,17 +96,17 @@ public unsafe class StreamTests
 	public void UnderflowSeesLaterWritesUnlessModeBarsIt()
 	{
 		std.bt* s = Stream(3, out std.se* b);
-		Module1.cla((int)s, Str("a\n"));
+		Module1.OutputStreamWriteString((int)s, Str("a\n"));
 		Assert.Equal("a", Line(s));
 		Assert.Equal(-1, Module1.StringBufferUnderflow(b));
 		// Past the first block: the buffer grows and keeps the read position.
-		Module1.cla((int)s, Str(new string('b', 40)));
+		Module1.OutputStreamWriteString((int)s, Str(new string('b', 40)));
 		Assert.Equal('b', Module1.StringBufferUnderflow(b));
 		s = Stream(2, out b);
-		Module1.ckw((int)s, (sbyte)'x');
+		Module1.OutputStreamWriteChar((int)s, (sbyte)'x');
 		Assert.Equal(-1, Module1.StringBufferUnderflow(b));
 		s = Stream(1, out b);
-		Module1.ckw((int)s, (sbyte)'x');
+		Module1.OutputStreamWriteChar((int)s, (sbyte)'x');
 		Assert.Equal(4, *(int*)s);
 		Assert.Equal(-1, Module1.StringBufferUnderflow(b));
 	}
@@ -115,7 +115,7 @@ public unsafe class StreamTests
 	public void TidyFreesAnOwnedBufferOnce()
 	{
 		std.bt* s = Stream(3, out std.se* b);
-		Module1.ckw((int)s, (sbyte)'a');
+		Module1.OutputStreamWriteChar((int)s, (sbyte)'a');
 		Assert.Equal(1, State(b));
 		Module1.StringBufferTidy(b);
 		Module1.StringBufferTidy(b);

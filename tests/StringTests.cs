@@ -17,16 +17,16 @@ public unsafe class StringTests
 	internal static std.bm* Str(string text)
 	{
 		std.bm* s = (std.bm*)Marshal.AllocHGlobal(24);
-		Module1.baf(s);
-		Module1.bjx(s, C(text));
+		Module1.ConstructEmptyString(s);
+		Module1.StringAssignOperator(s, C(text));
 		return s;
 	}
 
 	internal static string Text(std.bm* s)
 	{
 		sbyte* p = *(int*)((byte*)s + 20) < 16 ? (sbyte*)s : *(sbyte**)s;
-		Assert.Equal(0, p[Module1.bkb(s)]);
-		return new string(p, 0, (int)Module1.bkb(s), Encoding.UTF8);
+		Assert.Equal(0, p[Module1.StringSize(s)]);
+		return new string(p, 0, (int)Module1.StringSize(s), Encoding.UTF8);
 	}
 
 	// A wide string laid out by hand (inline up to 7 chars, else outside memory), used only as a source.
@@ -60,15 +60,15 @@ public unsafe class StringTests
 	{
 		std.bm* s = Str("0123456789abcde");
 		Assert.Equal(15, *(int*)((byte*)s + 20));
-		Module1.bjy(s, (sbyte)'f');
+		Module1.StringAppendOperator(s, (sbyte)'f');
 		Assert.True(*(int*)((byte*)s + 20) >= 16);
-		Module1.bjy(s, Str("+tail"));
+		Module1.StringAppendOperator(s, Str("+tail"));
 		Assert.Equal("0123456789abcdef+tail", Text(s));
-		Module1.bjx(s, C("short"));
+		Module1.StringAssignOperator(s, C("short"));
 		Assert.Equal("short", Text(s));
 		Module1.DestroyString(null, s);
 		Assert.Equal(15, *(int*)((byte*)s + 20));
-		Assert.True(Module1.bke(s));
+		Assert.True(Module1.StringEmpty(s));
 		std.bm* filled = (std.bm*)Marshal.AllocHGlobal(24);
 		Module1.ConstructString(filled, 16u, (sbyte)'z');
 		Assert.Equal(new string('z', 16), Text(filled));
@@ -78,13 +78,13 @@ public unsafe class StringTests
 	public void AssigningFromItselfKeepsTheText()
 	{
 		std.bm* s = Str("abcdefghijklmnopqrstuvwxyz");
-		Module1.bjx(s, s);
+		Module1.StringAssignOperator(s, s);
 		Assert.Equal("abcdefghijklmnopqrstuvwxyz", Text(s));
 		// Text from inside the same heap block, then from inside the inline buffer.
-		Module1.bjx(s, *(sbyte**)s + 20);
+		Module1.StringAssignOperator(s, *(sbyte**)s + 20);
 		Assert.Equal("uvwxyz", Text(s));
 		s = Str("uvwxyz");
-		Module1.bjx(s, (sbyte*)s + 3);
+		Module1.StringAssignOperator(s, (sbyte*)s + 3);
 		Assert.Equal("xyz", Text(s));
 	}
 
@@ -93,12 +93,12 @@ public unsafe class StringTests
 	{
 		std.bm* source = Str("a heap string of some length");
 		std.bm* target = (std.bm*)Marshal.AllocHGlobal(24);
-		Module1.dbn(target, source);
+		Module1.ConstructStringByMove(target, source);
 		Assert.Equal("a heap string of some length", Text(target));
 		Assert.Equal("", Text(source));
-		Module1.bjy(source, C("again"));
+		Module1.StringAppendOperator(source, C("again"));
 		Assert.Equal("again", Text(source));
-		Module1.dbn(target, source);
+		Module1.ConstructStringByMove(target, source);
 		Assert.Equal("again", Text(target));
 	}
 
