@@ -9,7 +9,7 @@ internal static unsafe class Example
 {
 	private static int Main(string[] args)
 	{
-		std.bm document = default(std.bm);
+		std.String document = default(std.String);
 		fixed (byte* bytes = File.ReadAllBytes(args[0]))
 		{
 			Module1.ConstructString(&document, (sbyte*)bytes, (uint)new FileInfo(args[0]).Length);
@@ -20,7 +20,7 @@ internal static unsafe class Example
 		Module1.ConstructValue(&root, Json.ValueType.nullValue);
 		if (!Module1.ReaderParse(&reader, &document, &root, true))
 		{
-			std.of* errors = (std.of*)((byte*)&reader + 20);
+			std.ErrorInfoDeque* errors = (std.ErrorInfoDeque*)((byte*)&reader + 20);
 			for (uint i = 0u; i < Module1.ErrorInfoDequeSize(errors); i++)
 			{
 				byte* error = (byte*)Module1.ErrorInfoDequeElement(errors, i);
@@ -38,7 +38,7 @@ internal static unsafe class Example
 		}
 		else if (args.Length > 1)
 		{
-			std.bm name = default(std.bm);
+			std.String name = default(std.String);
 			byte[] key = Encoding.UTF8.GetBytes(args[1]);
 			fixed (byte* bytes = key)
 			{

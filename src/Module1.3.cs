@@ -1,6 +1,6 @@
 internal unsafe partial class Module1
 {
-	internal static void ConstructStringInPlace(std.qu* allocator, std.bm* _Ptr, std.bm* source)
+	internal static void ConstructStringInPlace(std.StringAllocator* allocator, std.String* _Ptr, std.String* source)
 	{
 		// A null target skips construction entirely.
 		if (_Ptr != null)
@@ -12,23 +12,23 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static Json.PathArgument* GetTreeNodeValue(std.qa* allocator, std.qq* _Rootnode, std.pq unused1, std.pp unused2, std.pq unused3, int unused4)
+	internal static Json.PathArgument* GetTreeNodeValue(std.MapTree* allocator, std.MapNode* _Rootnode, std.TreeUnusedArgument unused1, std.TreeUnusedTag unused2, std.TreeUnusedArgument unused3, int unused4)
 	{
-		return MapPairSelectKey((std.qc*)allocator, (std.pu*)((byte*)_Rootnode + 16));
+		return MapPairSelectKey((std.MapTreeTraits*)allocator, (std.MapPair*)((byte*)_Rootnode + 16));
 	}
 
-	internal static std.bm* ForwardStringPointer(std.bm* _Src)
+	internal static std.String* ForwardStringPointer(std.String* _Src)
 	{
 		return _Src;
 	}
 
-	internal static std.bm* UninitializedCopyStrings(std.bm* _First, std.bm* _Last, std.bm* _Dest, std.qw* _Al)
+	internal static std.String* UninitializedCopyStrings(std.String* _First, std.String* _Last, std.String* _Dest, std.StringVectorAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return CopyConstructStrings(_First, _Last, _Dest, _Al, null, tag);
 	}
 
-	internal static std.bm** StoreStringPointer(std.bm** _Dest, std.bm* _Src)
+	internal static std.String** StoreStringPointer(std.String** _Dest, std.String* _Src)
 	{
 		*_Dest = _Src;
 		return _Dest;
@@ -39,7 +39,7 @@ internal unsafe partial class Module1
 		return _Src;
 	}
 
-	internal static Json.PathArgument** MovePathArgumentPointers(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.qf* _Al)
+	internal static Json.PathArgument** MovePathArgumentPointers(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.PathArgumentPointerVectorAllocator* _Al)
 	{
 		// memmove allows overlapping ranges. The result points just past the last copied pointer
 		// in the destination.
@@ -53,9 +53,9 @@ internal unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static void DestroyPathArgument(std.qk* allocator, Json.PathArgument* _Ptr)
+	internal static void DestroyPathArgument(std.PathArgumentVectorAllocator* allocator, Json.PathArgument* _Ptr)
 	{
-		StringTidyStorage((std.bm*)_Ptr, true, 0u);
+		StringTidyStorage((std.String*)_Ptr, true, 0u);
 	}
 
 	internal static Json.PathArgument* ForwardPathArgument(Json.PathArgument* _Src)
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 		return _Src;
 	}
 
-	internal static Json.PathArgument* UninitializedCopyPathArguments(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.qk* _Al)
+	internal static Json.PathArgument* UninitializedCopyPathArguments(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.PathArgumentVectorAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
 		return CopyConstructPathArguments(_First, _Last, _Dest, _Al, null, tag);
@@ -75,16 +75,16 @@ internal unsafe partial class Module1
 		return _Dest;
 	}
 
-	internal static void DestroyNodePointer(std.rc* allocator, std.qq** _Ptr)
+	internal static void DestroyNodePointer(std.MapNodeAllocator* allocator, std.MapNode** _Ptr)
 	{
 	}
 
-	internal static void DestroyString(std.qw* allocator, std.bm* _Ptr)
+	internal static void DestroyString(std.StringVectorAllocator* allocator, std.String* _Ptr)
 	{
 		StringTidyStorage(_Ptr, true, 0u);
 	}
 
-	internal static void ConstructNodePointer(std.rc* allocator, std.qq** _Ptr, std.qq** source)
+	internal static void ConstructNodePointer(std.MapNodeAllocator* allocator, std.MapNode** _Ptr, std.MapNode** source)
 	{
 		if (_Ptr != null)
 		{
@@ -92,48 +92,48 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static uint TreeNodeMaxSize(std.qa* allocator)
+	internal static uint TreeNodeMaxSize(std.MapTree* allocator)
 	{
 		return 107374182u;
 	}
 
-	internal static std.pr* CopyMapIterator(std.pn* source, std.pr* target)
+	internal static std.TreeIterator* CopyMapIterator(std.MapConstIterator* source, std.TreeIterator* target)
 	{
 		*(int*)target = *(int*)source;
 		return target;
 	}
 
-	internal static std.pu* GetMapIteratorPair(std.pr* iterator)
+	internal static std.MapPair* GetMapIteratorPair(std.TreeIterator* iterator)
 	{
-		return (std.pu*)(*(byte**)iterator + 16);
+		return (std.MapPair*)(*(byte**)iterator + 16);
 	}
 
-	internal static bool MapIteratorEquals(std.pr* iterator, std.pr* _Right)
+	internal static bool MapIteratorEquals(std.TreeIterator* iterator, std.TreeIterator* _Right)
 	{
 		return *(int*)iterator == *(int*)_Right;
 	}
 
-	internal static bool MapIteratorNotEquals(std.pr* iterator, std.pr* _Right)
+	internal static bool MapIteratorNotEquals(std.TreeIterator* iterator, std.TreeIterator* _Right)
 	{
 		return !(*(int*)iterator == *(int*)_Right);
 	}
 
-	internal static uint ValueAllocatorMaxSize(std.qs* allocator)
+	internal static uint ValueAllocatorMaxSize(std.TreeNodeAllocator* allocator)
 	{
 		return 107374182u;
 	}
 
-	internal static uint NodePointerAllocatorMaxSize(std.rc* _Al)
+	internal static uint NodePointerAllocatorMaxSize(std.MapNodeAllocator* _Al)
 	{
 		return 107374182u;
 	}
 
-	internal static uint NodePointerMaxSize(std.rc* allocator)
+	internal static uint NodePointerMaxSize(std.MapNodeAllocator* allocator)
 	{
 		return 107374182u;
 	}
 
-	internal static bool MapPairLess(std.pu* _Left, std.pu* _Right)
+	internal static bool MapPairLess(std.MapPair* _Left, std.MapPair* _Right)
 	{
 		bool result;
 		// Lexicographic order: the key decides first, and values are compared only when neither
@@ -150,17 +150,17 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static bool MapPairEquals(std.pu* _Left, std.pu* _Right)
+	internal static bool MapPairEquals(std.MapPair* _Left, std.MapPair* _Right)
 	{
 		return CZStringEquals((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right) && ValueEquals((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8));
 	}
 
-	internal static std.qq* SelectNode(std.qa* allocator, std.qq* _Node, std.pu* unused)
+	internal static std.MapNode* SelectNode(std.MapTree* allocator, std.MapNode* _Node, std.MapPair* unused)
 	{
 		return _Node;
 	}
 
-	internal static std.bm* NullStringPointer(std.bm* unused)
+	internal static std.String* NullStringPointer(std.String* unused)
 	{
 		return null;
 	}
@@ -170,15 +170,15 @@ internal unsafe partial class Module1
 		return null;
 	}
 
-	internal static Json.PathArgument** CopyPathArgumentPointers(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.qf* unusedAllocator, Json.PathArgument** unusedPointer, std._Scalar_ptr_iterator_tag unusedTag)
+	internal static Json.PathArgument** CopyPathArgumentPointers(Json.PathArgument** _First, Json.PathArgument** _Last, Json.PathArgument** _Dest, std.PathArgumentPointerVectorAllocator* unusedAllocator, Json.PathArgument** unusedPointer, std._Scalar_ptr_iterator_tag unusedTag)
 	{
 		uint byteCount = (uint)((_Last - _First) * sizeof(Json.PathArgument*));
 		return (Json.PathArgument**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
 	}
 
-	internal static void DestroyPathArgumentElement(std.qi* _Al, Json.PathArgument* _Ptr)
+	internal static void DestroyPathArgumentElement(std.PathArgumentAllocator* _Al, Json.PathArgument* _Ptr)
 	{
-		StringTidyStorage((std.bm*)_Ptr, true, 0u);
+		StringTidyStorage((std.String*)_Ptr, true, 0u);
 	}
 
 	internal static Json.PathArgument* NullPathArgument(Json.PathArgument* unused)
@@ -186,12 +186,12 @@ internal unsafe partial class Module1
 		return null;
 	}
 
-	internal static void DestroyStringElement(std.qu* _Al, std.bm* _Ptr)
+	internal static void DestroyStringElement(std.StringAllocator* _Al, std.String* _Ptr)
 	{
 		StringTidyStorage(_Ptr, true, 0u);
 	}
 
-	internal static std.po* ForwardAddress(std.po* _Arg)
+	internal static std.MapIterator* ForwardAddress(std.MapIterator* _Arg)
 	{
 		return _Arg;
 	}
@@ -201,12 +201,12 @@ internal unsafe partial class Module1
 		return _Arg;
 	}
 
-	internal static void DestroyPathArgumentAt(std.qi* allocator, Json.PathArgument* _Ptr)
+	internal static void DestroyPathArgumentAt(std.PathArgumentAllocator* allocator, Json.PathArgument* _Ptr)
 	{
-		StringTidyStorage((std.bm*)_Ptr, true, 0u);
+		StringTidyStorage((std.String*)_Ptr, true, 0u);
 	}
 
-	internal static void DestroyStringAt(std.qu* allocator, std.bm* _Ptr)
+	internal static void DestroyStringAt(std.StringAllocator* allocator, std.String* _Ptr)
 	{
 		StringTidyStorage(_Ptr, true, 0u);
 	}
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void* DeletePathArgument(Json.PathArgument* argument, uint flags)
 	{
-		StringTidyStorage((std.bm*)argument, true, 0u);
+		StringTidyStorage((std.String*)argument, true, 0u);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)argument);
@@ -224,7 +224,7 @@ internal unsafe partial class Module1
 		return (void*)argument;
 	}
 
-	internal static void* DeleteString(std.bm* text, uint flags)
+	internal static void* DeleteString(std.String* text, uint flags)
 	{
 		StringTidyStorage(text, true, 0u);
 		if ((flags & 1u) != 0u)
@@ -299,11 +299,11 @@ internal unsafe partial class Module1
 		return false;
 	}
 
-	internal static void DestroyStreamState(std.ro* owner)
+	internal static void DestroyStreamState(std.StreamStateOwner* owner)
 	{
-		std.ro* member = (std.ro*)((byte*)owner + 80);
+		std.StreamStateOwner* member = (std.StreamStateOwner*)((byte*)owner + 80);
 		DestroyStreamStateIos(member);
-		DestroyIosBase((std.cq*)member);
+		DestroyIosBase((std.StreamIos*)member);
 	}
 
 	internal static void EnableYamlCompatibility(Json.FastWriter* writer)
@@ -311,17 +311,17 @@ internal unsafe partial class Module1
 		*(sbyte*)((byte*)writer + 28) = 1;
 	}
 
-	internal static void StyledWriterPushValue(Json.StyledWriter* writer, std.bm* value)
+	internal static void StyledWriterPushValue(Json.StyledWriter* writer, std.String* value)
 	{
 		// While the flag at offset 72 is set, values are buffered in the vector at offset 4
 		// instead of going straight into the document at offset 16.
 		if (*((byte*)writer + 72) != 0)
 		{
-			StringVectorPushBackCopy((std.pv*)((byte*)writer + 4), value);
+			StringVectorPushBackCopy((std.StringVector*)((byte*)writer + 4), value);
 		}
 		else
 		{
-			StringAppend((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
+			StringAppend((std.String*)((byte*)writer + 16), value, 0u, uint.MaxValue);
 		}
 	}
 
@@ -330,7 +330,7 @@ internal unsafe partial class Module1
 		uint length = (uint)(*(int*)((byte*)writer + 32));
 		if (length != 0u)
 		{
-			std.bm* document = (std.bm*)((byte*)writer + 16);
+			std.String* document = (std.String*)((byte*)writer + 16);
 			sbyte* text;
 			if (16u <= (uint)(*(int*)((byte*)document + 20)))
 			{
@@ -353,20 +353,20 @@ internal unsafe partial class Module1
 				StringAppend(document, 1u, (sbyte)10);
 			}
 		}
-		StringAppend((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 40), 0u, uint.MaxValue);
+		StringAppend((std.String*)((byte*)writer + 16), (std.String*)((byte*)writer + 40), 0u, uint.MaxValue);
 	}
 
-	internal static void StyledWriterWriteWithIndent(Json.StyledWriter* writer, std.bm* value)
+	internal static void StyledWriterWriteWithIndent(Json.StyledWriter* writer, std.String* value)
 	{
 		StyledWriterWriteIndent(writer);
-		StringAppend((std.bm*)((byte*)writer + 16), value, 0u, uint.MaxValue);
+		StringAppend((std.String*)((byte*)writer + 16), value, 0u, uint.MaxValue);
 	}
 
 	internal static void StyledWriterUnindent(Json.StyledWriter* writer)
 	{
 		// Shortens the indent string by the indent size at offset 68. This must stay paired with
 		// each earlier indent step.
-		StringResize((std.bm*)((byte*)writer + 40), (uint)(*(int*)((byte*)writer + 56) - *(int*)((byte*)writer + 68)));
+		StringResize((std.String*)((byte*)writer + 40), (uint)(*(int*)((byte*)writer + 56) - *(int*)((byte*)writer + 68)));
 	}
 
 	internal static bool StyledWriterHasCommentForValue(Json.StyledWriter* writer, Json.Value* value)
@@ -383,13 +383,13 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static void StyledStreamWriterPushValue(Json.StyledStreamWriter* writer, std.bm* value)
+	internal static void StyledStreamWriterPushValue(Json.StyledStreamWriter* writer, std.String* value)
 	{
 		// While the flag at offset 68 is set, values are buffered in the vector instead of being
 		// written to the stream.
 		if (*((byte*)writer + 68) != 0)
 		{
-			StringVectorPushBackCopy((std.pv*)writer, value);
+			StringVectorPushBackCopy((std.StringVector*)writer, value);
 		}
 		else
 		{
@@ -401,23 +401,23 @@ internal unsafe partial class Module1
 	{
 		// A newline always comes before the indent string, so every indented write starts a new
 		// line.
-		OutputStreamWriteString(OutputStreamWriteChar(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
+		OutputStreamWriteString(OutputStreamWriteChar(*(int*)((byte*)writer + 12), (sbyte)10), (std.String*)((byte*)writer + 16));
 	}
 
-	internal static void StyledStreamWriterWriteWithIndent(Json.StyledStreamWriter* writer, std.bm* value)
+	internal static void StyledStreamWriterWriteWithIndent(Json.StyledStreamWriter* writer, std.String* value)
 	{
-		OutputStreamWriteString(OutputStreamWriteChar(*(int*)((byte*)writer + 12), (sbyte)10), (std.bm*)((byte*)writer + 16));
+		OutputStreamWriteString(OutputStreamWriteChar(*(int*)((byte*)writer + 12), (sbyte)10), (std.String*)((byte*)writer + 16));
 		OutputStreamWriteString(*(int*)((byte*)writer + 12), value);
 	}
 
 	internal static void StyledStreamWriterIndent(Json.StyledStreamWriter* writer)
 	{
-		StringAppend((std.bm*)((byte*)writer + 16), (std.bm*)((byte*)writer + 44), 0u, uint.MaxValue);
+		StringAppend((std.String*)((byte*)writer + 16), (std.String*)((byte*)writer + 44), 0u, uint.MaxValue);
 	}
 
 	internal static void StyledStreamWriterUnindent(Json.StyledStreamWriter* writer)
 	{
-		StringResize((std.bm*)((byte*)writer + 16), (uint)(*(int*)((byte*)writer + 32) - *(int*)((byte*)writer + 60)));
+		StringResize((std.String*)((byte*)writer + 16), (uint)(*(int*)((byte*)writer + 32) - *(int*)((byte*)writer + 60)));
 	}
 
 	internal static bool StyledStreamWriterHasCommentForValue(Json.StyledStreamWriter* writer, Json.Value* value)
@@ -434,7 +434,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static std.bm* ConstructString(std.bm* text, uint _Count, sbyte _Ch)
+	internal static std.String* ConstructString(std.String* text, uint _Count, sbyte _Ch)
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
@@ -443,35 +443,35 @@ internal unsafe partial class Module1
 		return text;
 	}
 
-	internal static void DestroyWideString(std.bx* text)
+	internal static void DestroyWideString(std.WideString* text)
 	{
 		WideStringTidyStorage(text, true, 0u);
 	}
 
-	internal static std.rp* StringVectorBegin(std.pv* vector, std.rp* result)
+	internal static std.StringVectorIterator* StringVectorBegin(std.StringVector* vector, std.StringVectorIterator* result)
 	{
 		*(int*)result = *(int*)vector;
 		return result;
 	}
 
-	internal static std.rp* StringVectorEnd(std.pv* vector, std.rp* result)
+	internal static std.StringVectorIterator* StringVectorEnd(std.StringVector* vector, std.StringVectorIterator* result)
 	{
 		*(int*)result = *(int*)((byte*)vector + 4);
 		return result;
 	}
 
-	internal static bool StringVectorEmpty(std.pv* vector)
+	internal static bool StringVectorEmpty(std.StringVector* vector)
 	{
 		return *(int*)vector == *(int*)((byte*)vector + 4);
 	}
 
-	internal static std.bm* StringVectorAt(std.pv* vector, uint _Pos)
+	internal static std.String* StringVectorAt(std.StringVector* vector, uint _Pos)
 	{
 		// Elements are 24 bytes apart, and _Pos isn't checked against the size.
-		return (std.bm*)(*(byte**)vector + _Pos * 24u);
+		return (std.String*)(*(byte**)vector + _Pos * 24u);
 	}
 
-	internal static void StringVectorClear(std.pv* vector)
+	internal static void StringVectorClear(std.StringVector* vector)
 	{
 		// The elements are destroyed and then the end is set back to the beginning, so capacity is
 		// kept.
@@ -480,13 +480,13 @@ internal unsafe partial class Module1
 		*(int*)((byte*)vector + 4) = *(int*)vector;
 	}
 
-	internal static int StringBufferPutBack(std.se* buffer, int _Meta)
+	internal static int StringBufferPutBack(std.StringBuffer* buffer, int _Meta)
 	{
-		if (StreamBufferReadPosition((std.cg*)buffer) != null && StreamBufferReadPosition((std.cg*)buffer) > StreamBufferReadStart((std.cg*)buffer))
+		if (StreamBufferReadPosition((std.StreamBuffer*)buffer) != null && StreamBufferReadPosition((std.StreamBuffer*)buffer) > StreamBufferReadStart((std.StreamBuffer*)buffer))
 		{
 			if (_Meta != -1)
 			{
-				sbyte* previous = StreamBufferReadPosition((std.cg*)buffer) - 1;
+				sbyte* previous = StreamBufferReadPosition((std.StreamBuffer*)buffer) - 1;
 				// Putting back a character that differs from the one just read fails when bit 2 of
 				// the mode at offset 60 is set.
 				if ((sbyte)_Meta != *previous && (*(int*)((byte*)buffer + 60) & 2) != 0)
@@ -494,10 +494,10 @@ internal unsafe partial class Module1
 					return -1;
 				}
 			}
-			StreamBufferMoveReadPosition((std.cg*)buffer, -1);
+			StreamBufferMoveReadPosition((std.StreamBuffer*)buffer, -1);
 			if (_Meta != -1)
 			{
-				*StreamBufferReadPosition((std.cg*)buffer) = (sbyte)_Meta;
+				*StreamBufferReadPosition((std.StreamBuffer*)buffer) = (sbyte)_Meta;
 			}
 			// A put-back EOF reports 0, so the caller doesn't see it as a failure.
 			int result;
@@ -514,57 +514,57 @@ internal unsafe partial class Module1
 		return -1;
 	}
 
-	internal static int StringBufferUnderflow(std.se* buffer)
+	internal static int StringBufferUnderflow(std.StringBuffer* buffer)
 	{
-		if (StreamBufferReadPosition((std.cg*)buffer) == null)
+		if (StreamBufferReadPosition((std.StreamBuffer*)buffer) == null)
 		{
 			return -1;
 		}
-		if (StreamBufferReadPosition((std.cg*)buffer) < StreamBufferReadEnd((std.cg*)buffer))
+		if (StreamBufferReadPosition((std.StreamBuffer*)buffer) < StreamBufferReadEnd((std.StreamBuffer*)buffer))
 		{
-			return (byte)(*StreamBufferReadPosition((std.cg*)buffer));
+			return (byte)(*StreamBufferReadPosition((std.StreamBuffer*)buffer));
 		}
 		// Bit 4 at offset 60 blocks reading. Otherwise the get area's end is moved up to the
 		// high-water mark at offset 56 so that characters written after the last read become
 		// readable.
-		if ((*(int*)((byte*)buffer + 60) & 4) == 0 && StreamBufferWritePosition((std.cg*)buffer) != null)
+		if ((*(int*)((byte*)buffer + 60) & 4) == 0 && StreamBufferWritePosition((std.StreamBuffer*)buffer) != null)
 		{
 			sbyte** seekHigh = (sbyte**)((byte*)buffer + 56);
-			if (StreamBufferWritePosition((std.cg*)buffer) > StreamBufferReadPosition((std.cg*)buffer) || *seekHigh > StreamBufferReadPosition((std.cg*)buffer))
+			if (StreamBufferWritePosition((std.StreamBuffer*)buffer) > StreamBufferReadPosition((std.StreamBuffer*)buffer) || *seekHigh > StreamBufferReadPosition((std.StreamBuffer*)buffer))
 			{
-				if (*seekHigh < StreamBufferWritePosition((std.cg*)buffer))
+				if (*seekHigh < StreamBufferWritePosition((std.StreamBuffer*)buffer))
 				{
-					*seekHigh = StreamBufferWritePosition((std.cg*)buffer);
+					*seekHigh = StreamBufferWritePosition((std.StreamBuffer*)buffer);
 				}
-				StreamBufferSetReadArea((std.cg*)buffer, StreamBufferReadStart((std.cg*)buffer), StreamBufferReadPosition((std.cg*)buffer), *seekHigh);
-				return (byte)(*StreamBufferReadPosition((std.cg*)buffer));
+				StreamBufferSetReadArea((std.StreamBuffer*)buffer, StreamBufferReadStart((std.StreamBuffer*)buffer), StreamBufferReadPosition((std.StreamBuffer*)buffer), *seekHigh);
+				return (byte)(*StreamBufferReadPosition((std.StreamBuffer*)buffer));
 			}
 		}
 		return -1;
 	}
 
-	internal static std.bm* StringVectorIteratorValue(std.rp* iterator)
+	internal static std.String* StringVectorIteratorValue(std.StringVectorIterator* iterator)
 	{
-		return *(std.bm**)iterator;
+		return *(std.String**)iterator;
 	}
 
-	internal static std.rp* StringVectorIteratorNext(std.rp* iterator)
+	internal static std.StringVectorIterator* StringVectorIteratorNext(std.StringVectorIterator* iterator)
 	{
 		*(byte**)iterator += 24;
 		return iterator;
 	}
 
-	internal static bool StringListIteratorEquals(std.sf* iterator, std.sf* _Right)
+	internal static bool StringListIteratorEquals(std.StringVectorConstIterator* iterator, std.StringVectorConstIterator* _Right)
 	{
 		return *(int*)iterator == *(int*)_Right;
 	}
 
-	internal static bool StringListIteratorNotEquals(std.sf* iterator, std.sf* _Right)
+	internal static bool StringListIteratorNotEquals(std.StringVectorConstIterator* iterator, std.StringVectorConstIterator* _Right)
 	{
 		return !(*(int*)iterator == *(int*)_Right);
 	}
 
-	internal static std.bm* ConstructString(std.bm* text, sbyte* _Ptr, uint _Count)
+	internal static std.String* ConstructString(std.String* text, sbyte* _Ptr, uint _Count)
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
@@ -573,7 +573,7 @@ internal unsafe partial class Module1
 		return text;
 	}
 
-	internal static std.bx* CopyWideString(std.bx* text, std.bx* _Right)
+	internal static std.WideString* CopyWideString(std.WideString* text, std.WideString* _Right)
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
@@ -582,49 +582,49 @@ internal unsafe partial class Module1
 		return text;
 	}
 
-	internal static std.dk* ResetStringSize(std.dk* text, std.dj* unusedAllocator)
+	internal static std.StringBase* ResetStringSize(std.StringBase* text, std.CharAllocator* unusedAllocator)
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
 		return text;
 	}
 
-	internal static void StringBufferTidy(std.se* buffer)
+	internal static void StringBufferTidy(std.StringBuffer* buffer)
 	{
 		// The buffer is freed only when bit 1 is set. Clearing that bit afterwards keeps a second
 		// call from freeing it twice.
 		if ((*(int*)((byte*)buffer + 60) & 1) != 0)
 		{
-			delete((void*)StreamBufferReadStart((std.cg*)buffer));
+			delete((void*)StreamBufferReadStart((std.StreamBuffer*)buffer));
 		}
-		StreamBufferSetReadArea((std.cg*)buffer, null, null, null);
-		StreamBufferSetWriteArea((std.cg*)buffer, null, null);
+		StreamBufferSetReadArea((std.StreamBuffer*)buffer, null, null, null);
+		StreamBufferSetWriteArea((std.StreamBuffer*)buffer, null, null);
 		*(int*)((byte*)buffer + 56) = 0;
 		*(int*)((byte*)buffer + 60) &= -2;
 	}
 
-	internal static std.rp* StringVectorIteratorInit(std.rp* iterator, std.bm* _Parg, std._Container_base0* _Pvector)
+	internal static std.StringVectorIterator* StringVectorIteratorInit(std.StringVectorIterator* iterator, std.String* _Parg, std._Container_base0* _Pvector)
 	{
-		*(std.bm**)iterator = _Parg;
+		*(std.String**)iterator = _Parg;
 		return iterator;
 	}
 
-	internal static std.bm* StringListIteratorValue(std.sf* iterator)
+	internal static std.String* StringListIteratorValue(std.StringVectorConstIterator* iterator)
 	{
-		return *(std.bm**)iterator;
+		return *(std.String**)iterator;
 	}
 
-	internal static std.sf* StringListIteratorNext(std.sf* iterator)
+	internal static std.StringVectorConstIterator* StringListIteratorNext(std.StringVectorConstIterator* iterator)
 	{
 		*(byte**)iterator += 24;
 		return iterator;
 	}
 
-	internal static void CheckIteratorCompatible(std.sf* iterator, std.sf* other)
+	internal static void CheckIteratorCompatible(std.StringVectorConstIterator* iterator, std.StringVectorConstIterator* other)
 	{
 	}
 
-	internal static std.cx* StreamPositionFromOffset(std.cx* position, long _Off)
+	internal static std.StreamPosition* StreamPositionFromOffset(std.StreamPosition* position, long _Off)
 	{
 		*(long*)position = _Off;
 		*(long*)((byte*)position + 8) = 0L;
@@ -632,31 +632,31 @@ internal unsafe partial class Module1
 		return position;
 	}
 
-	internal static long StreamPositionToOffset(std.cx* position)
+	internal static long StreamPositionToOffset(std.StreamPosition* position)
 	{
 		// The offset is the sum of the two 64-bit fields, and StreamPositionFromOffset always
 		// stores the second as 0.
 		return *(long*)((byte*)position + 8) + *(long*)position;
 	}
 
-	internal static bool SentryIsOk(std.bw.sentry* sentry)
+	internal static bool SentryIsOk(std.OutputStream.sentry* sentry)
 	{
 		return *((byte*)sentry + 4) != 0;
 	}
 
-	internal static std.dl* SelectOther(std.dl* current, std.dl* other)
+	internal static std.StringCharAllocator* SelectOther(std.StringCharAllocator* current, std.StringCharAllocator* other)
 	{
 		return other;
 	}
 
-	internal static std.dp* ResetBufferSize(std.dp* text)
+	internal static std.StringStorage* ResetBufferSize(std.StringStorage* text)
 	{
 		*(int*)((byte*)text + 16) = 0;
 		*(int*)((byte*)text + 20) = 0;
 		return text;
 	}
 
-	internal static int StringBufferGetState(std.se* buffer, int _Mode)
+	internal static int StringBufferGetState(std.StringBuffer* buffer, int _Mode)
 	{
 		int state = 0;
 		int initial;
@@ -685,75 +685,75 @@ internal unsafe partial class Module1
 		return state;
 	}
 
-	internal static std.sf* StringListIteratorInit(std.sf* iterator, std.bm* _Parg, std._Container_base0* _Pvector)
+	internal static std.StringVectorConstIterator* StringListIteratorInit(std.StringVectorConstIterator* iterator, std.String* _Parg, std._Container_base0* _Pvector)
 	{
-		*(std.bm**)iterator = _Parg;
+		*(std.String**)iterator = _Parg;
 		return iterator;
 	}
 
-	internal static std.dl* SelectAllocator(std.dl* current, std.dj* _Right)
+	internal static std.StringCharAllocator* SelectAllocator(std.StringCharAllocator* current, std.CharAllocator* _Right)
 	{
 		return current;
 	}
 
-	internal static std.dj* CopyAllocator(std.dj* current, std.dj* _Al)
+	internal static std.CharAllocator* CopyAllocator(std.CharAllocator* current, std.CharAllocator* _Al)
 	{
 		return current;
 	}
 
-	internal static std.dj* SelectSourceAllocator(std.dj* current, std.dj* source)
+	internal static std.CharAllocator* SelectSourceAllocator(std.CharAllocator* current, std.CharAllocator* source)
 	{
 		return source;
 	}
 
-	internal static std.sg* StoreCharacter(std.sg* target, sbyte _Ch)
+	internal static std.CharacterSlot* StoreCharacter(std.CharacterSlot* target, sbyte _Ch)
 	{
 		*(sbyte*)target = _Ch;
 		return target;
 	}
 
-	internal static std.bm* ForwardStringValue(std.bm* _Val)
+	internal static std.String* ForwardStringValue(std.String* _Val)
 	{
 		return _Val;
 	}
 
-	internal static void AllocatorConstructString(std.qw* allocator, std.bm* _Ptr, std.bm* source)
+	internal static void AllocatorConstructString(std.StringVectorAllocator* allocator, std.String* _Ptr, std.String* source)
 	{
-		ConstructStringValue((std.qu*)allocator, _Ptr, source);
+		ConstructStringValue((std.StringAllocator*)allocator, _Ptr, source);
 	}
 
-	internal static void AllocatorConstructStringCopy(std.qw* allocator, std.bm* _Ptr, std.bm* source)
+	internal static void AllocatorConstructStringCopy(std.StringVectorAllocator* allocator, std.String* _Ptr, std.String* source)
 	{
-		ConstructStringCopy((std.qu*)allocator, _Ptr, source);
+		ConstructStringCopy((std.StringAllocator*)allocator, _Ptr, source);
 	}
 
-	internal static std.sg* StoreCharacterAt(std.sg* target, sbyte _Ch)
+	internal static std.CharacterSlot* StoreCharacterAt(std.CharacterSlot* target, sbyte _Ch)
 	{
 		*(sbyte*)target = _Ch;
 		return target;
 	}
 
-	internal static std.bm* ForwardStringArgument(std.bm* _Arg)
+	internal static std.String* ForwardStringArgument(std.String* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static void ConstructStringWith(std.qu* _Al, std.bm* _Ptr, std.bm* source)
+	internal static void ConstructStringWith(std.StringAllocator* _Al, std.String* _Ptr, std.String* source)
 	{
 		ConstructStringValue(_Al, _Ptr, source);
 	}
 
-	internal static std.bm* ForwardStringSource(std.bm* _Arg)
+	internal static std.String* ForwardStringSource(std.String* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal static void ConstructStringWithCopy(std.qu* _Al, std.bm* _Ptr, std.bm* source)
+	internal static void ConstructStringWithCopy(std.StringAllocator* _Al, std.String* _Ptr, std.String* source)
 	{
 		ConstructStringCopy(_Al, _Ptr, source);
 	}
 
-	internal static void ConstructStringCopy(std.qu* allocator, std.bm* _Ptr, std.bm* _Val)
+	internal static void ConstructStringCopy(std.StringAllocator* allocator, std.String* _Ptr, std.String* _Val)
 	{
 		if (_Ptr != null)
 		{
@@ -764,7 +764,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ConstructStringValue(std.qu* allocator, std.bm* _Ptr, std.bm* source)
+	internal static void ConstructStringValue(std.StringAllocator* allocator, std.String* _Ptr, std.String* source)
 	{
 		if (_Ptr != null)
 		{
@@ -958,17 +958,17 @@ internal unsafe partial class Module1
 
 	internal static void DestroyLibFunc(CLibFunc* libFunc)
 	{
-		StringTidyStorage((std.bm*)libFunc, true, 0u);
+		StringTidyStorage((std.String*)libFunc, true, 0u);
 	}
 
-	internal static void DestroyStreamMember(std.ti* owner)
+	internal static void DestroyStreamMember(std.StreamMemberOwner* owner)
 	{
-		std.ti* member = (std.ti*)((byte*)owner + 120);
+		std.StreamMemberOwner* member = (std.StreamMemberOwner*)((byte*)owner + 120);
 		DestroyStreamMemberIos(member);
-		DestroyIosBase((std.cq*)member);
+		DestroyIosBase((std.StreamIos*)member);
 	}
 
-	internal static void ReplaceAll(CLibFunc* libFunc, std.bx* strSrc, std.bx* strOld, std.bx* strNew)
+	internal static void ReplaceAll(CLibFunc* libFunc, std.WideString* strSrc, std.WideString* strOld, std.WideString* strNew)
 	{
 		uint position = 0u;
 		uint oldLength = (uint)(*(int*)((byte*)strOld + 16));
@@ -1001,7 +1001,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void ReplaceAll(CLibFunc* libFunc, std.bm* strSrc, std.bm* strOld, std.bm* strNew)
+	internal static void ReplaceAll(CLibFunc* libFunc, std.String* strSrc, std.String* strOld, std.String* strNew)
 	{
 		uint position = 0u;
 		uint oldLength = (uint)(*(int*)((byte*)strOld + 16));

@@ -14,9 +14,9 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void DestroyInputSentry(std.bt.sentry* self)
+	internal unsafe static void DestroyInputSentry(std.InputStream.sentry* self)
 	{
-		Module1.DestroyInputSentryBase((std.bt._Sentry_base*)self);
+		Module1.DestroyInputSentryBase((std.InputStream._Sentry_base*)self);
 	}
 
 	internal unsafe static std._Ignore* ConstructIgnore(std._Ignore* self)
@@ -25,7 +25,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static std.ob* AssignEmptyAllocator(std.ob* self, std.ob* other)
+	internal unsafe static std.AssignedAllocator* AssignEmptyAllocator(std.AssignedAllocator* self, std.AssignedAllocator* other)
 	{
 		return self;
 	}
@@ -93,11 +93,11 @@ internal partial class Module1
 	/// begin and end pointers therefore refer to text the reader holds, not to the caller's string.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ReaderParse(Json.Reader* self, std.bm* document, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments)
+	internal unsafe static bool ReaderParse(Json.Reader* self, std.String* document, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments)
 	{
 		byte* ptr = (byte*)self + 40;
-		Module1.StringAssignOperator((std.bm*)ptr, document);
-		std.bm* ptr2 = (std.bm*)ptr;
+		Module1.StringAssignOperator((std.String*)ptr, document);
+		std.String* ptr2 = (std.String*)ptr;
 		// This is the standard library string layout. When capacity is below 16 the characters are
 		// stored inline in the object; otherwise the first word points to heap storage.
 		sbyte* ptr3 = ((uint)(*(int*)((byte*)ptr2 + 20)) < 16u) ? ((sbyte*)ptr2) : (*(sbyte**)ptr2);
@@ -130,7 +130,7 @@ internal partial class Module1
 	internal unsafe static Json.Reader.ErrorInfo* ConstructErrorInfo(Json.Reader.ErrorInfo* self)
 	{
 		// Size and capacity are zeroed before StringTidyStorage is called on the string at offset 12.
-		std.bm* ptr = (std.bm*)((byte*)self + 12);
+		std.String* ptr = (std.String*)((byte*)self + 12);
 		*(int*)((byte*)ptr + 16) = 0;
 		*(int*)((byte*)ptr + 20) = 0;
 		Module1.StringTidyStorage(ptr, false, 0u);
@@ -139,7 +139,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyErrorInfo(Json.Reader.ErrorInfo* self)
 	{
-		Module1.StringTidyStorage((std.bm*)((byte*)self + 12), true, 0u);
+		Module1.StringTidyStorage((std.String*)((byte*)self + 12), true, 0u);
 	}
 
 	/// <summary>
@@ -147,7 +147,7 @@ internal partial class Module1
 	/// error is kept even if that skip fails.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ReaderAddErrorAndRecover(Json.Reader* self, std.bm* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
+	internal unsafe static bool ReaderAddErrorAndRecover(Json.Reader* self, std.String* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
 	{
 		Module1.ReaderAddError(self, message, token, null);
 		return Module1.ReaderRecoverFromError(self, skipUntilToken);
@@ -155,7 +155,7 @@ internal partial class Module1
 
 	internal unsafe static Json.Value* ReaderCurrentValue(Json.Reader* self)
 	{
-		return *Module1.ValuePointerDequeBack((std.oe*)self);
+		return *Module1.ValuePointerDequeBack((std.ValuePointerDeque*)self);
 	}
 
 	/// <summary>
@@ -207,14 +207,14 @@ internal partial class Module1
 		*line = *line + 1;
 	}
 
-	internal unsafe static void DestroyErrorInfoDequeIterator(std.od* self)
+	internal unsafe static void DestroyErrorInfoDequeIterator(std.ErrorInfoDequeIterator* self)
 	{
 	}
 
 	/// <summary>
 	/// Size and capacity are zeroed before StringTidyStorage runs, so it starts from an empty string.
 	/// </summary>
-	internal unsafe static std.bm* ConstructEmptyString(std.bm* self)
+	internal unsafe static std.String* ConstructEmptyString(std.String* self)
 	{
 		*(int*)((byte*)self + 16) = 0;
 		*(int*)((byte*)self + 20) = 0;
@@ -225,7 +225,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds an empty string, then takes over _Right's contents through StringMoveFrom.
 	/// </summary>
-	internal unsafe static std.bm* ConstructStringByMove(std.bm* self, std.bm* _Right)
+	internal unsafe static std.String* ConstructStringByMove(std.String* self, std.String* _Right)
 	{
 		*(int*)((byte*)self + 16) = 0;
 		*(int*)((byte*)self + 20) = 0;
@@ -234,7 +234,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.bm* StringAssignOperator(std.bm* self, std.bm* _Right)
+	internal unsafe static std.String* StringAssignOperator(std.String* self, std.String* _Right)
 	{
 		// The self check keeps assigning a string to itself from copying over its own buffer.
 		// uint.MaxValue as the count means "to the end of _Right".
@@ -249,7 +249,7 @@ internal partial class Module1
 	/// Counts characters up to the terminator ("abc" gives 3). An empty string gives 0 without
 	/// reading past its first byte.
 	/// </summary>
-	internal unsafe static std.bm* StringAssignOperator(std.bm* self, sbyte* _Ptr)
+	internal unsafe static std.String* StringAssignOperator(std.String* self, sbyte* _Ptr)
 	{
 		uint num;
 		if (*_Ptr != 0)
@@ -269,12 +269,12 @@ internal partial class Module1
 		return Module1.StringAssign(self, _Ptr, num);
 	}
 
-	internal unsafe static std.bm* StringAppendOperator(std.bm* self, std.bm* _Right)
+	internal unsafe static std.String* StringAppendOperator(std.String* self, std.String* _Right)
 	{
 		return Module1.StringAppend(self, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static std.bm* StringAppendOperator(std.bm* self, sbyte* _Ptr)
+	internal unsafe static std.String* StringAppendOperator(std.String* self, sbyte* _Ptr)
 	{
 		uint num;
 		if (*_Ptr != 0)
@@ -294,65 +294,65 @@ internal partial class Module1
 		return Module1.StringAppend(self, _Ptr, num);
 	}
 
-	internal unsafe static std.bm* StringAppendOperator(std.bm* self, sbyte _Ch)
+	internal unsafe static std.String* StringAppendOperator(std.String* self, sbyte _Ch)
 	{
 		return Module1.StringAppend(self, 1u, _Ch);
 	}
 
-	internal unsafe static std.bm* StringAppend(std.bm* self, std.bm* _Right)
+	internal unsafe static std.String* StringAppend(std.String* self, std.String* _Right)
 	{
 		return Module1.StringAppend(self, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static uint StringSize(std.bm* self)
+	internal unsafe static uint StringSize(std.String* self)
 	{
 		return (uint)(*(int*)((byte*)self + 16));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringEmpty(std.bm* self)
+	internal unsafe static bool StringEmpty(std.String* self)
 	{
 		return *(int*)((byte*)self + 16) == 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool InputSentryIsOk(std.bt.sentry* self)
+	internal unsafe static bool InputSentryIsOk(std.InputStream.sentry* self)
 	{
 		return *((sbyte*)self + 4) != 0;
 	}
 
-	internal unsafe static std.oc* ConstructNodeStack(std.oc* self)
+	internal unsafe static std.NodeStack* ConstructNodeStack(std.NodeStack* self)
 	{
-		Module1.ConstructValuePointerDeque((std.oe*)self);
+		Module1.ConstructValuePointerDeque((std.ValuePointerDeque*)self);
 		return self;
 	}
 
-	internal unsafe static void NodeStackPush(std.oc* self, Json.Value** _Val)
+	internal unsafe static void NodeStackPush(std.NodeStack* self, Json.Value** _Val)
 	{
-		Module1.ValuePointerDequePushBack((std.oe*)self, _Val);
+		Module1.ValuePointerDequePushBack((std.ValuePointerDeque*)self, _Val);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool NodeStackEmpty(std.oc* self)
+	internal unsafe static bool NodeStackEmpty(std.NodeStack* self)
 	{
 		return *(int*)((byte*)self + 16) == 0;
 	}
 
-	internal unsafe static Json.Value** NodeStackTop(std.oc* self)
+	internal unsafe static Json.Value** NodeStackTop(std.NodeStack* self)
 	{
-		return Module1.ValuePointerDequeBack((std.oe*)self);
+		return Module1.ValuePointerDequeBack((std.ValuePointerDeque*)self);
 	}
 
-	internal unsafe static void NodeStackPop(std.oc* self)
+	internal unsafe static void NodeStackPop(std.NodeStack* self)
 	{
-		Module1.ValuePointerDequePopBack((std.oe*)self);
+		Module1.ValuePointerDequePopBack((std.ValuePointerDeque*)self);
 	}
 
 	/// <summary>
 	/// Grows or shrinks one element at a time until the count at offset 16 equals _Newsize. Equal
 	/// sizes do nothing.
 	/// </summary>
-	internal unsafe static void ErrorInfoDequeResize(std.of* self, uint _Newsize)
+	internal unsafe static void ErrorInfoDequeResize(std.ErrorInfoDeque* self, uint _Newsize)
 	{
 		while ((uint)(*(int*)((byte*)self + 16)) < _Newsize)
 		{
@@ -364,17 +364,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint ErrorInfoDequeSize(std.of* self)
+	internal unsafe static uint ErrorInfoDequeSize(std.ErrorInfoDeque* self)
 	{
 		return (uint)(*(int*)((byte*)self + 16));
 	}
 
-	internal unsafe static void ErrorInfoDequeClear(std.of* self)
+	internal unsafe static void ErrorInfoDequeClear(std.ErrorInfoDeque* self)
 	{
 		Module1.ErrorInfoDequeTidy(self);
 	}
 
-	internal unsafe static std.od* ErrorInfoDequeIteratorNext(std.od* self)
+	internal unsafe static std.ErrorInfoDequeIterator* ErrorInfoDequeIteratorNext(std.ErrorInfoDequeIterator* self)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) + 1;
 		return self;
@@ -385,7 +385,7 @@ internal partial class Module1
 	/// comparing iterators from different containers gives a meaningless result.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ErrorInfoDequeIteratorNotEquals(std.od* self, std.od* _Right)
+	internal unsafe static bool ErrorInfoDequeIteratorNotEquals(std.ErrorInfoDequeIterator* self, std.ErrorInfoDequeIterator* _Right)
 	{
 		return *(int*)((byte*)self + 8) != *(int*)((byte*)_Right + 8);
 	}
@@ -393,7 +393,7 @@ internal partial class Module1
 	/// <summary>
 	/// Takes over _Right's contents.
 	/// </summary>
-	internal unsafe static void StringMoveFrom(std.bm* self, std.bm* _Right)
+	internal unsafe static void StringMoveFrom(std.String* self, std.String* _Right)
 	{
 		// An inline source is copied as size + 1 bytes so the terminator comes along. A heap
 		// source hands over its pointer and has that pointer cleared.
@@ -437,17 +437,17 @@ internal partial class Module1
 		Module1.StringTidyStorage(_Right, false, 0u);
 	}
 
-	internal unsafe static std.bm* StringAssign(std.bm* self, std.bm* _Right)
+	internal unsafe static std.String* StringAssign(std.String* self, std.String* _Right)
 	{
 		return Module1.StringAssign(self, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static void ConstructAllocatorFromOther(std.db* self, std.dd* other)
+	internal unsafe static void ConstructAllocatorFromOther(std.ConvertedAllocator* self, std.ConvertibleAllocator* other)
 	{
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ValuePointerDequeEmpty(std.oe* self)
+	internal unsafe static bool ValuePointerDequeEmpty(std.ValuePointerDeque* self)
 	{
 		return *(int*)((byte*)self + 16) == 0;
 	}
@@ -456,7 +456,7 @@ internal partial class Module1
 	/// Decrements the count at offset 16. Once it reaches 0, the start offset at +12 is reset so
 	/// the next element begins again at slot 0.
 	/// </summary>
-	internal unsafe static void ValuePointerDequePopBack(std.oe* self)
+	internal unsafe static void ValuePointerDequePopBack(std.ValuePointerDeque* self)
 	{
 		*(int*)((byte*)self + 16) = *(int*)((byte*)self + 16) - 1;
 		if (*(int*)((byte*)self + 16) == 0)
@@ -465,12 +465,12 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.oh* ConstructErrorInfoAllocator(std.oh* self)
+	internal unsafe static std.ErrorInfoAllocator* ConstructErrorInfoAllocator(std.ErrorInfoAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static std.oj* ErrorInfoDequeGetAllocator(std.oi* self, std.oj* result)
+	internal unsafe static std.ErrorInfoDequeAllocator* ErrorInfoDequeGetAllocator(std.ErrorInfoDequeBase* self, std.ErrorInfoDequeAllocator* result)
 	{
 		return result;
 	}
@@ -480,7 +480,7 @@ internal partial class Module1
 	/// Larger counts leave ptr null and fall through to ThrowBadAllocation. A count of 0 returns null without
 	/// calling ThrowBadAllocation.
 	/// </summary>
-	internal unsafe static Json.Reader.ErrorInfo* ErrorInfoDequeAllocateBlock(std.oj* self, uint _Count)
+	internal unsafe static Json.Reader.ErrorInfo* ErrorInfoDequeAllocateBlock(std.ErrorInfoDequeAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -502,36 +502,36 @@ internal partial class Module1
 	/// Masking with map size minus one acts as a modulo only while the map size at offset 8 is a
 	/// power of two. There is no shift here, so each offset maps to its own slot.
 	/// </summary>
-	internal unsafe static uint ErrorInfoDequeGetBlock(std.oo* self, uint _Off)
+	internal unsafe static uint ErrorInfoDequeGetBlock(std.ErrorInfoDequeValue* self, uint _Off)
 	{
 		return (uint)(*(int*)((byte*)self + 8) - 1) & _Off;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ErrorInfoDequeIteratorEquals(std.od* self, std.od* _Right)
+	internal unsafe static bool ErrorInfoDequeIteratorEquals(std.ErrorInfoDequeIterator* self, std.ErrorInfoDequeIterator* _Right)
 	{
 		return *(int*)((byte*)self + 8) == *(int*)((byte*)_Right + 8);
 	}
 
-	internal unsafe static void DestroyValuePointerDequeIterator(std.op* self)
+	internal unsafe static void DestroyValuePointerDequeIterator(std.ValuePointerDequeIterator* self)
 	{
 	}
 
-	internal unsafe static void DestroyValuePointerDequeValue(std.oq* self)
-	{
-		Module1.DestroyTrackedContainerBase((std._Container_base12*)self);
-	}
-
-	internal unsafe static void DestroyErrorInfoDequeValue(std.oo* self)
+	internal unsafe static void DestroyValuePointerDequeValue(std.ValuePointerDequeValue* self)
 	{
 		Module1.DestroyTrackedContainerBase((std._Container_base12*)self);
 	}
 
-	internal unsafe static void DestroyValuePointerDequeConstIterator(std.os* self)
+	internal unsafe static void DestroyErrorInfoDequeValue(std.ErrorInfoDequeValue* self)
+	{
+		Module1.DestroyTrackedContainerBase((std._Container_base12*)self);
+	}
+
+	internal unsafe static void DestroyValuePointerDequeConstIterator(std.ValuePointerDequeConstIterator* self)
 	{
 	}
 
-	internal unsafe static std.ot* ConstructValuePointerAllocator(std.ot* self)
+	internal unsafe static std.ValuePointerAllocator* ConstructValuePointerAllocator(std.ValuePointerAllocator* self)
 	{
 		return self;
 	}
@@ -540,14 +540,14 @@ internal partial class Module1
 	/// TrackedContainerOrphanAll runs before the buffer in the first word is released. The word is then zeroed so nothing
 	/// keeps pointing at freed memory.
 	/// </summary>
-	internal unsafe static void ValuePointerDequeFreeProxy(std.og* self)
+	internal unsafe static void ValuePointerDequeFreeProxy(std.ValuePointerDequeBase* self)
 	{
 		Module1.TrackedContainerOrphanAll((std._Container_base12*)self);
 		Module1.delete(*(void**)self);
 		*(int*)self = 0;
 	}
 
-	internal unsafe static std.ou* ValuePointerDequeGetAllocator(std.og* self, std.ou* result)
+	internal unsafe static std.ValuePointerDequeAllocator* ValuePointerDequeGetAllocator(std.ValuePointerDequeBase* self, std.ValuePointerDequeAllocator* result)
 	{
 		return result;
 	}
@@ -556,7 +556,7 @@ internal partial class Module1
 	/// 1073741823 is the 32-bit maximum divided by 4, so count &lt;&lt; 2 cannot overflow.
 	/// Oversized or failed requests go to ThrowBadAllocation.
 	/// </summary>
-	internal unsafe static Json.Value** ValuePointerDequeAllocateBlock(std.ou* self, uint _Count)
+	internal unsafe static Json.Value** ValuePointerDequeAllocateBlock(std.ValuePointerDequeAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -574,12 +574,12 @@ internal partial class Module1
 		return (Json.Value**)ptr;
 	}
 
-	internal unsafe static void ValuePointerDequeFreeBlock(std.ou* self, Json.Value** _Ptr, uint _Count)
+	internal unsafe static void ValuePointerDequeFreeBlock(std.ValuePointerDequeAllocator* self, Json.Value** _Ptr, uint _Count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static void ValuePointerDequeFreeMap(std.oy* self, Json.Value*** _Ptr, uint _Count)
+	internal unsafe static void ValuePointerDequeFreeMap(std.ValuePointerDequeMapAllocator* self, Json.Value*** _Ptr, uint _Count)
 	{
 		Module1.delete(_Ptr);
 	}
@@ -588,7 +588,7 @@ internal partial class Module1
 	/// Four elements share a slot: slot = (offset &gt;&gt; 2) &amp; (map size - 1). With a map size
 	/// of 8 and offset 13, that is 3 &amp; 7 = 3.
 	/// </summary>
-	internal unsafe static uint ValuePointerDequeGetBlock(std.oq* self, uint _Off)
+	internal unsafe static uint ValuePointerDequeGetBlock(std.ValuePointerDequeValue* self, uint _Off)
 	{
 		return (uint)(*(int*)((byte*)self + 8) - 1) & _Off >> 2;
 	}
@@ -597,18 +597,18 @@ internal partial class Module1
 	/// Matches the 40-byte limit used by the allocation routines, so size checks and allocations
 	/// agree.
 	/// </summary>
-	internal unsafe static uint ErrorInfoDequeMaxSize(std.of* self)
+	internal unsafe static uint ErrorInfoDequeMaxSize(std.ErrorInfoDeque* self)
 	{
 		return 107374182u;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ErrorInfoDequeEmpty(std.of* self)
+	internal unsafe static bool ErrorInfoDequeEmpty(std.ErrorInfoDeque* self)
 	{
 		return *(int*)((byte*)self + 16) == 0;
 	}
 
-	internal unsafe static Json.Reader.ErrorInfo* ErrorInfoAllocatorAllocate(std.oh* self, uint _Count)
+	internal unsafe static Json.Reader.ErrorInfo* ErrorInfoAllocatorAllocate(std.ErrorInfoAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -626,24 +626,24 @@ internal partial class Module1
 		return (Json.Reader.ErrorInfo*)ptr;
 	}
 
-	internal unsafe static void ErrorInfoDequeFreeProxy(std.oi* self)
+	internal unsafe static void ErrorInfoDequeFreeProxy(std.ErrorInfoDequeBase* self)
 	{
 		Module1.TrackedContainerOrphanAll((std._Container_base12*)self);
 		Module1.delete(*(void**)self);
 		*(int*)self = 0;
 	}
 
-	internal unsafe static std.oj* ConstructErrorInfoDequeAllocator(std.oj* self)
+	internal unsafe static std.ErrorInfoDequeAllocator* ConstructErrorInfoDequeAllocator(std.ErrorInfoDequeAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static void ErrorInfoDequeFreeBlock(std.oj* self, Json.Reader.ErrorInfo* _Ptr, uint _Count)
+	internal unsafe static void ErrorInfoDequeFreeBlock(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr, uint _Count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoDequeAllocateMap(std.oz* self, uint _Count)
+	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoDequeAllocateMap(std.ErrorInfoDequeMapAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -661,19 +661,19 @@ internal partial class Module1
 		return (Json.Reader.ErrorInfo**)ptr;
 	}
 
-	internal unsafe static void ErrorInfoDequeFreeMap(std.oz* self, Json.Reader.ErrorInfo** _Ptr, uint _Count)
+	internal unsafe static void ErrorInfoDequeFreeMap(std.ErrorInfoDequeMapAllocator* self, Json.Reader.ErrorInfo** _Ptr, uint _Count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static void ErrorInfoDequeIteratorCheckCompatible(std.od* self, std.od* other)
+	internal unsafe static void ErrorInfoDequeIteratorCheckCompatible(std.ErrorInfoDequeIterator* self, std.ErrorInfoDequeIterator* other)
 	{
 	}
 
 	/// <summary>
 	/// A null _Pdeque leaves the first word unchanged rather than reading through null.
 	/// </summary>
-	internal unsafe static void ErrorInfoDequeIteratorAdopt(std.od* self, std.oo* _Pdeque)
+	internal unsafe static void ErrorInfoDequeIteratorAdopt(std.ErrorInfoDequeIterator* self, std.ErrorInfoDequeValue* _Pdeque)
 	{
 		if (_Pdeque != null)
 		{
@@ -681,22 +681,22 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Json.Value** ValuePointerDequeIteratorValue(std.op* self)
+	internal unsafe static Json.Value** ValuePointerDequeIteratorValue(std.ValuePointerDequeIterator* self)
 	{
-		return Module1.ValuePointerDequeConstIteratorValue((std.os*)self);
+		return Module1.ValuePointerDequeConstIteratorValue((std.ValuePointerDequeConstIterator*)self);
 	}
 
-	internal unsafe static uint ValuePointerDequeMaxSize(std.oe* self)
+	internal unsafe static uint ValuePointerDequeMaxSize(std.ValuePointerDeque* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static void ValuePointerAllocatorDeallocate(std.ot* self, Json.Value** _Ptr, uint count)
+	internal unsafe static void ValuePointerAllocatorDeallocate(std.ValuePointerAllocator* self, Json.Value** _Ptr, uint count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static Json.Value** ValuePointerAllocatorAllocate(std.ot* self, uint _Count)
+	internal unsafe static Json.Value** ValuePointerAllocatorAllocate(std.ValuePointerAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -714,12 +714,12 @@ internal partial class Module1
 		return (Json.Value**)ptr;
 	}
 
-	internal unsafe static std.ou* ConstructValuePointerDequeAllocator(std.ou* self)
+	internal unsafe static std.ValuePointerDequeAllocator* ConstructValuePointerDequeAllocator(std.ValuePointerDequeAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static Json.Value*** ValuePointerDequeAllocateMap(std.oy* self, uint _Count)
+	internal unsafe static Json.Value*** ValuePointerDequeAllocateMap(std.ValuePointerDequeMapAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -737,27 +737,27 @@ internal partial class Module1
 		return (Json.Value***)ptr;
 	}
 
-	internal unsafe static void ValueBlockPointerAllocatorDeallocate(std.pa* self, Json.Value*** _Ptr, uint count)
+	internal unsafe static void ValueBlockPointerAllocatorDeallocate(std.ValueBlockPointerAllocator* self, Json.Value*** _Ptr, uint count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static void ErrorInfoAllocatorDeallocate(std.oh* self, Json.Reader.ErrorInfo* _Ptr, uint count)
+	internal unsafe static void ErrorInfoAllocatorDeallocate(std.ErrorInfoAllocator* self, Json.Reader.ErrorInfo* _Ptr, uint count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static uint ErrorInfoDequeAllocatorMaxSize(std.oj* self)
+	internal unsafe static uint ErrorInfoDequeAllocatorMaxSize(std.ErrorInfoDequeAllocator* self)
 	{
 		return 107374182u;
 	}
 
-	internal unsafe static void ErrorInfoPointerAllocatorDeallocate(std.pb* self, Json.Reader.ErrorInfo** _Ptr, uint count)
+	internal unsafe static void ErrorInfoPointerAllocatorDeallocate(std.ErrorInfoPointerAllocator* self, Json.Reader.ErrorInfo** _Ptr, uint count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoPointerAllocatorAllocate(std.pb* self, uint _Count)
+	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoPointerAllocatorAllocate(std.ErrorInfoPointerAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -778,13 +778,13 @@ internal partial class Module1
 	/// <summary>
 	/// Only moves the offset at +8. The caller must keep the result inside the container's range.
 	/// </summary>
-	internal unsafe static std.op* ValuePointerDequeIteratorRetreat(std.op* self, int _Off)
+	internal unsafe static std.ValuePointerDequeIterator* ValuePointerDequeIteratorRetreat(std.ValuePointerDequeIterator* self, int _Off)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) - _Off;
 		return self;
 	}
 
-	internal unsafe static std.pc* ConstructDequeProxyAllocator(std.pc* self)
+	internal unsafe static std.DequeProxyAllocator* ConstructDequeProxyAllocator(std.DequeProxyAllocator* self)
 	{
 		return self;
 	}
@@ -792,7 +792,7 @@ internal partial class Module1
 	/// <summary>
 	/// 536870911 is the 32-bit maximum divided by 8, the limit for 8-byte elements.
 	/// </summary>
-	internal unsafe static std._Container_proxy* DequeProxyAllocatorAllocate(std.pc* self, uint _Count)
+	internal unsafe static std._Container_proxy* DequeProxyAllocatorAllocate(std.DequeProxyAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -810,17 +810,17 @@ internal partial class Module1
 		return (std._Container_proxy*)ptr;
 	}
 
-	internal unsafe static void DequeProxyAllocatorDeallocate(std.pc* self, std._Container_proxy* _Ptr, uint _Count)
+	internal unsafe static void DequeProxyAllocatorDeallocate(std.DequeProxyAllocator* self, std._Container_proxy* _Ptr, uint _Count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static uint ValuePointerDequeAllocatorMaxSize(std.ou* self)
+	internal unsafe static uint ValuePointerDequeAllocatorMaxSize(std.ValuePointerDequeAllocator* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static Json.Value*** ValueBlockPointerAllocatorAllocate(std.pa* self, uint _Count)
+	internal unsafe static Json.Value*** ValueBlockPointerAllocatorAllocate(std.ValueBlockPointerAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -838,28 +838,28 @@ internal partial class Module1
 		return (Json.Value***)ptr;
 	}
 
-	internal unsafe static uint ErrorInfoAllocatorTraitsMaxSize(std.oh* _Al)
+	internal unsafe static uint ErrorInfoAllocatorTraitsMaxSize(std.ErrorInfoAllocator* _Al)
 	{
 		return 107374182u;
 	}
 
-	internal unsafe static std.op* ValuePointerDequeIteratorAdvance(std.op* self, int _Off)
+	internal unsafe static std.ValuePointerDequeIterator* ValuePointerDequeIteratorAdvance(std.ValuePointerDequeIterator* self, int _Off)
 	{
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) + _Off;
 		return self;
 	}
 
-	internal unsafe static std.pe* ConstructContainerProxyAllocator(std.pe* self)
+	internal unsafe static std.ContainerProxyAllocator* ConstructContainerProxyAllocator(std.ContainerProxyAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static void ContainerProxyAllocatorDeallocate(std.pe* self, std._Container_proxy* _Ptr, uint count)
+	internal unsafe static void ContainerProxyAllocatorDeallocate(std.ContainerProxyAllocator* self, std._Container_proxy* _Ptr, uint count)
 	{
 		Module1.delete(_Ptr);
 	}
 
-	internal unsafe static std._Container_proxy* ContainerProxyAllocatorAllocate(std.pe* self, uint _Count)
+	internal unsafe static std._Container_proxy* ContainerProxyAllocatorAllocate(std.ContainerProxyAllocator* self, uint _Count)
 	{
 		void* ptr = null;
 		if (_Count != 0u)
@@ -877,17 +877,17 @@ internal partial class Module1
 		return (std._Container_proxy*)ptr;
 	}
 
-	internal unsafe static uint ValuePointerAllocatorTraitsMaxSize(std.ot* _Al)
+	internal unsafe static uint ValuePointerAllocatorTraitsMaxSize(std.ValuePointerAllocator* _Al)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint ErrorInfoAllocatorMaxSize(std.oh* self)
+	internal unsafe static uint ErrorInfoAllocatorMaxSize(std.ErrorInfoAllocator* self)
 	{
 		return 107374182u;
 	}
 
-	internal unsafe static void ValuePointerDequeConstIteratorAdopt(std.os* self, std.oq* _Pdeque)
+	internal unsafe static void ValuePointerDequeConstIteratorAdopt(std.ValuePointerDequeConstIterator* self, std.ValuePointerDequeValue* _Pdeque)
 	{
 		if (_Pdeque != null)
 		{
@@ -895,23 +895,23 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static uint ValuePointerAllocatorMaxSize(std.ot* self)
+	internal unsafe static uint ValuePointerAllocatorMaxSize(std.ValuePointerAllocator* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static std.bt* InputStreamReadLine(std.bt* _Istr, std.bm* _Str, sbyte _Delim)
+	internal unsafe static std.InputStream* InputStreamReadLine(std.InputStream* _Istr, std.String* _Str, sbyte _Delim)
 	{
 		return Module1.InputStreamGetLine(_Istr, _Str, _Delim);
 	}
 
-	internal unsafe static std.bm* MoveStringReference(std.bm* _Arg)
+	internal unsafe static std.String* MoveStringReference(std.String* _Arg)
 	{
 		return _Arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StatelessAllocatorNotEquals(std.dd* _Left, std.dd* _Right)
+	internal unsafe static bool StatelessAllocatorNotEquals(std.ConvertibleAllocator* _Left, std.ConvertibleAllocator* _Right)
 	{
 		return false;
 	}
@@ -924,7 +924,7 @@ internal partial class Module1
 	/// <summary>
 	/// Constructs the element in place from source. A null destination skips construction.
 	/// </summary>
-	internal unsafe static void ErrorInfoDequeAllocatorConstructCopy(std.oj* self, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* source)
+	internal unsafe static void ErrorInfoDequeAllocatorConstructCopy(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* source)
 	{
 		Json.Reader.ErrorInfo* ptr = _Ptr;
 		bool flag = false;
@@ -957,7 +957,7 @@ internal partial class Module1
 	/// <summary>
 	/// Places one 4-byte pointer value into the slot. A null slot is skipped.
 	/// </summary>
-	internal unsafe static void ValuePointerDequeAllocatorConstruct(std.ou* self, Json.Value** _Ptr, Json.Value** source)
+	internal unsafe static void ValuePointerDequeAllocatorConstruct(std.ValuePointerDequeAllocator* self, Json.Value** _Ptr, Json.Value** source)
 	{
 		Json.Value** ptr = _Ptr;
 		bool flag = false;
@@ -982,25 +982,25 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ValuePointerDequeAllocatorDestroy(std.ou* self, Json.Value** _Ptr)
+	internal unsafe static void ValuePointerDequeAllocatorDestroy(std.ValuePointerDequeAllocator* self, Json.Value** _Ptr)
 	{
 	}
 
-	internal unsafe static std.oy* ConstructValuePointerDequeMapAllocator(std.oy* self, std.ou* _Right)
+	internal unsafe static std.ValuePointerDequeMapAllocator* ConstructValuePointerDequeMapAllocator(std.ValuePointerDequeMapAllocator* self, std.ValuePointerDequeAllocator* _Right)
 	{
 		return self;
 	}
 
-	internal unsafe static void ValuePointerDequeAllocatorDestroyBlock(std.ou* self, Json.Value*** _Ptr)
+	internal unsafe static void ValuePointerDequeAllocatorDestroyBlock(std.ValuePointerDequeAllocator* self, Json.Value*** _Ptr)
 	{
 	}
 
-	internal unsafe static void ErrorInfoDequeAllocatorDestroy(std.oj* self, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void ErrorInfoDequeAllocatorDestroy(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr)
 	{
-		Module1.StringTidyStorage((std.bm*)((byte*)_Ptr + 12), true, 0u);
+		Module1.StringTidyStorage((std.String*)((byte*)_Ptr + 12), true, 0u);
 	}
 
-	internal unsafe static std.oz* ConstructErrorInfoDequeMapAllocator(std.oz* self, std.oj* _Right)
+	internal unsafe static std.ErrorInfoDequeMapAllocator* ConstructErrorInfoDequeMapAllocator(std.ErrorInfoDequeMapAllocator* self, std.ErrorInfoDequeAllocator* _Right)
 	{
 		return self;
 	}
@@ -1009,33 +1009,33 @@ internal partial class Module1
 	/// Copies whole 4-byte pointers and returns the end of the destination. Three pointers give 12
 	/// bytes, and the result is _Dest + 12. memmove allows the ranges to overlap.
 	/// </summary>
-	internal unsafe static Json.Reader.ErrorInfo** MoveErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oz* _Al)
+	internal unsafe static Json.Reader.ErrorInfo** MoveErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.ErrorInfoDequeMapAllocator* _Al)
 	{
 		int num = (int)((long)_Last - (long)_First >> 2);
 		uint num2 = unchecked((uint)(num * 4));
 		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, num2) + (int)num2);
 	}
 
-	internal unsafe static void DestroyErrorInfoPointerRange(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oz* _Al)
+	internal unsafe static void DestroyErrorInfoPointerRange(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.ErrorInfoDequeMapAllocator* _Al)
 	{
 	}
 
-	internal unsafe static void ErrorInfoDequeAllocatorDestroyPointer(std.oj* self, Json.Reader.ErrorInfo** _Ptr)
+	internal unsafe static void ErrorInfoDequeAllocatorDestroyPointer(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo** _Ptr)
 	{
 	}
 
-	internal unsafe static Json.Value*** MoveValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oy* _Al)
+	internal unsafe static Json.Value*** MoveValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.ValuePointerDequeMapAllocator* _Al)
 	{
 		int num = (int)((long)_Last - (long)_First >> 2);
 		uint num2 = unchecked((uint)(num * 4));
 		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, num2) + (int)num2);
 	}
 
-	internal unsafe static void DestroyValueBlockPointerRange(Json.Value*** _First, Json.Value*** _Last, std.oy* _Al)
+	internal unsafe static void DestroyValueBlockPointerRange(Json.Value*** _First, Json.Value*** _Last, std.ValuePointerDequeMapAllocator* _Al)
 	{
 	}
 
-	internal unsafe static void DequeProxyAllocatorDestroy(std.pc* self, std._Container_proxy* _Ptr)
+	internal unsafe static void DequeProxyAllocatorDestroy(std.DequeProxyAllocator* self, std._Container_proxy* _Ptr)
 	{
 	}
 
@@ -1129,23 +1129,23 @@ internal partial class Module1
 		return (std._Container_proxy*)ptr;
 	}
 
-	internal unsafe static void ErrorInfoDequeAllocatorConstructDefault(std.oj* self, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void ErrorInfoDequeAllocatorConstructDefault(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr)
 	{
-		Module1.ErrorInfoAllocatorConstruct((std.oh*)self, _Ptr);
+		Module1.ErrorInfoAllocatorConstruct((std.ErrorInfoAllocator*)self, _Ptr);
 	}
 
-	internal unsafe static std.bt* ForwardInputStream(std.bt* _Arg)
+	internal unsafe static std.InputStream* ForwardInputStream(std.InputStream* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static std.bm* ForwardStringReference(std.bm* _Arg)
+	internal unsafe static std.String* ForwardStringReference(std.String* _Arg)
 	{
 		return _Arg;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StringAllocatorEquals(std.dd* _Left, std.dd* _Right)
+	internal unsafe static bool StringAllocatorEquals(std.ConvertibleAllocator* _Left, std.ConvertibleAllocator* _Right)
 	{
 		return true;
 	}
@@ -1155,7 +1155,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructErrorInfoElementCopy(std.oh* _Al, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* source)
+	internal unsafe static void ConstructErrorInfoElementCopy(std.ErrorInfoAllocator* _Al, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* source)
 	{
 		Json.Reader.ErrorInfo* ptr = _Ptr;
 		bool flag = false;
@@ -1181,12 +1181,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool StatelessAllocatorEquals(std.da* left, std.da* right)
+	internal unsafe static bool StatelessAllocatorEquals(std.ComparedAllocator* left, std.ComparedAllocator* right)
 	{
 		return true;
 	}
 
-	internal unsafe static void ConstructValuePointerElement(std.ot* _Al, Json.Value** _Ptr, Json.Value** source)
+	internal unsafe static void ConstructValuePointerElement(std.ValuePointerAllocator* _Al, Json.Value** _Ptr, Json.Value** source)
 	{
 		Json.Value** ptr = _Ptr;
 		bool flag = false;
@@ -1211,25 +1211,25 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyValuePointerElement(std.ot* _Al, Json.Value** _Ptr)
+	internal unsafe static void DestroyValuePointerElement(std.ValuePointerAllocator* _Al, Json.Value** _Ptr)
 	{
 	}
 
-	internal unsafe static std.pa* ConstructValueBlockPointerAllocator(std.pa* self, std.ot* other)
+	internal unsafe static std.ValueBlockPointerAllocator* ConstructValueBlockPointerAllocator(std.ValueBlockPointerAllocator* self, std.ValuePointerAllocator* other)
 	{
 		return self;
 	}
 
-	internal unsafe static void DestroyValueBlockPointerElement(std.ot* _Al, Json.Value*** _Ptr)
+	internal unsafe static void DestroyValueBlockPointerElement(std.ValuePointerAllocator* _Al, Json.Value*** _Ptr)
 	{
 	}
 
-	internal unsafe static void DestroyErrorInfoElement(std.oh* _Al, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void DestroyErrorInfoElement(std.ErrorInfoAllocator* _Al, Json.Reader.ErrorInfo* _Ptr)
 	{
-		Module1.StringTidyStorage((std.bm*)((byte*)_Ptr + 12), true, 0u);
+		Module1.StringTidyStorage((std.String*)((byte*)_Ptr + 12), true, 0u);
 	}
 
-	internal unsafe static std.pb* ConstructErrorInfoPointerAllocator(std.pb* self, std.oh* other)
+	internal unsafe static std.ErrorInfoPointerAllocator* ConstructErrorInfoPointerAllocator(std.ErrorInfoPointerAllocator* self, std.ErrorInfoAllocator* other)
 	{
 		return self;
 	}
@@ -1239,7 +1239,7 @@ internal partial class Module1
 		return _Src;
 	}
 
-	internal unsafe static Json.Reader.ErrorInfo** UninitializedCopyErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oz* _Al)
+	internal unsafe static Json.Reader.ErrorInfo** UninitializedCopyErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.ErrorInfoDequeMapAllocator* _Al)
 	{
 		int num = (int)((long)_Last - (long)_First >> 2);
 		uint num2 = unchecked((uint)(num * 4));
@@ -1262,11 +1262,11 @@ internal partial class Module1
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void DestroyErrorInfoPointerRange(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.oz* _Al, std._Scalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyErrorInfoPointerRange(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.ErrorInfoDequeMapAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal unsafe static void DestroyErrorInfoPointerElement(std.oh* _Al, Json.Reader.ErrorInfo** _Ptr)
+	internal unsafe static void DestroyErrorInfoPointerElement(std.ErrorInfoAllocator* _Al, Json.Reader.ErrorInfo** _Ptr)
 	{
 	}
 
@@ -1275,7 +1275,7 @@ internal partial class Module1
 		return _Src;
 	}
 
-	internal unsafe static Json.Value*** UninitializedCopyValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oy* _Al)
+	internal unsafe static Json.Value*** UninitializedCopyValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.ValuePointerDequeMapAllocator* _Al)
 	{
 		int num = (int)((long)_Last - (long)_First >> 2);
 		uint num2 = unchecked((uint)(num * 4));
@@ -1298,11 +1298,11 @@ internal partial class Module1
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void DestroyValueBlockPointerRange(Json.Value*** _First, Json.Value*** _Last, std.oy* _Al, std._Scalar_ptr_iterator_tag tag)
+	internal unsafe static void DestroyValueBlockPointerRange(Json.Value*** _First, Json.Value*** _Last, std.ValuePointerDequeMapAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal unsafe static void DestroyContainerProxyElement(std.pe* _Al, std._Container_proxy* _Ptr)
+	internal unsafe static void DestroyContainerProxyElement(std.ContainerProxyAllocator* _Al, std._Container_proxy* _Ptr)
 	{
 	}
 
@@ -1311,7 +1311,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructErrorInfoElementDefault(std.oh* _Al, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void ConstructErrorInfoElementDefault(std.ErrorInfoAllocator* _Al, Json.Reader.ErrorInfo* _Ptr)
 	{
 		Module1.ErrorInfoAllocatorConstruct(_Al, _Ptr);
 	}

@@ -7,7 +7,7 @@ internal partial class Module1
 	/// Releases the string member at offset 12 of an ErrorInfo constructed in place. A null slot is
 	/// skipped, so a failed allocation leaves nothing to undo.
 	/// </summary>
-	internal unsafe static void ErrorInfoAllocatorConstruct(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void ErrorInfoAllocatorConstruct(std.ErrorInfoAllocator* allocator, Json.Reader.ErrorInfo* _Ptr)
 	{
 		try
 		{
@@ -15,7 +15,7 @@ internal partial class Module1
 			{
 				return;
 			}
-			std.bm* text = (std.bm*)((byte*)_Ptr + 12);
+			std.String* text = (std.String*)((byte*)_Ptr + 12);
 			*(int*)((byte*)text + 16) = 0;
 			*(int*)((byte*)text + 20) = 0;
 			StringTidyStorage(text, false, 0u);
@@ -27,7 +27,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ErrorInfoAllocatorConstruct(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* _Val)
+	internal unsafe static void ErrorInfoAllocatorConstruct(std.ErrorInfoAllocator* allocator, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* _Val)
 	{
 		try
 		{
@@ -44,7 +44,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ValuePointerAllocatorConstruct(std.ot* allocator, Json.Value** _Ptr, Json.Value** _Val)
+	internal unsafe static void ValuePointerAllocatorConstruct(std.ValuePointerAllocator* allocator, Json.Value** _Ptr, Json.Value** _Val)
 	{
 		try
 		{
@@ -61,20 +61,20 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ValuePointerAllocatorDestroy(std.ot* allocator, Json.Value** _Ptr)
+	internal unsafe static void ValuePointerAllocatorDestroy(std.ValuePointerAllocator* allocator, Json.Value** _Ptr)
 	{
 	}
 
-	internal unsafe static void ValuePointerAllocatorDestroyBlock(std.ot* allocator, Json.Value*** _Ptr)
+	internal unsafe static void ValuePointerAllocatorDestroyBlock(std.ValuePointerAllocator* allocator, Json.Value*** _Ptr)
 	{
 	}
 
-	internal unsafe static void ErrorInfoAllocatorDestroy(std.oh* allocator, Json.Reader.ErrorInfo* _Ptr)
+	internal unsafe static void ErrorInfoAllocatorDestroy(std.ErrorInfoAllocator* allocator, Json.Reader.ErrorInfo* _Ptr)
 	{
-		StringTidyStorage((std.bm*)((byte*)_Ptr + 12), true, 0u);
+		StringTidyStorage((std.String*)((byte*)_Ptr + 12), true, 0u);
 	}
 
-	internal unsafe static Json.Reader.ErrorInfo** CopyErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.oz* allocator, std._Scalar_ptr_iterator_tag tag)
+	internal unsafe static Json.Reader.ErrorInfo** CopyErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.ErrorInfoDequeMapAllocator* allocator, std._Scalar_ptr_iterator_tag tag)
 	{
 		// The byte count is the pointer span rounded down to whole 4-byte elements. For example,
 		// three pointers give 12 bytes. memmove allows the source and destination to overlap, and
@@ -98,11 +98,11 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static void ErrorInfoAllocatorDestroyPointer(std.oh* allocator, Json.Reader.ErrorInfo** _Ptr)
+	internal unsafe static void ErrorInfoAllocatorDestroyPointer(std.ErrorInfoAllocator* allocator, Json.Reader.ErrorInfo** _Ptr)
 	{
 	}
 
-	internal unsafe static Json.Value*** CopyValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.oy* allocator, std._Scalar_ptr_iterator_tag tag)
+	internal unsafe static Json.Value*** CopyValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.ValuePointerDequeMapAllocator* allocator, std._Scalar_ptr_iterator_tag tag)
 	{
 		// Same as the ErrorInfo range copy. The count is 4 bytes per element and the ranges may
 		// overlap.
@@ -124,7 +124,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static void ContainerProxyAllocatorDestroy(std.pe* allocator, std._Container_proxy* _Ptr)
+	internal unsafe static void ContainerProxyAllocatorDestroy(std.ContainerProxyAllocator* allocator, std._Container_proxy* _Ptr)
 	{
 	}
 
@@ -132,7 +132,7 @@ internal partial class Module1
 	{
 		// The string member is always destroyed, but the storage is freed only when bit 0 of flags
 		// is set. The returned pointer must not be dereferenced once it has been freed.
-		StringTidyStorage((std.bm*)((byte*)self + 12), true, 0u);
+		StringTidyStorage((std.String*)((byte*)self + 12), true, 0u);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self);
@@ -167,7 +167,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyPathArgumentKey(Json.PathArgument* self)
 	{
-		StringTidyStorage((std.bm*)self, true, 0u);
+		StringTidyStorage((std.String*)self, true, 0u);
 	}
 
 	internal unsafe static void ValueAllocatorReleaseString(Json.DefaultValueAllocator* self, sbyte* value)
@@ -194,12 +194,12 @@ internal partial class Module1
 
 	internal unsafe static void ValueIteratorIncrement(Json.ValueIteratorBase* self)
 	{
-		TreeIteratorIncrement((std.pr*)self);
+		TreeIteratorIncrement((std.TreeIterator*)self);
 	}
 
 	internal unsafe static void ValueIteratorDecrement(Json.ValueIteratorBase* self)
 	{
-		TreeIteratorDecrement((std.pr*)self);
+		TreeIteratorDecrement((std.TreeIterator*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -293,14 +293,14 @@ internal partial class Module1
 					// Kinds 6 and 7 own an 8-byte map on the heap. If setting up its head throws,
 					// the block is deleted before the exception passes on. A null allocation
 					// leaves a null map pointer in the value.
-					std.pt* map = (std.pt*)@new(8u);
+					std.ValueMap* map = (std.ValueMap*)@new(8u);
 					try
 					{
 						if (map != null)
 						{
 							*(int*)map = 0;
 							*(int*)((byte*)map + 4) = 0;
-							*(int*)map = (int)TreeCreateHeadNode((std.qr*)map);
+							*(int*)map = (int)TreeCreateHeadNode((std.MapTreeAllocatorBase*)map);
 						}
 					}
 					catch
@@ -422,7 +422,7 @@ internal partial class Module1
 		// 0xFFFFFFFF, so only kinds 6 and 7 reach the map.
 		if ((uint)((sbyte)(*(int*)((byte*)self + 8)) - 6) <= 1u)
 		{
-			ValueMapClear((std.pt*)(*(int*)self));
+			ValueMapClear((std.ValueMap*)(*(int*)self));
 		}
 	}
 
@@ -438,7 +438,7 @@ internal partial class Module1
 		return index < ValueSize(self);
 	}
 
-	internal unsafe static Json.Value* ValueMemberOrInsert(Json.Value* self, std.bm* key)
+	internal unsafe static Json.Value* ValueMemberOrInsert(Json.Value* self, std.String* key)
 	{
 		sbyte* text;
 		// A capacity of 16 or more at offset 20 means the characters sit on the heap behind the
@@ -455,7 +455,7 @@ internal partial class Module1
 		return ValueResolveReference(self, text, false);
 	}
 
-	internal unsafe static Json.Value* ValueConstMemberByString(Json.Value* self, std.bm* key)
+	internal unsafe static Json.Value* ValueConstMemberByString(Json.Value* self, std.String* key)
 	{
 		sbyte* text;
 		if (16u <= (uint)(*(int*)((byte*)key + 20)))
@@ -542,7 +542,7 @@ internal partial class Module1
 		return type == 0 || type == 7;
 	}
 
-	internal unsafe static void ValueSetComment(Json.Value* self, std.bm* comment, Json.CommentPlacement placement)
+	internal unsafe static void ValueSetComment(Json.Value* self, std.String* comment, Json.CommentPlacement placement)
 	{
 		sbyte* text;
 		if (16u <= (uint)(*(int*)((byte*)comment + 20)))
@@ -556,11 +556,11 @@ internal partial class Module1
 		ValueSetComment(self, text, placement);
 	}
 
-	internal unsafe static void PathInvalidPath(Json.Path* self, std.bm* path, int location)
+	internal unsafe static void PathInvalidPath(Json.Path* self, std.String* path, int location)
 	{
 	}
 
-	internal unsafe static std.pw* ConstructPathArgumentPointerVector(std.pw* self)
+	internal unsafe static std.PathArgumentPointerVector* ConstructPathArgumentPointerVector(std.PathArgumentPointerVector* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -568,7 +568,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void PathArgumentPointerVectorPushBack(std.pw* self, Json.PathArgument** _Val)
+	internal unsafe static void PathArgumentPointerVectorPushBack(std.PathArgumentPointerVector* self, Json.PathArgument** _Val)
 	{
 		uint last = (uint)(*(int*)((byte*)self + 4));
 		// _Val may point into this vector's own storage, and growing it could move that storage.
@@ -622,24 +622,24 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyPathArgumentPointerVector(std.pw* self)
+	internal unsafe static void DestroyPathArgumentPointerVector(std.PathArgumentPointerVector* self)
 	{
 		PathArgumentPointerVectorTidy(self);
 	}
 
-	internal unsafe static std.px* PathArgumentPointerVectorBegin(std.pw* self, std.px* result)
+	internal unsafe static std.PathArgumentPointerVectorIterator* PathArgumentPointerVectorBegin(std.PathArgumentPointerVector* self, std.PathArgumentPointerVectorIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.px* PathArgumentPointerVectorEnd(std.pw* self, std.px* result)
+	internal unsafe static std.PathArgumentPointerVectorIterator* PathArgumentPointerVectorEnd(std.PathArgumentPointerVector* self, std.PathArgumentPointerVectorIterator* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
-	internal unsafe static std.py* ConstructPathArgumentVector(std.py* self)
+	internal unsafe static std.PathArgumentVector* ConstructPathArgumentVector(std.PathArgumentVector* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -647,113 +647,113 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DestroyPathArgumentVector(std.py* self)
+	internal unsafe static void DestroyPathArgumentVector(std.PathArgumentVector* self)
 	{
 		PathArgumentVectorTidy(self);
 	}
 
-	internal unsafe static std.pz* PathArgumentVectorBegin(std.py* self, std.pz* result)
+	internal unsafe static std.PathArgumentVectorIterator* PathArgumentVectorBegin(std.PathArgumentVector* self, std.PathArgumentVectorIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.pz* PathArgumentVectorEnd(std.py* self, std.pz* result)
+	internal unsafe static std.PathArgumentVectorIterator* PathArgumentVectorEnd(std.PathArgumentVector* self, std.PathArgumentVectorIterator* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
-	internal unsafe static std.pt* ConstructValueMap(std.pt* self)
+	internal unsafe static std.ValueMap* ConstructValueMap(std.ValueMap* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		*(int*)self = (int)TreeCreateHeadNode((std.qr*)self);
+		*(int*)self = (int)TreeCreateHeadNode((std.MapTreeAllocatorBase*)self);
 		return self;
 	}
 
-	internal unsafe static std.po* TreeEnd(std.qa* self, std.po* result)
+	internal unsafe static std.MapIterator* TreeEnd(std.MapTree* self, std.MapIterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static uint TreeSize(std.qa* self)
+	internal unsafe static uint TreeSize(std.MapTree* self)
 	{
 		return (uint)(*(int*)((byte*)self + 4));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool TreeEmpty(std.qa* self)
+	internal unsafe static bool TreeEmpty(std.MapTree* self)
 	{
 		return *(int*)((byte*)self + 4) == 0;
 	}
 
-	internal unsafe static std.po* TreeFind(std.qa* self, std.po* result, Json.Value.CZString* _Keyval)
+	internal unsafe static std.MapIterator* TreeFind(std.MapTree* self, std.MapIterator* result, Json.Value.CZString* _Keyval)
 	{
-		std.qq* node = TreeLowerBoundNode(self, _Keyval);
-		*(int*)result = (int)(node == *(std.qq**)self || CZStringLess(_Keyval, TreeNodeKey(self, node)) ? *(std.qq**)self : node);
+		std.MapNode* node = TreeLowerBoundNode(self, _Keyval);
+		*(int*)result = (int)(node == *(std.MapNode**)self || CZStringLess(_Keyval, TreeNodeKey(self, node)) ? *(std.MapNode**)self : node);
 		return result;
 	}
 
-	internal unsafe static std.po* ConstructMapIterator(std.po* self)
+	internal unsafe static std.MapIterator* ConstructMapIterator(std.MapIterator* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal unsafe static std.pu* MapIteratorDereference(std.po* self)
+	internal unsafe static std.MapPair* MapIteratorDereference(std.MapIterator* self)
 	{
-		return (std.pu*)(*(int*)self + 16);
+		return (std.MapPair*)(*(int*)self + 16);
 	}
 
-	internal unsafe static std.pu* MapIteratorArrow(std.po* self)
+	internal unsafe static std.MapPair* MapIteratorArrow(std.MapIterator* self)
 	{
-		return (std.pu*)(*(int*)self + 16);
+		return (std.MapPair*)(*(int*)self + 16);
 	}
 
-	internal unsafe static std.po* MapIteratorNext(std.po* self)
+	internal unsafe static std.MapIterator* MapIteratorNext(std.MapIterator* self)
 	{
-		TreeIteratorIncrement((std.pr*)self);
+		TreeIteratorIncrement((std.TreeIterator*)self);
 		return self;
 	}
 
-	internal unsafe static std.po* MapIteratorPrevious(std.po* self)
+	internal unsafe static std.MapIterator* MapIteratorPrevious(std.MapIterator* self)
 	{
-		TreeIteratorDecrement((std.pr*)self);
+		TreeIteratorDecrement((std.TreeIterator*)self);
 		return self;
 	}
 
-	internal unsafe static std.pu* MapConstIteratorDereference(std.pn* self)
+	internal unsafe static std.MapPair* MapConstIteratorDereference(std.MapConstIterator* self)
 	{
-		return (std.pu*)(*(int*)self + 16);
+		return (std.MapPair*)(*(int*)self + 16);
 	}
 
-	internal unsafe static std.pn* MapConstIteratorNext(std.pn* self)
+	internal unsafe static std.MapConstIterator* MapConstIteratorNext(std.MapConstIterator* self)
 	{
-		TreeIteratorIncrement((std.pr*)self);
+		TreeIteratorIncrement((std.TreeIterator*)self);
 		return self;
 	}
 
-	internal unsafe static std.pn* MapConstIteratorPrevious(std.pn* self)
+	internal unsafe static std.MapConstIterator* MapConstIteratorPrevious(std.MapConstIterator* self)
 	{
-		TreeIteratorDecrement((std.pr*)self);
+		TreeIteratorDecrement((std.TreeIterator*)self);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool MapConstIteratorEquals(std.pn* self, std.pn* _Right)
+	internal unsafe static bool MapConstIteratorEquals(std.MapConstIterator* self, std.MapConstIterator* _Right)
 	{
 		return *(int*)self == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool MapConstIteratorNotEquals(std.pn* self, std.pn* _Right)
+	internal unsafe static bool MapConstIteratorNotEquals(std.MapConstIterator* self, std.MapConstIterator* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal unsafe static std.pv* ConstructStringVector(std.pv* self)
+	internal unsafe static std.StringVector* ConstructStringVector(std.StringVector* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -761,7 +761,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.pv* ConstructStringVector(std.pv* self, std.pv* _Right)
+	internal unsafe static std.StringVector* ConstructStringVector(std.StringVector* self, std.StringVector* _Right)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -776,7 +776,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void StringVectorPushBackMoved(std.pv* self, std.bm* _Val)
+	internal unsafe static void StringVectorPushBackMoved(std.StringVector* self, std.String* _Val)
 	{
 		uint last = (uint)(*(int*)((byte*)self + 4));
 		bool inside = !((uint)_Val >= last) && !((uint)(*(int*)self) > (uint)_Val);
@@ -789,8 +789,8 @@ internal partial class Module1
 			{
 				StringVectorReserve(self, 1u);
 			}
-			std.bm* source = (std.bm*)(index * 24 + *(int*)self);
-			std.bm* target = (std.bm*)(*(int*)((byte*)self + 4));
+			std.String* source = (std.String*)(index * 24 + *(int*)self);
+			std.String* target = (std.String*)(*(int*)((byte*)self + 4));
 			try
 			{
 				if (target != null)
@@ -814,7 +814,7 @@ internal partial class Module1
 			{
 				StringVectorReserve(self, 1u);
 			}
-			std.bm* target = (std.bm*)(*(int*)((byte*)self + 4));
+			std.String* target = (std.String*)(*(int*)((byte*)self + 4));
 			try
 			{
 				if (target != null)
@@ -834,57 +834,57 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyStringVector(std.pv* self)
+	internal unsafe static void DestroyStringVector(std.StringVector* self)
 	{
 		StringVectorTidy(self);
 	}
 
-	internal unsafe static Json.PathArgument** PathArgumentPointerVectorIteratorValue(std.px* self)
+	internal unsafe static Json.PathArgument** PathArgumentPointerVectorIteratorValue(std.PathArgumentPointerVectorIterator* self)
 	{
 		return (Json.PathArgument**)(*(int*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool PathArgumentPointerVectorIteratorEquals(std.px* self, std.px* _Right)
+	internal unsafe static bool PathArgumentPointerVectorIteratorEquals(std.PathArgumentPointerVectorIterator* self, std.PathArgumentPointerVectorIterator* _Right)
 	{
 		return *(int*)self == *(int*)_Right;
 	}
 
-	internal unsafe static Json.PathArgument* PathArgumentVectorIteratorValue(std.pz* self)
+	internal unsafe static Json.PathArgument* PathArgumentVectorIteratorValue(std.PathArgumentVectorIterator* self)
 	{
 		return (Json.PathArgument*)(*(int*)self);
 	}
 
-	internal unsafe static std.pz* PathArgumentVectorIteratorNext(std.pz* self)
+	internal unsafe static std.PathArgumentVectorIterator* PathArgumentVectorIteratorNext(std.PathArgumentVectorIterator* self)
 	{
 		*(int*)self = *(int*)self + 32;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool PathArgumentVectorIteratorNotEquals(std.pz* self, std.pz* _Right)
+	internal unsafe static bool PathArgumentVectorIteratorNotEquals(std.PathArgumentVectorIterator* self, std.PathArgumentVectorIterator* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
-	internal unsafe static void DestroyTreeComparatorBase(std.qb* self)
+	internal unsafe static void DestroyTreeComparatorBase(std.MapTreeComparatorBase* self)
 	{
 		delete((void*)(*(int*)self));
 	}
 
-	internal unsafe static void DestroyTreeTraitsBase(std.qc* self)
+	internal unsafe static void DestroyTreeTraitsBase(std.MapTreeTraits* self)
 	{
 		delete((void*)(*(int*)self));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool PathArgumentPointerVectorInside(std.pw* self, Json.PathArgument** _Ptr)
+	internal unsafe static bool PathArgumentPointerVectorInside(std.PathArgumentPointerVector* self, Json.PathArgument** _Ptr)
 	{
 		// The range is half-open: a pointer equal to the end pointer counts as outside.
 		return !((uint)_Ptr >= (uint)(*(int*)((byte*)self + 4))) && !((uint)(*(int*)self) > (uint)_Ptr);
 	}
 
-	internal unsafe static void PathArgumentPointerVectorTidy(std.pw* self)
+	internal unsafe static void PathArgumentPointerVectorTidy(std.PathArgumentPointerVector* self)
 	{
 		// Storage is released only when the first pointer is set. All three pointers are reset, so
 		// a second call does nothing.
@@ -898,16 +898,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void PathArgumentPointerVectorOrphanRange(std.pw* self, Json.PathArgument** first, Json.PathArgument** last)
+	internal unsafe static void PathArgumentPointerVectorOrphanRange(std.PathArgumentPointerVector* self, Json.PathArgument** first, Json.PathArgument** last)
 	{
 	}
 
-	internal unsafe static std.qd* ConstructPathArgumentPointerAllocator(std.qd* self)
+	internal unsafe static std.PathArgumentPointerAllocator* ConstructPathArgumentPointerAllocator(std.PathArgumentPointerAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static std.qe* ConstructPathArgumentPointerVectorBase(std.qe* self, std.qd* allocator)
+	internal unsafe static std.PathArgumentPointerVectorBase* ConstructPathArgumentPointerVectorBase(std.PathArgumentPointerVectorBase* self, std.PathArgumentPointerAllocator* allocator)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -915,18 +915,18 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.qf* PathArgumentPointerVectorGetAllocator(std.qe* self, std.qf* result)
+	internal unsafe static std.PathArgumentPointerVectorAllocator* PathArgumentPointerVectorGetAllocator(std.PathArgumentPointerVectorBase* self, std.PathArgumentPointerVectorAllocator* result)
 	{
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool PathArgumentVectorInside(std.py* self, Json.PathArgument* _Ptr)
+	internal unsafe static bool PathArgumentVectorInside(std.PathArgumentVector* self, Json.PathArgument* _Ptr)
 	{
 		return !((uint)_Ptr >= (uint)(*(int*)((byte*)self + 4))) && !((uint)(*(int*)self) > (uint)_Ptr);
 	}
 
-	internal unsafe static void PathArgumentVectorTidy(std.py* self)
+	internal unsafe static void PathArgumentVectorTidy(std.PathArgumentVector* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -940,16 +940,16 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void PathArgumentVectorOrphanRange(std.py* self, Json.PathArgument* first, Json.PathArgument* last)
+	internal unsafe static void PathArgumentVectorOrphanRange(std.PathArgumentVector* self, Json.PathArgument* first, Json.PathArgument* last)
 	{
 	}
 
-	internal unsafe static std.qi* ConstructPathArgumentAllocator(std.qi* self)
+	internal unsafe static std.PathArgumentAllocator* ConstructPathArgumentAllocator(std.PathArgumentAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static std.qj* ConstructPathArgumentVectorBase(std.qj* self, std.qi* allocator)
+	internal unsafe static std.PathArgumentVectorBase* ConstructPathArgumentVectorBase(std.PathArgumentVectorBase* self, std.PathArgumentAllocator* allocator)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -957,41 +957,41 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.qk* PathArgumentVectorGetAllocator(std.qj* self, std.qk* result)
+	internal unsafe static std.PathArgumentVectorAllocator* PathArgumentVectorGetAllocator(std.PathArgumentVectorBase* self, std.PathArgumentVectorAllocator* result)
 	{
 		return result;
 	}
 
-	internal unsafe static std.qa* ConstructTreeWithComparator(std.qa* self, std.qn* _Parg, std.qo* _Al)
+	internal unsafe static std.MapTree* ConstructTreeWithComparator(std.MapTree* self, std.MapKeyLess* _Parg, std.MapPairAllocator* _Al)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		*(int*)self = (int)TreeCreateHeadNode((std.qr*)self);
+		*(int*)self = (int)TreeCreateHeadNode((std.MapTreeAllocatorBase*)self);
 		return self;
 	}
 
-	internal unsafe static std.qp* TreeEqualRange(std.qa* self, std.qp* result, Json.Value.CZString* _Keyval)
+	internal unsafe static std.MapIteratorRange* TreeEqualRange(std.MapTree* self, std.MapIteratorRange* result, Json.Value.CZString* _Keyval)
 	{
 		TreeEqualRangeNodes(self, result, _Keyval);
 		return result;
 	}
 
-	internal unsafe static std.qq** TreeLeftmostNode(std.qa* self)
+	internal unsafe static std.MapNode** TreeLeftmostNode(std.MapTree* self)
 	{
-		return (std.qq**)(*(int*)self);
+		return (std.MapNode**)(*(int*)self);
 	}
 
-	internal unsafe static std.qq** TreeRightmostNode(std.qa* self)
+	internal unsafe static std.MapNode** TreeRightmostNode(std.MapTree* self)
 	{
-		return (std.qq**)(*(int*)self + 8);
+		return (std.MapNode**)(*(int*)self + 8);
 	}
 
-	internal unsafe static std.qq** TreeRootNode(std.qa* self)
+	internal unsafe static std.MapNode** TreeRootNode(std.MapTree* self)
 	{
-		return (std.qq**)(*(int*)self + 4);
+		return (std.MapNode**)(*(int*)self + 4);
 	}
 
-	internal unsafe static Json.Value.CZString* TreeNodeKey(std.qa* self, std.qq* _Pnode)
+	internal unsafe static Json.Value.CZString* TreeNodeKey(std.MapTree* self, std.MapNode* _Pnode)
 	{
 		// In a tree node the key starts at offset 16. The bytes at 12 and 13 and the link words at
 		// 0 and 4 come before it.
@@ -999,58 +999,58 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool MapKeyCompare(std.qn* self, Json.Value.CZString* _Left, Json.Value.CZString* _Right)
+	internal unsafe static bool MapKeyCompare(std.MapKeyLess* self, Json.Value.CZString* _Left, Json.Value.CZString* _Right)
 	{
 		return CZStringLess(_Left, _Right);
 	}
 
-	internal unsafe static std.qn* TreeGetKeyCompare(std.qb* self, std.qn* result)
+	internal unsafe static std.MapKeyLess* TreeGetKeyCompare(std.MapTreeComparatorBase* self, std.MapKeyLess* result)
 	{
 		return result;
 	}
 
-	internal unsafe static std.qo* ConstructMapAllocator(std.qo* self)
+	internal unsafe static std.MapPairAllocator* ConstructMapAllocator(std.MapPairAllocator* self)
 	{
 		return self;
 	}
 
-	internal unsafe static void FreeTreeHeadNode(std.qr* self)
+	internal unsafe static void FreeTreeHeadNode(std.MapTreeAllocatorBase* self)
 	{
 		delete((void*)(*(int*)self));
 	}
 
-	internal unsafe static std.qs* TreeGetNodeAllocator(std.qr* self, std.qs* result)
+	internal unsafe static std.TreeNodeAllocator* TreeGetNodeAllocator(std.MapTreeAllocatorBase* self, std.TreeNodeAllocator* result)
 	{
 		return result;
 	}
 
-	internal unsafe static std.qs* TreeNodeAllocatorSelectForCopy(std.qs* self, std.qs* result)
+	internal unsafe static std.TreeNodeAllocator* TreeNodeAllocatorSelectForCopy(std.TreeNodeAllocator* self, std.TreeNodeAllocator* result)
 	{
 		return result;
 	}
 
-	internal unsafe static void TreeNodeAllocatorDeallocate(std.qs* self, std.qq* _Ptr, uint _Count)
+	internal unsafe static void TreeNodeAllocatorDeallocate(std.TreeNodeAllocator* self, std.MapNode* _Ptr, uint _Count)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static sbyte* TreeNodeColor(std.qq* _Pnode)
+	internal unsafe static sbyte* TreeNodeColor(std.MapNode* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 12);
 	}
 
-	internal unsafe static sbyte* TreeNodeIsNil(std.qq* _Pnode)
+	internal unsafe static sbyte* TreeNodeIsNil(std.MapNode* _Pnode)
 	{
 		return (sbyte*)((byte*)_Pnode + 13);
 	}
 
-	internal unsafe static std.qq** TreeNodeLeft(std.qq* _Pnode)
+	internal unsafe static std.MapNode** TreeNodeLeft(std.MapNode* _Pnode)
 	{
-		return (std.qq**)_Pnode;
+		return (std.MapNode**)_Pnode;
 	}
 
-	internal unsafe static std.qq** TreeNodeParent(std.qq* _Pnode)
+	internal unsafe static std.MapNode** TreeNodeParent(std.MapNode* _Pnode)
 	{
-		return (std.qq**)((byte*)_Pnode + 4);
+		return (std.MapNode**)((byte*)_Pnode + 4);
 	}
 }

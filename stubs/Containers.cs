@@ -3,7 +3,7 @@
 
 internal unsafe partial class Module1
 {
-	internal static std.oe* ConstructValuePointerDeque(std.oe* self)
+	internal static std.ValuePointerDeque* ConstructValuePointerDeque(std.ValuePointerDeque* self)
 	{
 		std._Container_proxy* proxy = DequeProxyAllocatorAllocate(null, 1u);
 		*(int*)proxy = (int)self;
@@ -17,13 +17,13 @@ internal unsafe partial class Module1
 	}
 
 	// The slot of a Value* deque at offset off: 4 slots per block.
-	internal static Json.Value** ValuePointerDequeSlot(std.oe* deque, uint off)
+	internal static Json.Value** ValuePointerDequeSlot(std.ValuePointerDeque* deque, uint off)
 	{
 		Json.Value*** map = *(Json.Value****)((byte*)deque + 4);
-		return map[ValuePointerDequeGetBlock((std.oq*)deque, off)] + (off & 3u);
+		return map[ValuePointerDequeGetBlock((std.ValuePointerDequeValue*)deque, off)] + (off & 3u);
 	}
 
-	internal static void ValuePointerDequePushBack(std.oe* self, Json.Value** val)
+	internal static void ValuePointerDequePushBack(std.ValuePointerDeque* self, Json.Value** val)
 	{
 		uint mapsize = (uint)(*(int*)((byte*)self + 8));
 		uint next = (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16));
@@ -41,7 +41,7 @@ internal unsafe partial class Module1
 			*(int*)((byte*)self + 8) = (int)newsize;
 		}
 		// A block left behind by a pop back is used again.
-		Json.Value*** block = *(Json.Value****)((byte*)self + 4) + ValuePointerDequeGetBlock((std.oq*)self, next);
+		Json.Value*** block = *(Json.Value****)((byte*)self + 4) + ValuePointerDequeGetBlock((std.ValuePointerDequeValue*)self, next);
 		if (*block == null)
 		{
 			*block = ValuePointerAllocatorAllocate(null, 4u);
@@ -50,24 +50,24 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 16) += 1;
 	}
 
-	internal static Json.Value** ValuePointerDequeBack(std.oe* self)
+	internal static Json.Value** ValuePointerDequeBack(std.ValuePointerDeque* self)
 	{
 		return ValuePointerDequeSlot(self, (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16) - 1));
 	}
 
-	internal static Json.Value** ValuePointerDequeConstIteratorValue(std.os* self)
+	internal static Json.Value** ValuePointerDequeConstIteratorValue(std.ValuePointerDequeConstIterator* self)
 	{
 		// The iterator holds the proxy, whose first word is the deque.
-		return ValuePointerDequeSlot(*(std.oe**)(*(int*)self), (uint)(*(int*)((byte*)self + 8)));
+		return ValuePointerDequeSlot(*(std.ValuePointerDeque**)(*(int*)self), (uint)(*(int*)((byte*)self + 8)));
 	}
 
 	// The ErrorInfo at offset off: one element per block.
-	internal static Json.Reader.ErrorInfo* ErrorInfoDequeElement(std.of* deque, uint off)
+	internal static Json.Reader.ErrorInfo* ErrorInfoDequeElement(std.ErrorInfoDeque* deque, uint off)
 	{
-		return (*(Json.Reader.ErrorInfo***)((byte*)deque + 4))[ErrorInfoDequeGetBlock((std.oo*)deque, off)];
+		return (*(Json.Reader.ErrorInfo***)((byte*)deque + 4))[ErrorInfoDequeGetBlock((std.ErrorInfoDequeValue*)deque, off)];
 	}
 
-	internal static void ErrorInfoDequePushBackDefault(std.of* self)
+	internal static void ErrorInfoDequePushBackDefault(std.ErrorInfoDeque* self)
 	{
 		uint mapsize = (uint)(*(int*)((byte*)self + 8));
 		uint next = (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16));
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
 			*(int*)((byte*)self + 4) = (int)map;
 			*(int*)((byte*)self + 8) = (int)newsize;
 		}
-		Json.Reader.ErrorInfo** block = *(Json.Reader.ErrorInfo***)((byte*)self + 4) + ErrorInfoDequeGetBlock((std.oo*)self, next);
+		Json.Reader.ErrorInfo** block = *(Json.Reader.ErrorInfo***)((byte*)self + 4) + ErrorInfoDequeGetBlock((std.ErrorInfoDequeValue*)self, next);
 		if (*block == null)
 		{
 			*block = ErrorInfoDequeAllocateBlock(null, 1u);
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 16) += 1;
 	}
 
-	internal static void ErrorInfoDequePopBack(std.of* self)
+	internal static void ErrorInfoDequePopBack(std.ErrorInfoDeque* self)
 	{
 		DestroyErrorInfo(ErrorInfoDequeElement(self, (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16) - 1)));
 		*(int*)((byte*)self + 16) -= 1;
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
 	}
 
 	// The proxy at [0] stays: the list is still in use after a clear.
-	internal static void ErrorInfoDequeTidy(std.of* self)
+	internal static void ErrorInfoDequeTidy(std.ErrorInfoDeque* self)
 	{
 		while (*(int*)((byte*)self + 16) != 0)
 		{
@@ -150,7 +150,7 @@ internal unsafe partial class Module1
 		return capacity < size + count ? size + count : capacity;
 	}
 
-	internal static void PathArgumentPointerVectorReserve(std.pw* self, uint count)
+	internal static void PathArgumentPointerVectorReserve(std.PathArgumentPointerVector* self, uint count)
 	{
 		uint capacity = GrowVectorCapacity(self, count, 4u);
 		Json.PathArgument** first = *(Json.PathArgument***)self;
@@ -161,14 +161,14 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 8) = (int)(data + capacity);
 	}
 
-	internal static void StringVectorReserve(std.pv* self, uint count)
+	internal static void StringVectorReserve(std.StringVector* self, uint count)
 	{
 		uint capacity = GrowVectorCapacity(self, count, 24u);
-		std.bm* first = *(std.bm**)self;
-		std.bm* last = *(std.bm**)((byte*)self + 4);
-		std.bm* data = (std.bm*)@new(capacity * 24u);
-		std.bm* target = data;
-		for (std.bm* source = first; source != last; source++)
+		std.String* first = *(std.String**)self;
+		std.String* last = *(std.String**)((byte*)self + 4);
+		std.String* data = (std.String*)@new(capacity * 24u);
+		std.String* target = data;
+		for (std.String* source = first; source != last; source++)
 		{
 			ConstructStringInPlace(null, target++, source);
 		}
@@ -179,7 +179,7 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 8) = (int)(data + capacity);
 	}
 
-	internal static void StringVectorTidy(std.pv* self)
+	internal static void StringVectorTidy(std.StringVector* self)
 	{
 		StringVectorDestroyRange(self, *(int*)self, *(int*)((byte*)self + 4));
 		delete(*(void**)self);
@@ -188,23 +188,23 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 8) = 0;
 	}
 
-	internal static void StringVectorDestroyRange(std.pv* self, int first, int last)
+	internal static void StringVectorDestroyRange(std.StringVector* self, int first, int last)
 	{
-		for (std.bm* text = (std.bm*)first; text != (std.bm*)last; text++)
+		for (std.String* text = (std.String*)first; text != (std.String*)last; text++)
 		{
 			DestroyString(null, text);
 		}
 	}
 
-	internal static void StringVectorPushBackCopy(std.pv* self, std.bm* val)
+	internal static void StringVectorPushBackCopy(std.StringVector* self, std.String* val)
 	{
-		std.bm copy;
+		std.String copy;
 		ConstructStringCopy(null, &copy, val);
 		StringVectorPushBackMoved(self, &copy);
 		DestroyString(null, &copy);
 	}
 
-	internal static void PathArgumentVectorDestroyRange(std.py* self, Json.PathArgument* first, Json.PathArgument* last)
+	internal static void PathArgumentVectorDestroyRange(std.PathArgumentVector* self, Json.PathArgument* first, Json.PathArgument* last)
 	{
 		for (; first != last; first++)
 		{
@@ -212,20 +212,20 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.bm* CopyConstructStrings(std.bm* first, std.bm* last, std.bm* dest, std.qw* al, std.bm* unused, std._Nonscalar_ptr_iterator_tag tag)
+	internal static std.String* CopyConstructStrings(std.String* first, std.String* last, std.String* dest, std.StringVectorAllocator* al, std.String* unused, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; first != last; first++)
 		{
-			ConstructStringCopy((std.qu*)al, dest++, first);
+			ConstructStringCopy((std.StringAllocator*)al, dest++, first);
 		}
 		return dest;
 	}
 
-	internal static Json.PathArgument* CopyConstructPathArguments(Json.PathArgument* first, Json.PathArgument* last, Json.PathArgument* dest, std.qk* al, Json.PathArgument* unused, std._Nonscalar_ptr_iterator_tag tag)
+	internal static Json.PathArgument* CopyConstructPathArguments(Json.PathArgument* first, Json.PathArgument* last, Json.PathArgument* dest, std.PathArgumentVectorAllocator* al, Json.PathArgument* unused, std._Nonscalar_ptr_iterator_tag tag)
 	{
 		for (; first != last; first++, dest++)
 		{
-			ConstructStringCopy(null, (std.bm*)dest, (std.bm*)first);
+			ConstructStringCopy(null, (std.String*)dest, (std.String*)first);
 			// The index and the kind follow the key string.
 			*(long*)((byte*)dest + 24) = *(long*)((byte*)first + 24);
 		}

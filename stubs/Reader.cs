@@ -17,11 +17,11 @@ internal unsafe partial class Module1
 
 	internal static Json.Reader* ConstructReader(Json.Reader* self, Json.Features* features)
 	{
-		ConstructNodeStack((std.oc*)self);
+		ConstructNodeStack((std.NodeStack*)self);
 		// The error list has the node stack's 20-byte deque layout, so ConstructValuePointerDeque makes it empty with its proxy.
-		ConstructValuePointerDeque((std.oe*)((byte*)self + 20));
-		ConstructEmptyString((std.bm*)((byte*)self + 40));
-		ConstructEmptyString((std.bm*)((byte*)self + 84));
+		ConstructValuePointerDeque((std.ValuePointerDeque*)((byte*)self + 20));
+		ConstructEmptyString((std.String*)((byte*)self + 40));
+		ConstructEmptyString((std.String*)((byte*)self + 84));
 		*(short*)((byte*)self + 108) = *(short*)features;
 		return self;
 	}
@@ -36,15 +36,15 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 80) = 0;
 		// Comments are collected only where the features allow them.
 		*((byte*)self + 110) = (byte)(collectComments && *((byte*)self + 108) != 0 ? 1 : 0);
-		std.bm* comments = (std.bm*)((byte*)self + 84);
+		std.String* comments = (std.String*)((byte*)self + 84);
 		StringResize(comments, 0u);
-		ErrorInfoDequeClear((std.of*)((byte*)self + 20));
+		ErrorInfoDequeClear((std.ErrorInfoDeque*)((byte*)self + 20));
 		// A parse that failed earlier may have left nodes behind.
-		while (!NodeStackEmpty((std.oc*)self))
+		while (!NodeStackEmpty((std.NodeStack*)self))
 		{
-			NodeStackPop((std.oc*)self);
+			NodeStackPop((std.NodeStack*)self);
 		}
-		NodeStackPush((std.oc*)self, &root);
+		NodeStackPush((std.NodeStack*)self, &root);
 		ReadValue(self);
 		// One more token, so comments after the root are read too.
 		Json.Reader.Token token;
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 			t[2] = (int)end;
 			AddReaderError(self, "A valid JSON document must be either an array or an object value.", &token, null, null);
 		}
-		return ErrorInfoDequeSize((std.of*)((byte*)self + 20)) == 0u;
+		return ErrorInfoDequeSize((std.ErrorInfoDeque*)((byte*)self + 20)) == 0u;
 	}
 
 	// Token: [0] type, [4] start, [8] end.
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 			// On the last value's line, unless a /* */ comment runs onto the next line.
 			if (lastValueEnd != null && !ContainsNewLine(lastValueEnd, start) && (start[1] == '/' || !ContainsNewLine(start, p)))
 			{
-				std.bm text;
+				std.String text;
 				ConstructString(&text, start, (uint)(p - start));
 				ValueSetComment(*(Json.Value**)((byte*)self + 80), &text, Json.CommentPlacement.commentAfterOnSameLine);
 				StringTidyStorage(&text, true, 0u);
@@ -169,7 +169,7 @@ internal unsafe partial class Module1
 			else
 			{
 				// Comments before one value are joined line by line.
-				std.bm* comments = (std.bm*)((byte*)self + 84);
+				std.String* comments = (std.String*)((byte*)self + 84);
 				if (!StringEmpty(comments))
 				{
 					StringAppend(comments, 1u, (sbyte)10);
@@ -199,14 +199,14 @@ internal unsafe partial class Module1
 
 	// ErrorInfo: [0] token, [12] message, [36] extra.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ReaderAddError(Json.Reader* self, std.bm* message, Json.Reader.Token* token, sbyte* extra)
+	internal static bool ReaderAddError(Json.Reader* self, std.String* message, Json.Reader.Token* token, sbyte* extra)
 	{
-		std.of* errors = (std.of*)((byte*)self + 20);
+		std.ErrorInfoDeque* errors = (std.ErrorInfoDeque*)((byte*)self + 20);
 		uint count = ErrorInfoDequeSize(errors);
 		ErrorInfoDequeResize(errors, count + 1u);
 		byte* info = (byte*)ErrorInfoDequeElement(errors, (uint)*(int*)((byte*)errors + 12) + count);
 		memmove(info, token, 12u);
-		StringAssignOperator((std.bm*)(info + 12), message);
+		StringAssignOperator((std.String*)(info + 12), message);
 		*(sbyte**)(info + 36) = extra;
 		return false;
 	}
@@ -214,7 +214,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ReaderRecoverFromError(Json.Reader* self, Json.Reader.TokenType skipUntil)
 	{
-		std.of* errors = (std.of*)((byte*)self + 20);
+		std.ErrorInfoDeque* errors = (std.ErrorInfoDeque*)((byte*)self + 20);
 		uint count = ErrorInfoDequeSize(errors);
 		Json.Reader.Token token;
 		Json.Reader.TokenType type;
@@ -231,7 +231,7 @@ internal unsafe partial class Module1
 	internal static Json.Reader.ErrorInfo* ConstructErrorInfo(Json.Reader.ErrorInfo* self, Json.Reader.ErrorInfo* source)
 	{
 		memmove(self, source, 12u);
-		ConstructStringCopy(null, (std.bm*)((byte*)self + 12), (std.bm*)((byte*)source + 12));
+		ConstructStringCopy(null, (std.String*)((byte*)self + 12), (std.String*)((byte*)source + 12));
 		*(int*)((byte*)self + 36) = *(int*)((byte*)source + 36);
 		return self;
 	}
@@ -239,7 +239,7 @@ internal unsafe partial class Module1
 	// Records an error; with skipUntil, also skips ahead to that token (ReaderAddErrorAndRecover). Returns false.
 	internal static bool AddReaderError(Json.Reader* self, string message, Json.Reader.Token* token, sbyte* extra, Json.Reader.TokenType? skipUntil)
 	{
-		std.bm text;
+		std.String text;
 		byte[] bytes = Encoding.ASCII.GetBytes(message);
 		fixed (byte* p = bytes)
 		{
@@ -257,8 +257,8 @@ internal unsafe partial class Module1
 		ReaderSkipCommentTokens(self, &token);
 		Json.Value* value = ReaderCurrentValue(self);
 		// Comments read before this value's first token are its own; values inside it take later ones.
-		std.bm before;
-		ConstructStringByMove(&before, (std.bm*)((byte*)self + 84));
+		std.String before;
+		ConstructStringByMove(&before, (std.String*)((byte*)self + 84));
 		DestroyValue(value);
 		ConstructValue(value, Json.ValueType.nullValue);
 		bool ok = true;
@@ -325,7 +325,7 @@ internal unsafe partial class Module1
 			{
 				return ReaderRecoverFromError(self, Json.Reader.TokenType.tokenObjectEnd);
 			}
-			std.bm key;
+			std.String key;
 			ConstructEmptyString(&key);
 			StringAssignOperator(&key, name);
 			free(name);
@@ -336,9 +336,9 @@ internal unsafe partial class Module1
 			{
 				return AddReaderError(self, "Missing ':' after object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
 			}
-			NodeStackPush((std.oc*)self, &member);
+			NodeStackPush((std.NodeStack*)self, &member);
 			bool ok = ReadValue(self);
-			NodeStackPop((std.oc*)self);
+			NodeStackPop((std.NodeStack*)self);
 			if (!ok)
 			{
 				return ReaderRecoverFromError(self, Json.Reader.TokenType.tokenObjectEnd);
@@ -372,9 +372,9 @@ internal unsafe partial class Module1
 		{
 			Json.Value.CZString key;
 			Json.Value* element = FindOrInsertMember(value, ConstructCZStringIndex(&key, index));
-			NodeStackPush((std.oc*)self, &element);
+			NodeStackPush((std.NodeStack*)self, &element);
 			bool ok = ReadValue(self);
-			NodeStackPop((std.oc*)self);
+			NodeStackPop((std.NodeStack*)self);
 			if (!ok)
 			{
 				return ReaderRecoverFromError(self, Json.Reader.TokenType.tokenArrayEnd);

@@ -1,4 +1,4 @@
-// Stand-in for the C++ standard library's narrow (std.bm) and wide (std.bx) strings: tidy,
+// Stand-in for the C++ standard library's narrow (std.String) and wide (std.WideString) strings: tidy,
 // assign, append, resize, find and replace in the 32-bit layout the converted code reads:
 // [0..15] inline text or a heap pointer at [0], [16] size, [20] capacity. The text always ends in
 // a 0 char. Narrow and wide share the helpers below, which take the char width in bytes.
@@ -6,48 +6,48 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-	internal static void StringTidyStorage(std.bm* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
+	internal static void StringTidyStorage(std.String* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
 	{
 		StringTidy((byte*)self, built, newsize, 1);
 	}
 
-	internal static std.bm* StringAssign(std.bm* self, std.bm* right, uint off, uint count)
+	internal static std.String* StringAssign(std.String* self, std.String* right, uint off, uint count)
 	{
 		StringReplace((byte*)self, 0u, uint.MaxValue, StringText((byte*)right, 1) + off, StringCountFrom((byte*)right, off, count), 1);
 		return self;
 	}
 
-	internal static std.bm* StringAssign(std.bm* self, sbyte* p, uint count)
+	internal static std.String* StringAssign(std.String* self, sbyte* p, uint count)
 	{
 		StringReplace((byte*)self, 0u, uint.MaxValue, (byte*)p, count, 1);
 		return self;
 	}
 
-	internal static std.bm* StringAssign(std.bm* self, uint count, sbyte ch)
+	internal static std.String* StringAssign(std.String* self, uint count, sbyte ch)
 	{
 		StringReplaceWithChars((byte*)self, 0u, uint.MaxValue, count, ch);
 		return self;
 	}
 
-	internal static std.bm* StringAppend(std.bm* self, std.bm* right, uint off, uint count)
+	internal static std.String* StringAppend(std.String* self, std.String* right, uint off, uint count)
 	{
 		StringReplace((byte*)self, StringSize(self), 0u, StringText((byte*)right, 1) + off, StringCountFrom((byte*)right, off, count), 1);
 		return self;
 	}
 
-	internal static std.bm* StringAppend(std.bm* self, sbyte* p, uint count)
+	internal static std.String* StringAppend(std.String* self, sbyte* p, uint count)
 	{
 		StringReplace((byte*)self, StringSize(self), 0u, (byte*)p, count, 1);
 		return self;
 	}
 
-	internal static std.bm* StringAppend(std.bm* self, uint count, sbyte ch)
+	internal static std.String* StringAppend(std.String* self, uint count, sbyte ch)
 	{
 		StringReplaceWithChars((byte*)self, StringSize(self), 0u, count, ch);
 		return self;
 	}
 
-	internal static void StringResize(std.bm* self, uint newsize)
+	internal static void StringResize(std.String* self, uint newsize)
 	{
 		uint size = StringSize(self);
 		// Growing pads with 0 chars, as resize does; shrinking cuts the tail.
@@ -61,34 +61,34 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static uint StringFindChars(std.bm* self, sbyte* p, uint off, uint count)
+	internal static uint StringFindChars(std.String* self, sbyte* p, uint off, uint count)
 	{
 		return StringFind((byte*)self, (byte*)p, off, count, 1);
 	}
 
-	internal static std.bm* StringReplaceWithString(std.bm* self, uint pos, uint len, std.bm* right, uint roff, uint count)
+	internal static std.String* StringReplaceWithString(std.String* self, uint pos, uint len, std.String* right, uint roff, uint count)
 	{
 		StringReplace((byte*)self, pos, len, StringText((byte*)right, 1) + roff, StringCountFrom((byte*)right, roff, count), 1);
 		return self;
 	}
 
-	internal static void WideStringTidyStorage(std.bx* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
+	internal static void WideStringTidyStorage(std.WideString* self, [MarshalAs(UnmanagedType.U1)] bool built, uint newsize)
 	{
 		StringTidy((byte*)self, built, newsize, 2);
 	}
 
-	internal static std.bx* WideStringAssign(std.bx* self, std.bx* right, uint off, uint count)
+	internal static std.WideString* WideStringAssign(std.WideString* self, std.WideString* right, uint off, uint count)
 	{
 		StringReplace((byte*)self, 0u, uint.MaxValue, StringText((byte*)right, 2) + off * 2u, StringCountFrom((byte*)right, off, count), 2);
 		return self;
 	}
 
-	internal static uint WideStringFindChars(std.bx* self, char* p, uint off, uint count)
+	internal static uint WideStringFindChars(std.WideString* self, char* p, uint off, uint count)
 	{
 		return StringFind((byte*)self, (byte*)p, off, count, 2);
 	}
 
-	internal static std.bx* WideStringReplaceWithString(std.bx* self, uint pos, uint len, std.bx* right, uint roff, uint count)
+	internal static std.WideString* WideStringReplaceWithString(std.WideString* self, uint pos, uint len, std.WideString* right, uint roff, uint count)
 	{
 		StringReplace((byte*)self, pos, len, StringText((byte*)right, 2) + roff * 2u, StringCountFrom((byte*)right, roff, count), 2);
 		return self;

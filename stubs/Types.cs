@@ -1,6 +1,6 @@
 // Stand-in declarations for the C++ standard library, JSON library and C runtime types that the
-// converted code names. Each is sized as the 32-bit layout the code reads (see ../shared/GAPS.md);
-// a type whose fields no file reads is an empty struct.
+// converted code names. Each is sized as the 32-bit layout the code reads; a type whose fields no
+// file reads is an empty struct.
 using System.Runtime.InteropServices;
 
 namespace std
@@ -14,93 +14,94 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _Nonscalar_ptr_iterator_tag { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct _Scalar_ptr_iterator_tag { }
 	// Narrow and wide strings: text inline or a heap pointer at [0], size [16], capacity [20].
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct bm { }
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct bx { }
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dk { }
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct dp { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct String { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct WideString { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StringBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StringStorage { }
 	// ios_base: [0] state bits, [4] format flags. The streams add a stream buffer pointer at [8].
 	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ios_base { }
-	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct cq { }
-	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ro { }
-	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ti { }
+	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StreamIos { }
+	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StreamStateOwner { }
+	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StreamMemberOwner { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct bt
+	internal struct InputStream
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct _Sentry_base { }
 		[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sentry { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct bw
+	internal struct OutputStream
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sentry { }
 	}
-	// Stream buffer part (layout ours, read through StreamBufferReadStart..StreamBufferSetWriteArea) and the string buffer around it.
-	[StructLayout(LayoutKind.Sequential, Size = 56)] internal struct cg { }
-	[StructLayout(LayoutKind.Sequential, Size = 64)] internal struct se { }
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct cx { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct sg { }
+	// Stream buffer part (layout ours, read through the StreamBuffer members) and the string buffer
+	// around it.
+	[StructLayout(LayoutKind.Sequential, Size = 56)] internal struct StreamBuffer { }
+	[StructLayout(LayoutKind.Sequential, Size = 64)] internal struct StringBuffer { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct StreamPosition { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct CharacterSlot { }
 	// Deques (20 bytes), their container bases and iterators (12 bytes).
-	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct oc { }
-	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct oe { }
-	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct oq { }
-	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct of { }
-	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct oo { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct og { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct oi { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct od { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct op { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct os { }
+	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct NodeStack { }
+	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ValuePointerDeque { }
+	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ValuePointerDequeValue { }
+	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ErrorInfoDeque { }
+	[StructLayout(LayoutKind.Sequential, Size = 20)] internal struct ErrorInfoDequeValue { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ValuePointerDequeBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ErrorInfoDequeBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ErrorInfoDequeIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ValuePointerDequeIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct ValuePointerDequeConstIterator { }
 	// Vectors (12 bytes) and their one-pointer iterators.
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct pv { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct pw { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct py { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct qe { }
-	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct qj { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct px { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pz { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct rp { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct sf { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct StringVector { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct PathArgumentPointerVector { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct PathArgumentVector { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct PathArgumentPointerVectorBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct PathArgumentVectorBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct PathArgumentPointerVectorIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct PathArgumentVectorIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringVectorIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct StringVectorConstIterator { }
 	// Map tree (head node, size), its 40-byte node, key/value pair and iterators.
-	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct pt { }
-	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct qa { }
-	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct qr { }
-	[StructLayout(LayoutKind.Sequential, Size = 40)] internal struct qq { }
-	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct pu { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pn { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct po { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct pr { }
-	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct qp { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct qb { }
-	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct qc { }
+	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct ValueMap { }
+	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct MapTree { }
+	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct MapTreeAllocatorBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 40)] internal struct MapNode { }
+	[StructLayout(LayoutKind.Sequential, Size = 24)] internal struct MapPair { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct MapConstIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct MapIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct TreeIterator { }
+	[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct MapIteratorRange { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct MapTreeComparatorBase { }
+	[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct MapTreeTraits { }
 	// Allocators, comparators and other stateless parts.
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct da { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct db { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dd { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dj { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct dl { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ob { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct oh { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct oj { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ot { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ou { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct oy { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct oz { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct pa { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct pb { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct pc { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct pe { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct pp { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct pq { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qd { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qf { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qi { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qk { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qn { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qo { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qs { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qu { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct qw { }
-	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct rc { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ComparedAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ConvertedAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ConvertibleAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct CharAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct StringCharAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct AssignedAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ErrorInfoAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ErrorInfoDequeAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ValuePointerAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ValuePointerDequeAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ValuePointerDequeMapAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ErrorInfoDequeMapAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ValueBlockPointerAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ErrorInfoPointerAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct DequeProxyAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct ContainerProxyAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct TreeUnusedTag { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct TreeUnusedArgument { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct PathArgumentPointerAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct PathArgumentPointerVectorAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct PathArgumentAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct PathArgumentVectorAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct MapKeyLess { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct MapPairAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct TreeNodeAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct StringAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct StringVectorAllocator { }
+	[StructLayout(LayoutKind.Sequential, Size = 1)] internal struct MapNodeAllocator { }
 }
 
 namespace Json

@@ -29,16 +29,16 @@ internal unsafe partial class Module1
 		return (sbyte*)memmove(malloc(length + 1u), text, length + 1u);
 	}
 
-	private static std.qq* TreeNodeRight(std.qq* node)
+	private static std.MapNode* TreeNodeRight(std.MapNode* node)
 	{
-		return *(std.qq**)((byte*)node + 8);
+		return *(std.MapNode**)((byte*)node + 8);
 	}
 
 	// Lower bound (first key not less than key) or upper bound (first key greater); the head if none.
-	private static std.qq* TreeBound(std.qa* self, Json.Value.CZString* key, bool upper)
+	private static std.MapNode* TreeBound(std.MapTree* self, Json.Value.CZString* key, bool upper)
 	{
-		std.qq* result = *(std.qq**)self;
-		std.qq* node = *TreeNodeParent(result);
+		std.MapNode* result = *(std.MapNode**)self;
+		std.MapNode* node = *TreeNodeParent(result);
 		while (*TreeNodeIsNil(node) == 0)
 		{
 			if (upper ? CZStringLess(key, TreeNodeKey(self, node)) : !CZStringLess(TreeNodeKey(self, node), key))
@@ -56,19 +56,19 @@ internal unsafe partial class Module1
 
 	// Frees the nodes below and including node; the caller resets the links that led here.
 	// The tree isn't balanced, so a left child is rotated up first instead of recursing: the depth stays flat.
-	private static void DestroySubtree(std.qa* self, std.qq* node)
+	private static void DestroySubtree(std.MapTree* self, std.MapNode* node)
 	{
 		while (*TreeNodeIsNil(node) == 0)
 		{
-			std.qq* left = *TreeNodeLeft(node);
+			std.MapNode* left = *TreeNodeLeft(node);
 			if (*TreeNodeIsNil(left) == 0)
 			{
 				*TreeNodeLeft(node) = TreeNodeRight(left);
-				*(std.qq**)((byte*)left + 8) = node;
+				*(std.MapNode**)((byte*)left + 8) = node;
 				node = left;
 				continue;
 			}
-			std.qq* right = TreeNodeRight(node);
+			std.MapNode* right = TreeNodeRight(node);
 			Json.Value.CZString* key = TreeNodeKey(self, node);
 			// Only policy 1 (duplicate) owns its text.
 			if (*(int*)((byte*)key + 4) == 1)
@@ -91,9 +91,9 @@ internal unsafe partial class Module1
 		}
 		else if (type == 6 || type == 7)
 		{
-			std.pt* map = (std.pt*)(*(int*)value);
+			std.ValueMap* map = (std.ValueMap*)(*(int*)value);
 			ValueMapClear(map);
-			FreeTreeHeadNode((std.qr*)map);
+			FreeTreeHeadNode((std.MapTreeAllocatorBase*)map);
 			delete(map);
 		}
 		sbyte** comments = *(sbyte***)((byte*)value + 12);
@@ -117,10 +117,10 @@ internal unsafe partial class Module1
 			ConstructValue(self, Json.ValueType.objectValue);
 			*(int*)((byte*)self + 12) = comments;
 		}
-		std.qa* map = (std.qa*)(*(int*)self);
-		std.qq* head = *(std.qq**)map;
-		std.qq* parent = head;
-		std.qq* node = *TreeNodeParent(head);
+		std.MapTree* map = (std.MapTree*)(*(int*)self);
+		std.MapNode* head = *(std.MapNode**)map;
+		std.MapNode* parent = head;
+		std.MapNode* node = *TreeNodeParent(head);
 		bool less = true;
 		while (*TreeNodeIsNil(node) == 0)
 		{
@@ -136,10 +136,10 @@ internal unsafe partial class Module1
 			}
 			node = less ? *TreeNodeLeft(node) : TreeNodeRight(node);
 		}
-		node = (std.qq*)@new(40u);
+		node = (std.MapNode*)@new(40u);
 		*TreeNodeLeft(node) = head;
 		*TreeNodeParent(node) = parent;
-		*(std.qq**)((byte*)node + 8) = head;
+		*(std.MapNode**)((byte*)node + 8) = head;
 		*TreeNodeColor(node) = 0;
 		*TreeNodeIsNil(node) = 0;
 		*(long*)TreeNodeKey(map, node) = *(long*)key;
@@ -161,7 +161,7 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			*(std.qq**)((byte*)parent + 8) = node;
+			*(std.MapNode**)((byte*)parent + 8) = node;
 			if (*TreeRightmostNode(map) == parent)
 			{
 				*TreeRightmostNode(map) = node;
@@ -171,32 +171,32 @@ internal unsafe partial class Module1
 		return (Json.Value*)((byte*)node + 24);
 	}
 
-	internal static std.qq* TreeCreateHeadNode(std.qr* self)
+	internal static std.MapNode* TreeCreateHeadNode(std.MapTreeAllocatorBase* self)
 	{
-		std.qq* head = (std.qq*)@new(40u);
+		std.MapNode* head = (std.MapNode*)@new(40u);
 		*TreeNodeLeft(head) = head;
 		*TreeNodeParent(head) = head;
-		*(std.qq**)((byte*)head + 8) = head;
+		*(std.MapNode**)((byte*)head + 8) = head;
 		*TreeNodeColor(head) = 1;
 		*TreeNodeIsNil(head) = 1;
 		return head;
 	}
 
-	internal static std.qq* TreeLowerBoundNode(std.qa* self, Json.Value.CZString* key)
+	internal static std.MapNode* TreeLowerBoundNode(std.MapTree* self, Json.Value.CZString* key)
 	{
 		return TreeBound(self, key, false);
 	}
 
-	internal static std.qp* TreeEqualRangeNodes(std.qa* self, std.qp* result, Json.Value.CZString* key)
+	internal static std.MapIteratorRange* TreeEqualRangeNodes(std.MapTree* self, std.MapIteratorRange* result, Json.Value.CZString* key)
 	{
-		*(std.qq**)result = TreeBound(self, key, false);
-		*(std.qq**)((byte*)result + 4) = TreeBound(self, key, true);
+		*(std.MapNode**)result = TreeBound(self, key, false);
+		*(std.MapNode**)((byte*)result + 4) = TreeBound(self, key, true);
 		return result;
 	}
 
-	internal static std.pr* TreeIteratorIncrement(std.pr* self)
+	internal static std.TreeIterator* TreeIteratorIncrement(std.TreeIterator* self)
 	{
-		std.qq* node = *(std.qq**)self;
+		std.MapNode* node = *(std.MapNode**)self;
 		if (*TreeNodeIsNil(TreeNodeRight(node)) == 0)
 		{
 			node = TreeNodeRight(node);
@@ -208,20 +208,20 @@ internal unsafe partial class Module1
 		else
 		{
 			// Climb while coming up from a right child; the head ends the walk.
-			std.qq* parent;
+			std.MapNode* parent;
 			while (*TreeNodeIsNil(parent = *TreeNodeParent(node)) == 0 && node == TreeNodeRight(parent))
 			{
 				node = parent;
 			}
 			node = parent;
 		}
-		*(std.qq**)self = node;
+		*(std.MapNode**)self = node;
 		return self;
 	}
 
-	internal static std.pr* TreeIteratorDecrement(std.pr* self)
+	internal static std.TreeIterator* TreeIteratorDecrement(std.TreeIterator* self)
 	{
-		std.qq* node = *(std.qq**)self;
+		std.MapNode* node = *(std.MapNode**)self;
 		if (*TreeNodeIsNil(node) != 0)
 		{
 			// Back from the head (end) is the last node.
@@ -237,28 +237,28 @@ internal unsafe partial class Module1
 		}
 		else
 		{
-			std.qq* parent;
+			std.MapNode* parent;
 			while (*TreeNodeIsNil(parent = *TreeNodeParent(node)) == 0 && node == *TreeNodeLeft(parent))
 			{
 				node = parent;
 			}
 			node = parent;
 		}
-		*(std.qq**)self = node;
+		*(std.MapNode**)self = node;
 		return self;
 	}
 
-	internal static void ValueMapClear(std.pt* self)
+	internal static void ValueMapClear(std.ValueMap* self)
 	{
-		std.qq* head = *(std.qq**)self;
-		DestroySubtree((std.qa*)self, *TreeNodeParent(head));
+		std.MapNode* head = *(std.MapNode**)self;
+		DestroySubtree((std.MapTree*)self, *TreeNodeParent(head));
 		*TreeNodeLeft(head) = head;
 		*TreeNodeParent(head) = head;
-		*(std.qq**)((byte*)head + 8) = head;
+		*(std.MapNode**)((byte*)head + 8) = head;
 		*(int*)((byte*)self + 4) = 0;
 	}
 
-	internal static Json.PathArgument* MapPairSelectKey(std.qc* self, std.pu* pair)
+	internal static Json.PathArgument* MapPairSelectKey(std.MapTreeTraits* self, std.MapPair* pair)
 	{
 		return (Json.PathArgument*)pair;
 	}
@@ -284,15 +284,15 @@ internal unsafe partial class Module1
 	}
 
 	// Walks two maps of equal size pair by pair; with less, the first differing pair decides.
-	private static bool CompareMaps(std.qa* left, std.qa* right, bool less)
+	private static bool CompareMaps(std.MapTree* left, std.MapTree* right, bool less)
 	{
-		std.qq* head = *(std.qq**)left;
-		std.qq* l = *TreeNodeLeft(head);
-		std.qq* r = *TreeNodeLeft(*(std.qq**)right);
-		for (; l != head; TreeIteratorIncrement((std.pr*)&l), TreeIteratorIncrement((std.pr*)&r))
+		std.MapNode* head = *(std.MapNode**)left;
+		std.MapNode* l = *TreeNodeLeft(head);
+		std.MapNode* r = *TreeNodeLeft(*(std.MapNode**)right);
+		for (; l != head; TreeIteratorIncrement((std.TreeIterator*)&l), TreeIteratorIncrement((std.TreeIterator*)&r))
 		{
-			std.pu* a = (std.pu*)((byte*)l + 16);
-			std.pu* b = (std.pu*)((byte*)r + 16);
+			std.MapPair* a = (std.MapPair*)((byte*)l + 16);
+			std.MapPair* b = (std.MapPair*)((byte*)r + 16);
 			if (less ? MapPairLess(a, b) : !MapPairEquals(a, b))
 			{
 				return less;
@@ -328,8 +328,8 @@ internal unsafe partial class Module1
 				return ValueAsCString(other) != null && (ValueAsCString(self) == null || CompareText(ValueAsCString(self), ValueAsCString(other)) < 0);
 			case Json.ValueType.arrayValue:
 			case Json.ValueType.objectValue:
-				std.qa* left = (std.qa*)(*(int*)self);
-				std.qa* right = (std.qa*)(*(int*)other);
+				std.MapTree* left = (std.MapTree*)(*(int*)self);
+				std.MapTree* right = (std.MapTree*)(*(int*)other);
 				if (TreeSize(left) != TreeSize(right))
 				{
 					return TreeSize(left) < TreeSize(right);
@@ -360,8 +360,8 @@ internal unsafe partial class Module1
 				return ValueAsCString(self) == ValueAsCString(other) || ValueAsCString(self) != null && ValueAsCString(other) != null && CompareText(ValueAsCString(self), ValueAsCString(other)) == 0;
 			case Json.ValueType.arrayValue:
 			case Json.ValueType.objectValue:
-				std.qa* left = (std.qa*)(*(int*)self);
-				std.qa* right = (std.qa*)(*(int*)other);
+				std.MapTree* left = (std.MapTree*)(*(int*)self);
+				std.MapTree* right = (std.MapTree*)(*(int*)other);
 				return TreeSize(left) == TreeSize(right) && CompareMaps(left, right, false);
 		}
 		return true;
@@ -369,7 +369,7 @@ internal unsafe partial class Module1
 
 	internal static uint ValueSize(Json.Value* self)
 	{
-		std.qa* map = (std.qa*)(*(int*)self);
+		std.MapTree* map = (std.MapTree*)(*(int*)self);
 		switch (ValueGetType(self))
 		{
 			case Json.ValueType.arrayValue:
@@ -398,10 +398,10 @@ internal unsafe partial class Module1
 		Json.Value.CZString* actualKey = stackalloc Json.Value.CZString[1];
 		*(int*)actualKey = (int)key;
 		*(int*)((byte*)actualKey + 4) = 0;
-		std.qa* map = (std.qa*)(*(int*)self);
-		std.po* found = stackalloc std.po[1];
+		std.MapTree* map = (std.MapTree*)(*(int*)self);
+		std.MapIterator* found = stackalloc std.MapIterator[1];
 		TreeFind(map, found, actualKey);
-		if (*(std.qq**)found == *(std.qq**)map)
+		if (*(std.MapNode**)found == *(std.MapNode**)map)
 		{
 			return SharedNullValue;
 		}

@@ -24,8 +24,8 @@ public unsafe class ReaderTests
 	static Json.Value* At(Json.Value* array, int i)
 	{
 		Json.Value.CZString key;
-		std.po it;
-		Module1.TreeFind(*(std.qa**)array, &it, Module1.ConstructCZStringIndex(&key, i));
+		std.MapIterator it;
+		Module1.TreeFind(*(std.MapTree**)array, &it, Module1.ConstructCZStringIndex(&key, i));
 		return Module1.ValueIteratorDeref((Json.ValueIteratorBase*)&it);
 	}
 
@@ -134,7 +134,7 @@ public unsafe class ReaderTests
 			Json.Reader* r = NewReader();
 			Json.Value* root;
 			Assert.False(Parse(r, doc.Replace("{0}", nl), out root));
-			Assert.Equal(1u, Module1.ErrorInfoDequeSize((std.of*)((byte*)r + 20)));
+			Assert.Equal(1u, Module1.ErrorInfoDequeSize((std.ErrorInfoDeque*)((byte*)r + 20)));
 			byte* info = **(byte***)((byte*)r + 24);
 			int l, c;
 			Module1.ReaderGetLocationLineAndColumn(r, *(sbyte**)(info + 4), &l, &c);

@@ -14,7 +14,7 @@ public unsafe class RuntimeTests
 	{
 		Assert.Equal(4, IntPtr.Size);
 		Assert.False(Environment.Is64BitProcess);
-		Assert.Equal(24, sizeof(std.bm));
+		Assert.Equal(24, sizeof(std.String));
 		Assert.Equal(112, sizeof(Json.Reader));
 	}
 

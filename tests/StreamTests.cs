@@ -5,25 +5,25 @@ using static StringTests;
 public unsafe class StreamTests
 {
 	// A string buffer opened with mode and a stream over it.
-	static std.bt* Stream(int mode, out std.se* buffer)
+	static std.InputStream* Stream(int mode, out std.StringBuffer* buffer)
 	{
-		buffer = Module1.ConstructStringBuffer((std.se*)Marshal.AllocHGlobal(64), mode);
-		return (std.bt*)Module1.ConstructStream((std.ios_base*)Marshal.AllocHGlobal(12), buffer);
+		buffer = Module1.ConstructStringBuffer((std.StringBuffer*)Marshal.AllocHGlobal(64), mode);
+		return (std.InputStream*)Module1.ConstructStream((std.ios_base*)Marshal.AllocHGlobal(12), buffer);
 	}
 
-	static string Line(std.bt* s)
+	static string Line(std.InputStream* s)
 	{
-		std.bm* line = Str("?");
+		std.String* line = Str("?");
 		Module1.InputStreamReadLine(s, line, (sbyte)'\n');
 		return Text(line);
 	}
 
-	static int State(std.se* b) => *(int*)((byte*)b + 60);
+	static int State(std.StringBuffer* b) => *(int*)((byte*)b + 60);
 
 	[Fact]
 	public void StyledStreamWriterTextReadsBackLineByLine()
 	{
-		std.bt* s = Stream(3, out std.se* b);
+		std.InputStream* s = Stream(3, out std.StringBuffer* b);
 		Json.StyledStreamWriter* w = stackalloc Json.StyledStreamWriter[1];
 		Module1.ConstructStyledStreamWriter(w, (int)s, C("  "));
 		Module1.StyledStreamWriterPushValue(w, Str("a"));
@@ -38,7 +38,7 @@ public unsafe class StreamTests
 		Assert.Equal("?", Line(s));
 		Assert.Equal(3, *(int*)s);
 		Module1.StyledStreamWriterUnindent(w);
-		Assert.Equal("", Text((std.bm*)((byte*)w + 16)));
+		Assert.Equal("", Text((std.String*)((byte*)w + 16)));
 		Module1.StringBufferTidy(b);
 	}
 
@@ -50,14 +50,14 @@ public unsafe class StreamTests
 		Module1.StyledWriterPushValue(w, Str("a"));
 		*((byte*)w + 72) = 1;
 		Module1.StyledWriterPushValue(w, Str("b"));
-		Assert.Equal("a", Text((std.bm*)((byte*)w + 16)));
-		Assert.Equal("b", Text(Module1.StringVectorAt((std.pv*)((byte*)w + 4), 0)));
-		std.bt* s = Stream(3, out std.se* b);
+		Assert.Equal("a", Text((std.String*)((byte*)w + 16)));
+		Assert.Equal("b", Text(Module1.StringVectorAt((std.StringVector*)((byte*)w + 4), 0)));
+		std.InputStream* s = Stream(3, out std.StringBuffer* b);
 		Json.StyledStreamWriter* sw = stackalloc Json.StyledStreamWriter[1];
 		Module1.ConstructStyledStreamWriter(sw, (int)s, C(""));
 		*((byte*)sw + 68) = 1;
 		Module1.StyledStreamWriterPushValue(sw, Str("c"));
-		Assert.Equal("c", Text(Module1.StringVectorAt((std.pv*)sw, 0)));
+		Assert.Equal("c", Text(Module1.StringVectorAt((std.StringVector*)sw, 0)));
 		Assert.Equal(-1, Module1.StringBufferUnderflow(b));
 	}
 
@@ -66,8 +66,8 @@ public unsafe class StreamTests
 	{
 		Json.StyledWriter* w = stackalloc Json.StyledWriter[1];
 		Module1.ConstructStyledWriter(w);
-		std.bm* doc = (std.bm*)((byte*)w + 16);
-		Module1.StringAssignOperator((std.bm*)((byte*)w + 40), C("   "));
+		std.String* doc = (std.String*)((byte*)w + 16);
+		Module1.StringAssignOperator((std.String*)((byte*)w + 40), C("   "));
 		Module1.StyledWriterWriteWithIndent(w, Str("a"));
 		Module1.StyledWriterWriteWithIndent(w, Str("b"));
 		Module1.StringAppendOperator(doc, (sbyte)'\n');
@@ -76,13 +76,13 @@ public unsafe class StreamTests
 		Module1.StyledWriterWriteWithIndent(w, Str("d"));
 		Assert.Equal("   a\n   b\n   c d", Text(doc));
 		Module1.StyledWriterUnindent(w);
-		Assert.Equal("", Text((std.bm*)((byte*)w + 40)));
+		Assert.Equal("", Text((std.String*)((byte*)w + 40)));
 	}
 
 	[Fact]
 	public void PutBackNeedsAReadCharAndKeepsConstantText()
 	{
-		std.bt* s = Stream(3, out std.se* b);
+		std.InputStream* s = Stream(3, out std.StringBuffer* b);
 		Module1.OutputStreamWriteChar((int)s, (sbyte)'a');
 		Assert.Equal(-1, Module1.StringBufferPutBack(b, 'a'));
 		Module1.InputStreamReadLine(s, Str(""), (sbyte)'a');
@@ -95,7 +95,7 @@ public unsafe class StreamTests
 	[Fact]
 	public void UnderflowSeesLaterWritesUnlessModeBarsIt()
 	{
-		std.bt* s = Stream(3, out std.se* b);
+		std.InputStream* s = Stream(3, out std.StringBuffer* b);
 		Module1.OutputStreamWriteString((int)s, Str("a\n"));
 		Assert.Equal("a", Line(s));
 		Assert.Equal(-1, Module1.StringBufferUnderflow(b));
@@ -114,7 +114,7 @@ public unsafe class StreamTests
 	[Fact]
 	public void TidyFreesAnOwnedBufferOnce()
 	{
-		std.bt* s = Stream(3, out std.se* b);
+		std.InputStream* s = Stream(3, out std.StringBuffer* b);
 		Module1.OutputStreamWriteChar((int)s, (sbyte)'a');
 		Assert.Equal(1, State(b));
 		Module1.StringBufferTidy(b);
@@ -139,7 +139,7 @@ public unsafe class StreamTests
 		var ios = (std.ios_base*)Stream(3, out _);
 		Module1.SetUppercase(Module1.SetHex(ios));
 		Assert.Equal(0x805, *(int*)((byte*)ios + 4));
-		std.cx* p = stackalloc std.cx[1];
+		std.StreamPosition* p = stackalloc std.StreamPosition[1];
 		Module1.StreamPositionFromOffset(p, 5000000000L);
 		*(long*)((byte*)p + 8) = 3;
 		Assert.Equal(5000000003L, Module1.StreamPositionToOffset(p));

@@ -14,15 +14,15 @@ public unsafe class StringTests
 		return (sbyte*)p;
 	}
 
-	internal static std.bm* Str(string text)
+	internal static std.String* Str(string text)
 	{
-		std.bm* s = (std.bm*)Marshal.AllocHGlobal(24);
+		std.String* s = (std.String*)Marshal.AllocHGlobal(24);
 		Module1.ConstructEmptyString(s);
 		Module1.StringAssignOperator(s, C(text));
 		return s;
 	}
 
-	internal static string Text(std.bm* s)
+	internal static string Text(std.String* s)
 	{
 		sbyte* p = *(int*)((byte*)s + 20) < 16 ? (sbyte*)s : *(sbyte**)s;
 		Assert.Equal(0, p[Module1.StringSize(s)]);
@@ -30,7 +30,7 @@ public unsafe class StringTests
 	}
 
 	// A wide string laid out by hand (inline up to 7 chars, else outside memory), used only as a source.
-	static std.bx* WideView(string text)
+	static std.WideString* WideView(string text)
 	{
 		byte* s = (byte*)Marshal.AllocHGlobal(24);
 		char* chars = text.Length < 8 ? (char*)s : (char*)Marshal.AllocHGlobal(2 * text.Length + 2);
@@ -44,10 +44,10 @@ public unsafe class StringTests
 		}
 		*(int*)(s + 16) = text.Length;
 		*(int*)(s + 20) = Math.Max(7, text.Length);
-		return (std.bx*)s;
+		return (std.WideString*)s;
 	}
 
-	static string WideText(std.bx* s)
+	static string WideText(std.WideString* s)
 	{
 		int size = *(int*)((byte*)s + 16);
 		char* p = *(int*)((byte*)s + 20) < 8 ? (char*)s : *(char**)s;
@@ -58,7 +58,7 @@ public unsafe class StringTests
 	[Fact]
 	public void StringsCrossFromInlineToHeap()
 	{
-		std.bm* s = Str("0123456789abcde");
+		std.String* s = Str("0123456789abcde");
 		Assert.Equal(15, *(int*)((byte*)s + 20));
 		Module1.StringAppendOperator(s, (sbyte)'f');
 		Assert.True(*(int*)((byte*)s + 20) >= 16);
@@ -69,7 +69,7 @@ public unsafe class StringTests
 		Module1.DestroyString(null, s);
 		Assert.Equal(15, *(int*)((byte*)s + 20));
 		Assert.True(Module1.StringEmpty(s));
-		std.bm* filled = (std.bm*)Marshal.AllocHGlobal(24);
+		std.String* filled = (std.String*)Marshal.AllocHGlobal(24);
 		Module1.ConstructString(filled, 16u, (sbyte)'z');
 		Assert.Equal(new string('z', 16), Text(filled));
 	}
@@ -77,7 +77,7 @@ public unsafe class StringTests
 	[Fact]
 	public void AssigningFromItselfKeepsTheText()
 	{
-		std.bm* s = Str("abcdefghijklmnopqrstuvwxyz");
+		std.String* s = Str("abcdefghijklmnopqrstuvwxyz");
 		Module1.StringAssignOperator(s, s);
 		Assert.Equal("abcdefghijklmnopqrstuvwxyz", Text(s));
 		// Text from inside the same heap block, then from inside the inline buffer.
@@ -91,8 +91,8 @@ public unsafe class StringTests
 	[Fact]
 	public void MoveLeavesTheSourceEmptyAndUsable()
 	{
-		std.bm* source = Str("a heap string of some length");
-		std.bm* target = (std.bm*)Marshal.AllocHGlobal(24);
+		std.String* source = Str("a heap string of some length");
+		std.String* target = (std.String*)Marshal.AllocHGlobal(24);
 		Module1.ConstructStringByMove(target, source);
 		Assert.Equal("a heap string of some length", Text(target));
 		Assert.Equal("", Text(source));
@@ -110,10 +110,10 @@ public unsafe class StringTests
 	[InlineData("abc", "", "x", "abc")]
 	public void ReplaceAllReplacesEveryMatchOnce(string source, string old, string replacement, string expected)
 	{
-		std.bm* s = Str(source);
+		std.String* s = Str(source);
 		Module1.ReplaceAll(null, s, Str(old), Str(replacement));
 		Assert.Equal(expected, Text(s));
-		std.bx* w = (std.bx*)Marshal.AllocHGlobal(24);
+		std.WideString* w = (std.WideString*)Marshal.AllocHGlobal(24);
 		Module1.CopyWideString(w, WideView(source));
 		Module1.ReplaceAll(null, w, WideView(old), WideView(replacement));
 		Assert.Equal(expected, WideText(w));

@@ -143,10 +143,10 @@ public unsafe class ValueTests
 	public void IteratorVisitsMembersInKeyOrderBothWays()
 	{
 		V* v = Object("mcxae");
-		std.qa* map = *(std.qa**)v;
+		std.MapTree* map = *(std.MapTree**)v;
 		Json.ValueIteratorBase it, end;
-		*(std.qq**)&it = *Module1.TreeLeftmostNode(map);
-		*(std.qq**)&end = *(std.qq**)map;
+		*(std.MapNode**)&it = *Module1.TreeLeftmostNode(map);
+		*(std.MapNode**)&end = *(std.MapNode**)map;
 		((byte*)&it)[4] = ((byte*)&end)[4] = 0;
 		string seen = "";
 		for (; !Module1.ValueIteratorIsEqual(&it, &end); Module1.ValueIteratorIncrement(&it))
@@ -164,9 +164,9 @@ public unsafe class ValueTests
 	[Fact]
 	public void FindAndEqualRange()
 	{
-		std.qa* map = *(std.qa**)Object("bd");
-		std.po b, c, d;
-		std.qp range;
+		std.MapTree* map = *(std.MapTree**)Object("bd");
+		std.MapIterator b, c, d;
+		std.MapIteratorRange range;
 		Module1.TreeFind(map, &b, Key("b"));
 		Module1.TreeFind(map, &d, Key("d"));
 		Module1.TreeFind(map, &c, Key("c"));
