@@ -79,8 +79,8 @@ internal partial class Module1
 		// The byte count is the pointer span rounded down to whole 4-byte elements. For example,
 		// three pointers give 12 bytes. memmove allows the source and destination to overlap, and
 		// the return value points just past the last element written.
-		uint num = (uint)((((int)_Last - (int)_First) >> 2) * 4);
-		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
 	}
 
 	internal unsafe static Json.Reader.ErrorInfo** FillErrorInfoPointers(Json.Reader.ErrorInfo** _Dest, uint _Count, Json.Reader.ErrorInfo** _Val)
@@ -106,8 +106,8 @@ internal partial class Module1
 	{
 		// Same as the ErrorInfo range copy. The count is 4 bytes per element and the ranges may
 		// overlap.
-		uint num = (uint)((((int)_Last - (int)_First) >> 2) * 4);
-		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, num) + (int)num);
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
 	}
 
 	internal unsafe static Json.Value*** FillValueBlockPointers(Json.Value*** _Dest, uint _Count, Json.Value*** _Val)
@@ -290,8 +290,8 @@ internal partial class Module1
 			case 5:
 			case 6:
 				{
-					// Kinds 6 and 7 own an 8-byte map on the heap. If setting up its head throws,
-					// the block is deleted before the exception passes on. A null allocation
+					// arrayValue and objectValue own an 8-byte map on the heap. If setting up its head
+					// throws, the block is deleted before the exception passes on. A null allocation
 					// leaves a null map pointer in the value.
 					std.ValueMap* map = (std.ValueMap*)@new(8u);
 					try
@@ -317,7 +317,7 @@ internal partial class Module1
 
 	internal unsafe static Json.Value* ConstructValue(Json.Value* self, int value)
 	{
-		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -255 | 1;
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -255 | (int)Json.ValueType.intValue;
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)self = value;
 		return self;
@@ -325,7 +325,7 @@ internal partial class Module1
 
 	internal unsafe static Json.Value* ConstructValue(Json.Value* self, uint value)
 	{
-		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -254 | 2;
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -254 | (int)Json.ValueType.uintValue;
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)self = (int)value;
 		return self;
@@ -333,7 +333,7 @@ internal partial class Module1
 
 	internal unsafe static Json.Value* ConstructValue(Json.Value* self, double value)
 	{
-		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -253 | 3;
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -253 | (int)Json.ValueType.realValue;
 		*(int*)((byte*)self + 12) = 0;
 		*(double*)self = value;
 		return self;
@@ -341,7 +341,7 @@ internal partial class Module1
 
 	internal unsafe static Json.Value* ConstructValue(Json.Value* self, Json.StaticString* value)
 	{
-		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -508 | 4;
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -508 | (int)Json.ValueType.stringValue;
 		*(int*)((byte*)self + 12) = 0;
 		*(int*)self = *(int*)value;
 		return self;
@@ -349,7 +349,7 @@ internal partial class Module1
 
 	internal unsafe static Json.Value* ConstructValue(Json.Value* self, [MarshalAs(UnmanagedType.U1)] bool value)
 	{
-		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -251 | 5;
+		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -251 | (int)Json.ValueType.booleanValue;
 		*(int*)((byte*)self + 12) = 0;
 		*(bool*)self = value;
 		return self;
@@ -401,9 +401,9 @@ internal partial class Module1
 	internal unsafe static bool ValueEmpty(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
-		// Only kinds 0, 6 and 7 are measured by size. Every other kind reports false whatever it
-		// holds.
-		if (type != 0 && type != 6 && type != 7)
+		// Only nullValue, arrayValue and objectValue are measured by size. Every other kind reports
+		// false whatever it holds.
+		if (type != (sbyte)Json.ValueType.nullValue && type != (sbyte)Json.ValueType.arrayValue && type != (sbyte)Json.ValueType.objectValue)
 		{
 			return false;
 		}
@@ -413,14 +413,14 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueLogicalNot(Json.Value* self)
 	{
-		return (sbyte)(*(int*)((byte*)self + 8)) == 0;
+		return (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.nullValue;
 	}
 
 	internal unsafe static void ValueClear(Json.Value* self)
 	{
-		// Subtracting 6 as unsigned sends kinds 0 to 5 above 1. For example, kind 5 gives
-		// 0xFFFFFFFF, so only kinds 6 and 7 reach the map.
-		if ((uint)((sbyte)(*(int*)((byte*)self + 8)) - 6) <= 1u)
+		// Subtracting arrayValue as unsigned sends every kind below it above 1. For example,
+		// booleanValue gives 0xFFFFFFFF, so only arrayValue and objectValue reach the map.
+		if ((uint)((sbyte)(*(int*)((byte*)self + 8)) - (sbyte)Json.ValueType.arrayValue) <= 1u)
 		{
 			ValueMapClear((std.ValueMap*)(*(int*)self));
 		}
@@ -471,75 +471,74 @@ internal partial class Module1
 
 	internal unsafe static Json.Value* ValueMemberOrInsert(Json.Value* self, Json.StaticString* key)
 	{
-		sbyte* text = (sbyte*)(*(int*)key);
-		// This overload passes true to ValueResolveReference, while the char-pointer and string overloads pass
-		// false.
-		return ValueResolveReference(self, text, true);
+		// This overload passes true to ValueResolveReference, while the char-pointer and string
+		// overloads pass false.
+		return ValueResolveReference(self, (sbyte*)(*(int*)key), true);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsNull(Json.Value* self)
 	{
-		return (sbyte)(*(int*)((byte*)self + 8)) == 0;
+		return (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.nullValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsBool(Json.Value* self)
 	{
-		return (sbyte)(*(int*)((byte*)self + 8)) == 5;
+		return (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.booleanValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsInt(Json.Value* self)
 	{
-		return (sbyte)(*(int*)((byte*)self + 8)) == 1;
+		return (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.intValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsUInt(Json.Value* self)
 	{
-		return (sbyte)(*(int*)((byte*)self + 8)) == 2;
+		return (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.uintValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsIntegral(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
-		// Kind 5 counts as integral here, alongside kinds 1 and 2.
-		return type == 1 || type == 2 || type == 5;
+		// booleanValue counts as integral here, alongside intValue and uintValue.
+		return type == (sbyte)Json.ValueType.intValue || type == (sbyte)Json.ValueType.uintValue || type == (sbyte)Json.ValueType.booleanValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsDouble(Json.Value* self)
 	{
-		return (sbyte)(*(int*)((byte*)self + 8)) == 3;
+		return (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.realValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsNumeric(Json.Value* self)
 	{
-		return ValueIsIntegral(self) || (sbyte)(*(int*)((byte*)self + 8)) == 3;
+		return ValueIsIntegral(self) || (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.realValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsString(Json.Value* self)
 	{
-		return (sbyte)(*(int*)((byte*)self + 8)) == 4;
+		return (sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.stringValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsArray(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
-		// Kind 0 passes both this check and the one for kind 7.
-		return type == 0 || type == 6;
+		// nullValue passes both this check and the one for objectValue.
+		return type == (sbyte)Json.ValueType.nullValue || type == (sbyte)Json.ValueType.arrayValue;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ValueIsObject(Json.Value* self)
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)self + 8));
-		return type == 0 || type == 7;
+		return type == (sbyte)Json.ValueType.nullValue || type == (sbyte)Json.ValueType.objectValue;
 	}
 
 	internal unsafe static void ValueSetComment(Json.Value* self, std.String* comment, Json.CommentPlacement placement)
