@@ -76,8 +76,8 @@ internal partial class Module1
 		{
 			do
 			{
-				sbyte b = *begin;
-				if (b == 10 || b == 13)
+				sbyte ch = *begin;
+				if (ch == 10 || ch == 13)
 				{
 					return true;
 				}
@@ -95,16 +95,15 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ReaderParse(Json.Reader* self, std.String* document, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments)
 	{
-		byte* ptr = (byte*)self + 40;
-		Module1.StringAssignOperator((std.String*)ptr, document);
-		std.String* ptr2 = (std.String*)ptr;
+		std.String* text = (std.String*)((byte*)self + 40);
+		Module1.StringAssignOperator(text, document);
 		// This is the standard library string layout. When capacity is below 16 the characters are
 		// stored inline in the object; otherwise the first word points to heap storage.
-		sbyte* ptr3 = ((uint)(*(int*)((byte*)ptr2 + 20)) < 16u) ? ((sbyte*)ptr2) : (*(sbyte**)ptr2);
-		uint num = (uint)(*(int*)((byte*)self + 56));
+		sbyte* begin = ((uint)(*(int*)((byte*)text + 20)) < 16u) ? ((sbyte*)text) : (*(sbyte**)text);
+		uint length = (uint)(*(int*)((byte*)self + 56));
 		// The end pointer is begin plus the length stored at offset 56, which is the copy's size
 		// field (40 + 16).
-		return Module1.ReaderParse(self, ptr3, (int)num + ptr3, root, collectComments);
+		return Module1.ReaderParse(self, begin, (int)length + begin, root, collectComments);
 	}
 
 	/// <summary>
@@ -130,10 +129,10 @@ internal partial class Module1
 	internal unsafe static Json.Reader.ErrorInfo* ConstructErrorInfo(Json.Reader.ErrorInfo* self)
 	{
 		// Size and capacity are zeroed before StringTidyStorage is called on the string at offset 12.
-		std.String* ptr = (std.String*)((byte*)self + 12);
-		*(int*)((byte*)ptr + 16) = 0;
-		*(int*)((byte*)ptr + 20) = 0;
-		Module1.StringTidyStorage(ptr, false, 0u);
+		std.String* message = (std.String*)((byte*)self + 12);
+		*(int*)((byte*)message + 16) = 0;
+		*(int*)((byte*)message + 20) = 0;
+		Module1.StringTidyStorage(message, false, 0u);
 		return self;
 	}
 
@@ -165,45 +164,45 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ReaderGetLocationLineAndColumn(Json.Reader* self, sbyte* location, int* line, int* column)
 	{
-		sbyte* ptr = *(sbyte**)((byte*)self + 64);
-		sbyte* ptr2 = ptr;
+		sbyte* current = *(sbyte**)((byte*)self + 64);
+		sbyte* lineStart = current;
 		*line = 0;
 		// If location is at or before the start of the text, no characters are scanned: line ends
 		// up 1 and the column is measured from the text start.
-		if (ptr < location)
+		if (current < location)
 		{
 			// The scan also stops at the stored end pointer, so a location past the end of the
 			// text cannot run the loop past the buffer.
-			while (ptr != *(sbyte**)((byte*)self + 68))
+			while (current != *(sbyte**)((byte*)self + 68))
 			{
-				sbyte b = *ptr;
-				ptr += 1;
-				if (b == 13)
+				sbyte ch = *current;
+				current += 1;
+				if (ch == 13)
 				{
 					// A CR followed by LF is one break. The LF is consumed here so it is not
 					// counted a second time.
-					if (*ptr == 10)
+					if (*current == 10)
 					{
-						ptr += 1;
+						current += 1;
 					}
 					// The line start is set after the break characters, so a column counts from 1
 					// at the first character of the line.
-					ptr2 = ptr;
+					lineStart = current;
 					*line = *line + 1;
 				}
-				else if (b == 10)
+				else if (ch == 10)
 				{
-					ptr2 = ptr;
+					lineStart = current;
 					*line = *line + 1;
 				}
 				// Break once the scan reaches the location, so breaks after it are not counted.
-				if (ptr >= location)
+				if (current >= location)
 				{
 					break;
 				}
 			}
 		}
-		*column = (int)((int)location - (int)ptr2 + 1);
+		*column = (int)location - (int)lineStart + 1;
 		*line = *line + 1;
 	}
 
@@ -251,22 +250,22 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static std.String* StringAssignOperator(std.String* self, sbyte* _Ptr)
 	{
-		uint num;
+		uint length;
 		if (*_Ptr != 0)
 		{
-			sbyte* ptr = _Ptr;
+			sbyte* terminator = _Ptr;
 			do
 			{
-				ptr += 1;
+				terminator += 1;
 			}
-			while (*ptr != 0);
-			num = (uint)unchecked((int)((long)ptr - (long)_Ptr));
+			while (*terminator != 0);
+			length = (uint)unchecked((int)((long)terminator - (long)_Ptr));
 		}
 		else
 		{
-			num = 0u;
+			length = 0u;
 		}
-		return Module1.StringAssign(self, _Ptr, num);
+		return Module1.StringAssign(self, _Ptr, length);
 	}
 
 	internal unsafe static std.String* StringAppendOperator(std.String* self, std.String* _Right)
@@ -276,22 +275,22 @@ internal partial class Module1
 
 	internal unsafe static std.String* StringAppendOperator(std.String* self, sbyte* _Ptr)
 	{
-		uint num;
+		uint length;
 		if (*_Ptr != 0)
 		{
-			sbyte* ptr = _Ptr;
+			sbyte* terminator = _Ptr;
 			do
 			{
-				ptr += 1;
+				terminator += 1;
 			}
-			while (*ptr != 0);
-			num = (uint)unchecked((int)((long)ptr - (long)_Ptr));
+			while (*terminator != 0);
+			length = (uint)unchecked((int)((long)terminator - (long)_Ptr));
 		}
 		else
 		{
-			num = 0u;
+			length = 0u;
 		}
-		return Module1.StringAppend(self, _Ptr, num);
+		return Module1.StringAppend(self, _Ptr, length);
 	}
 
 	internal unsafe static std.String* StringAppendOperator(std.String* self, sbyte _Ch)
@@ -399,33 +398,32 @@ internal partial class Module1
 		// source hands over its pointer and has that pointer cleared.
 		if ((uint)(*(int*)((byte*)_Right + 20)) < 16u)
 		{
-			uint num = (uint)(*(int*)((byte*)_Right + 16) + 1);
-			if (num != 0u)
+			uint byteCount = (uint)(*(int*)((byte*)_Right + 16) + 1);
+			if (byteCount != 0u)
 			{
-				memmove((void*)self, (void*)_Right, num);
+				memmove((void*)self, (void*)_Right, byteCount);
 			}
 		}
 		else
 		{
-			sbyte** p = (sbyte**)self;
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				if (self == null)
 				{
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
 					*(int*)self = *(int*)_Right;
-					flag = true;
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
-					Module1.delete((void*)p, (void*)self);
+					Module1.delete((void*)self, (void*)self);
 				}
 			}
 			*(int*)_Right = 0;
@@ -477,25 +475,25 @@ internal partial class Module1
 
 	/// <summary>
 	/// The limit 107374182 is the largest count whose size, count * 40, still fits in 32 bits.
-	/// Larger counts leave ptr null and fall through to ThrowBadAllocation. A count of 0 returns null without
+	/// Larger counts leave the pointer null and fall through to ThrowBadAllocation. A count of 0 returns null without
 	/// calling ThrowBadAllocation.
 	/// </summary>
 	internal unsafe static Json.Reader.ErrorInfo* ErrorInfoDequeAllocateBlock(std.ErrorInfoDequeAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 107374182u)
 			{
-				ptr = Module1.@new(_Count * 40u);
+				memory = Module1.@new(_Count * 40u);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Reader.ErrorInfo*)ptr;
+		return (Json.Reader.ErrorInfo*)memory;
 	}
 
 	/// <summary>
@@ -558,20 +556,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Json.Value** ValuePointerDequeAllocateBlock(std.ValuePointerDequeAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Value**)ptr;
+		return (Json.Value**)memory;
 	}
 
 	internal unsafe static void ValuePointerDequeFreeBlock(std.ValuePointerDequeAllocator* self, Json.Value** _Ptr, uint _Count)
@@ -610,20 +608,20 @@ internal partial class Module1
 
 	internal unsafe static Json.Reader.ErrorInfo* ErrorInfoAllocatorAllocate(std.ErrorInfoAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 107374182u)
 			{
-				ptr = Module1.@new(_Count * 40u);
+				memory = Module1.@new(_Count * 40u);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Reader.ErrorInfo*)ptr;
+		return (Json.Reader.ErrorInfo*)memory;
 	}
 
 	internal unsafe static void ErrorInfoDequeFreeProxy(std.ErrorInfoDequeBase* self)
@@ -645,20 +643,20 @@ internal partial class Module1
 
 	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoDequeAllocateMap(std.ErrorInfoDequeMapAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Reader.ErrorInfo**)ptr;
+		return (Json.Reader.ErrorInfo**)memory;
 	}
 
 	internal unsafe static void ErrorInfoDequeFreeMap(std.ErrorInfoDequeMapAllocator* self, Json.Reader.ErrorInfo** _Ptr, uint _Count)
@@ -698,20 +696,20 @@ internal partial class Module1
 
 	internal unsafe static Json.Value** ValuePointerAllocatorAllocate(std.ValuePointerAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Value**)ptr;
+		return (Json.Value**)memory;
 	}
 
 	internal unsafe static std.ValuePointerDequeAllocator* ConstructValuePointerDequeAllocator(std.ValuePointerDequeAllocator* self)
@@ -721,20 +719,20 @@ internal partial class Module1
 
 	internal unsafe static Json.Value*** ValuePointerDequeAllocateMap(std.ValuePointerDequeMapAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Value***)ptr;
+		return (Json.Value***)memory;
 	}
 
 	internal unsafe static void ValueBlockPointerAllocatorDeallocate(std.ValueBlockPointerAllocator* self, Json.Value*** _Ptr, uint count)
@@ -759,20 +757,20 @@ internal partial class Module1
 
 	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoPointerAllocatorAllocate(std.ErrorInfoPointerAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Reader.ErrorInfo**)ptr;
+		return (Json.Reader.ErrorInfo**)memory;
 	}
 
 	/// <summary>
@@ -794,20 +792,20 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static std._Container_proxy* DequeProxyAllocatorAllocate(std.DequeProxyAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 536870911u)
 			{
-				ptr = Module1.@new(_Count << 3);
+				memory = Module1.@new(_Count << 3);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (std._Container_proxy*)ptr;
+		return (std._Container_proxy*)memory;
 	}
 
 	internal unsafe static void DequeProxyAllocatorDeallocate(std.DequeProxyAllocator* self, std._Container_proxy* _Ptr, uint _Count)
@@ -822,20 +820,20 @@ internal partial class Module1
 
 	internal unsafe static Json.Value*** ValueBlockPointerAllocatorAllocate(std.ValueBlockPointerAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Value***)ptr;
+		return (Json.Value***)memory;
 	}
 
 	internal unsafe static uint ErrorInfoAllocatorTraitsMaxSize(std.ErrorInfoAllocator* _Al)
@@ -861,20 +859,20 @@ internal partial class Module1
 
 	internal unsafe static std._Container_proxy* ContainerProxyAllocatorAllocate(std.ContainerProxyAllocator* self, uint _Count)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 536870911u)
 			{
-				ptr = Module1.@new(_Count << 3);
+				memory = Module1.@new(_Count << 3);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (std._Container_proxy*)ptr;
+		return (std._Container_proxy*)memory;
 	}
 
 	internal unsafe static uint ValuePointerAllocatorTraitsMaxSize(std.ValuePointerAllocator* _Al)
@@ -926,25 +924,24 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ErrorInfoDequeAllocatorConstructCopy(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* source)
 	{
-		Json.Reader.ErrorInfo* ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				Module1.ConstructErrorInfo(_Ptr, source);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				Module1.delete((void*)ptr, (void*)_Ptr);
+				Module1.delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -959,25 +956,24 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ValuePointerDequeAllocatorConstruct(std.ValuePointerDequeAllocator* self, Json.Value** _Ptr, Json.Value** source)
 	{
-		Json.Value** ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				*(int*)_Ptr = *(int*)source;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				Module1.delete((void*)ptr, (void*)_Ptr);
+				Module1.delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -1011,9 +1007,9 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static Json.Reader.ErrorInfo** MoveErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.ErrorInfoDequeMapAllocator* _Al)
 	{
-		int num = (int)((long)_Last - (long)_First >> 2);
-		uint num2 = unchecked((uint)(num * 4));
-		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, num2) + (int)num2);
+		int count = (int)((long)_Last - (long)_First >> 2);
+		uint byteCount = unchecked((uint)(count * 4));
+		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
 	}
 
 	internal unsafe static void DestroyErrorInfoPointerRange(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, std.ErrorInfoDequeMapAllocator* _Al)
@@ -1026,9 +1022,9 @@ internal partial class Module1
 
 	internal unsafe static Json.Value*** MoveValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.ValuePointerDequeMapAllocator* _Al)
 	{
-		int num = (int)((long)_Last - (long)_First >> 2);
-		uint num2 = unchecked((uint)(num * 4));
-		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, num2) + (int)num2);
+		int count = (int)((long)_Last - (long)_First >> 2);
+		uint byteCount = unchecked((uint)(count * 4));
+		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
 	}
 
 	internal unsafe static void DestroyValueBlockPointerRange(Json.Value*** _First, Json.Value*** _Last, std.ValuePointerDequeMapAllocator* _Al)
@@ -1041,92 +1037,92 @@ internal partial class Module1
 
 	internal unsafe static Json.Reader.ErrorInfo* AllocateErrorInfoArray(uint _Count, Json.Reader.ErrorInfo* unused)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 107374182u)
 			{
-				ptr = Module1.@new(_Count * 40u);
+				memory = Module1.@new(_Count * 40u);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Reader.ErrorInfo*)ptr;
+		return (Json.Reader.ErrorInfo*)memory;
 	}
 
 	internal unsafe static Json.Value** AllocateValuePointerArray(uint _Count, Json.Value** unused)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Value**)ptr;
+		return (Json.Value**)memory;
 	}
 
 	internal unsafe static Json.Reader.ErrorInfo** AllocateErrorInfoPointerArray(uint _Count, Json.Reader.ErrorInfo** unused)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Reader.ErrorInfo**)ptr;
+		return (Json.Reader.ErrorInfo**)memory;
 	}
 
 	internal unsafe static Json.Value*** AllocateValueBlockPointerArray(uint _Count, Json.Value*** unused)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 1073741823u)
 			{
-				ptr = Module1.@new(_Count << 2);
+				memory = Module1.@new(_Count << 2);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (Json.Value***)ptr;
+		return (Json.Value***)memory;
 	}
 
 	internal unsafe static std._Container_proxy* AllocateContainerProxyArray(uint _Count, std._Container_proxy* unused)
 	{
-		void* ptr = null;
+		void* memory = null;
 		if (_Count != 0u)
 		{
 			if (_Count <= 536870911u)
 			{
-				ptr = Module1.@new(_Count << 3);
+				memory = Module1.@new(_Count << 3);
 			}
-			if (ptr == null)
+			if (memory == null)
 			{
 				Module1.ThrowBadAllocation();
 				return null;
 			}
 		}
-		return (std._Container_proxy*)ptr;
+		return (std._Container_proxy*)memory;
 	}
 
 	internal unsafe static void ErrorInfoDequeAllocatorConstructDefault(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr)
@@ -1157,25 +1153,24 @@ internal partial class Module1
 
 	internal unsafe static void ConstructErrorInfoElementCopy(std.ErrorInfoAllocator* _Al, Json.Reader.ErrorInfo* _Ptr, Json.Reader.ErrorInfo* source)
 	{
-		Json.Reader.ErrorInfo* ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				Module1.ConstructErrorInfo(_Ptr, source);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				Module1.delete((void*)ptr, (void*)_Ptr);
+				Module1.delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -1188,25 +1183,24 @@ internal partial class Module1
 
 	internal unsafe static void ConstructValuePointerElement(std.ValuePointerAllocator* _Al, Json.Value** _Ptr, Json.Value** source)
 	{
-		Json.Value** ptr = _Ptr;
-		bool flag = false;
+		bool constructed = false;
 		try
 		{
 			if (_Ptr == null)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				*(int*)_Ptr = *(int*)source;
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (!flag)
+			if (!constructed)
 			{
-				Module1.delete((void*)ptr, (void*)_Ptr);
+				Module1.delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -1241,9 +1235,9 @@ internal partial class Module1
 
 	internal unsafe static Json.Reader.ErrorInfo** UninitializedCopyErrorInfoPointers(Json.Reader.ErrorInfo** _First, Json.Reader.ErrorInfo** _Last, Json.Reader.ErrorInfo** _Dest, std.ErrorInfoDequeMapAllocator* _Al)
 	{
-		int num = (int)((long)_Last - (long)_First >> 2);
-		uint num2 = unchecked((uint)(num * 4));
-		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, num2) + (int)num2);
+		int count = (int)((long)_Last - (long)_First >> 2);
+		uint byteCount = unchecked((uint)(count * 4));
+		return (Json.Reader.ErrorInfo**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
 	}
 
 	internal unsafe static Json.Reader.ErrorInfo*** StoreErrorInfoPointers(Json.Reader.ErrorInfo*** _Dest, Json.Reader.ErrorInfo** _Src)
@@ -1277,9 +1271,9 @@ internal partial class Module1
 
 	internal unsafe static Json.Value*** UninitializedCopyValueBlockPointers(Json.Value*** _First, Json.Value*** _Last, Json.Value*** _Dest, std.ValuePointerDequeMapAllocator* _Al)
 	{
-		int num = (int)((long)_Last - (long)_First >> 2);
-		uint num2 = unchecked((uint)(num * 4));
-		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, num2) + (int)num2);
+		int count = (int)((long)_Last - (long)_First >> 2);
+		uint byteCount = unchecked((uint)(count * 4));
+		return (Json.Value***)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)byteCount);
 	}
 
 	internal unsafe static Json.Value**** StoreValueBlockPointers(Json.Value**** _Dest, Json.Value*** _Src)
