@@ -24,8 +24,7 @@ internal unsafe partial class Module1
 
 	internal static std.String* UninitializedCopyStrings(std.String* _First, std.String* _Last, std.String* _Dest, std.StringVectorAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return CopyConstructStrings(_First, _Last, _Dest, _Al, null, tag);
+		return CopyConstructStrings(_First, _Last, _Dest, _Al, null, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static std.String** StoreStringPointer(std.String** _Dest, std.String* _Src)
@@ -65,8 +64,7 @@ internal unsafe partial class Module1
 
 	internal static Json.PathArgument* UninitializedCopyPathArguments(Json.PathArgument* _First, Json.PathArgument* _Last, Json.PathArgument* _Dest, std.PathArgumentVectorAllocator* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-		return CopyConstructPathArguments(_First, _Last, _Dest, _Al, null, tag);
+		return CopyConstructPathArguments(_First, _Last, _Dest, _Al, null, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal static Json.PathArgument** StorePathArgumentPointer(Json.PathArgument** _Dest, Json.PathArgument* _Src)
@@ -135,19 +133,16 @@ internal unsafe partial class Module1
 
 	internal static bool MapPairLess(std.MapPair* _Left, std.MapPair* _Right)
 	{
-		bool result;
 		// Lexicographic order: the key decides first, and values are compared only when neither
 		// key is less than the other.
 		if (!CZStringLess((Json.Value.CZString*)_Left, (Json.Value.CZString*)_Right))
 		{
 			if (CZStringLess((Json.Value.CZString*)_Right, (Json.Value.CZString*)_Left) || !ValueLess((Json.Value*)((byte*)_Left + 8), (Json.Value*)((byte*)_Right + 8)))
 			{
-				result = false;
-				return result;
+				return false;
 			}
 		}
-		result = true;
-		return result;
+		return true;
 	}
 
 	internal static bool MapPairEquals(std.MapPair* _Left, std.MapPair* _Right)
@@ -658,18 +653,16 @@ internal unsafe partial class Module1
 
 	internal static int StringBufferGetState(std.StringBuffer* buffer, int _Mode)
 	{
-		int state = 0;
-		int initial;
+		int state;
 		// Maps open-mode bits to state bits. Mode 1 gives 2, and mode 0 gives 4|2 = 6.
 		if ((_Mode & 1) != 0)
 		{
-			initial = state;
+			state = 0;
 		}
 		else
 		{
-			initial = 4;
+			state = 4;
 		}
-		state = initial;
 		if ((_Mode & 2) == 0)
 		{
 			state |= 2;
