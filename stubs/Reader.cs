@@ -57,10 +57,10 @@ internal unsafe partial class Module1
 		Json.ValueType type = ValueGetType(root);
 		if (*((byte*)self + 109) != 0 && type != Json.ValueType.arrayValue && type != Json.ValueType.objectValue)
 		{
-			int* t = (int*)&token;
-			t[0] = (int)Json.Reader.TokenType.tokenError;
-			t[1] = (int)begin;
-			t[2] = (int)end;
+			int* fields = (int*)&token;
+			fields[0] = (int)Json.Reader.TokenType.tokenError;
+			fields[1] = (int)begin;
+			fields[2] = (int)end;
 			AddReaderError(self, "A valid JSON document must be either an array or an object value.", &token, null, null);
 		}
 		return ErrorInfoDequeSize((std.ErrorInfoDeque*)((byte*)self + 20)) == 0u;
@@ -150,10 +150,10 @@ internal unsafe partial class Module1
 				type = Json.Reader.TokenType.tokenError;
 			}
 		}
-		int* t = (int*)token;
-		t[0] = (int)type;
-		t[1] = (int)start;
-		t[2] = (int)p;
+		int* fields = (int*)token;
+		fields[0] = (int)type;
+		fields[1] = (int)start;
+		fields[2] = (int)p;
 		*(sbyte**)((byte*)self + 72) = p;
 		if (type == Json.Reader.TokenType.tokenComment && *((byte*)self + 110) != 0)
 		{
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
 				std.String* comments = (std.String*)((byte*)self + 84);
 				if (!StringEmpty(comments))
 				{
-					StringAppend(comments, 1u, (sbyte)10);
+					StringAppend(comments, 1u, (sbyte)'\n');
 				}
 				StringAppend(comments, start, (uint)(p - start));
 			}
@@ -447,19 +447,19 @@ internal unsafe partial class Module1
 		sbyte* p = ((sbyte**)token)[1] + 1;
 		sbyte* end = ((sbyte**)token)[2] - 1;
 		byte* text = (byte*)malloc((uint)(end - p + 1));
-		byte* o = text;
+		byte* output = text;
 		while (p < end)
 		{
 			if (*p != '\\')
 			{
-				*o++ = (byte)*p++;
+				*output++ = (byte)*p++;
 				continue;
 			}
 			sbyte* escape = p++;
 			int code = "\"\\/bfnrt".IndexOf((char)*p++);
 			if (code >= 0)
 			{
-				*o++ = (byte)"\"\\/\b\f\n\r\t"[code];
+				*output++ = (byte)"\"\\/\b\f\n\r\t"[code];
 				continue;
 			}
 			code = p[-1] == 'u' ? ReadHex4(p, end) : -1;
@@ -480,12 +480,12 @@ internal unsafe partial class Module1
 				AddReaderError(self, "Bad escape sequence in string", token, escape, null);
 				return null;
 			}
-			foreach (byte b in Encoding.UTF8.GetBytes(char.ConvertFromUtf32(code)))
+			foreach (byte encoded in Encoding.UTF8.GetBytes(char.ConvertFromUtf32(code)))
 			{
-				*o++ = b;
+				*output++ = encoded;
 			}
 		}
-		*o = 0;
+		*output = 0;
 		return (sbyte*)text;
 	}
 

@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 			StreamBufferSetReadArea(part, grown, grown + (StreamBufferReadPosition(part) - old), grown + (StreamBufferReadEnd(part) - old));
 			if ((*state & 1) != 0)
 			{
-				delete((void*)old);
+				delete(old);
 			}
 			*state |= 1;
 			StreamBufferSetWriteArea(part, grown, grown + size);

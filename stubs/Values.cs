@@ -85,11 +85,11 @@ internal unsafe partial class Module1
 	{
 		sbyte type = (sbyte)(*(int*)((byte*)value + 8));
 		// Bit 8 of the type word marks a string the value owns.
-		if (type == 4 && (*(int*)((byte*)value + 8) & 256) != 0)
+		if (type == (sbyte)Json.ValueType.stringValue && (*(int*)((byte*)value + 8) & 256) != 0)
 		{
 			ValueAllocatorReleaseString(null, ValueAsCString(value));
 		}
-		else if (type == 6 || type == 7)
+		else if (type == (sbyte)Json.ValueType.arrayValue || type == (sbyte)Json.ValueType.objectValue)
 		{
 			std.ValueMap* map = (std.ValueMap*)(*(int*)value);
 			ValueMapClear(map);
@@ -110,7 +110,7 @@ internal unsafe partial class Module1
 	// The key is handed over: a new node keeps it as given; when the member exists, an owned key is freed.
 	internal static Json.Value* FindOrInsertMember(Json.Value* self, Json.Value.CZString* key)
 	{
-		if ((sbyte)(*(int*)((byte*)self + 8)) == 0)
+		if ((sbyte)(*(int*)((byte*)self + 8)) == (sbyte)Json.ValueType.nullValue)
 		{
 			// A null value owns nothing but its comments, and keeps them.
 			int comments = *(int*)((byte*)self + 12);
@@ -291,13 +291,13 @@ internal unsafe partial class Module1
 		std.MapNode* r = *TreeNodeLeft(*(std.MapNode**)right);
 		for (; l != head; TreeIteratorIncrement((std.TreeIterator*)&l), TreeIteratorIncrement((std.TreeIterator*)&r))
 		{
-			std.MapPair* a = (std.MapPair*)((byte*)l + 16);
-			std.MapPair* b = (std.MapPair*)((byte*)r + 16);
-			if (less ? MapPairLess(a, b) : !MapPairEquals(a, b))
+			std.MapPair* leftPair = (std.MapPair*)((byte*)l + 16);
+			std.MapPair* rightPair = (std.MapPair*)((byte*)r + 16);
+			if (less ? MapPairLess(leftPair, rightPair) : !MapPairEquals(leftPair, rightPair))
 			{
 				return less;
 			}
-			if (less && MapPairLess(b, a))
+			if (less && MapPairLess(rightPair, leftPair))
 			{
 				return false;
 			}
