@@ -549,12 +549,12 @@ internal unsafe partial class Module1
 		return iterator;
 	}
 
-	internal static bool StringListIteratorEquals(std.StringVectorConstIterator* iterator, std.StringVectorConstIterator* _Right)
+	internal static bool StringVectorConstIteratorEquals(std.StringVectorConstIterator* iterator, std.StringVectorConstIterator* _Right)
 	{
 		return *(int*)iterator == *(int*)_Right;
 	}
 
-	internal static bool StringListIteratorNotEquals(std.StringVectorConstIterator* iterator, std.StringVectorConstIterator* _Right)
+	internal static bool StringVectorConstIteratorNotEquals(std.StringVectorConstIterator* iterator, std.StringVectorConstIterator* _Right)
 	{
 		return !(*(int*)iterator == *(int*)_Right);
 	}
@@ -604,12 +604,12 @@ internal unsafe partial class Module1
 		return iterator;
 	}
 
-	internal static std.String* StringListIteratorValue(std.StringVectorConstIterator* iterator)
+	internal static std.String* StringVectorConstIteratorValue(std.StringVectorConstIterator* iterator)
 	{
 		return *(std.String**)iterator;
 	}
 
-	internal static std.StringVectorConstIterator* StringListIteratorNext(std.StringVectorConstIterator* iterator)
+	internal static std.StringVectorConstIterator* StringVectorConstIteratorNext(std.StringVectorConstIterator* iterator)
 	{
 		*(byte**)iterator += 24;
 		return iterator;
@@ -678,7 +678,7 @@ internal unsafe partial class Module1
 		return state;
 	}
 
-	internal static std.StringVectorConstIterator* StringListIteratorInit(std.StringVectorConstIterator* iterator, std.String* _Parg, std._Container_base0* _Pvector)
+	internal static std.StringVectorConstIterator* StringVectorConstIteratorInit(std.StringVectorConstIterator* iterator, std.String* _Parg, std._Container_base0* _Pvector)
 	{
 		*(std.String**)iterator = _Parg;
 		return iterator;

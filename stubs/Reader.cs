@@ -61,7 +61,7 @@ internal unsafe partial class Module1
 			fields[0] = (int)Json.Reader.TokenType.tokenError;
 			fields[1] = (int)begin;
 			fields[2] = (int)end;
-			AddReaderError(self, "A valid JSON document must be either an array or an object value.", &token, null, null);
+			ReaderAddErrorFromText(self, "A valid JSON document must be either an array or an object value.", &token, null, null);
 		}
 		return ErrorInfoDequeSize((std.ErrorInfoDeque*)((byte*)self + 20)) == 0u;
 	}
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
 	}
 
 	// Records an error; with skipUntil, also skips ahead to that token (ReaderAddErrorAndRecover). Returns false.
-	internal static bool AddReaderError(Json.Reader* self, string message, Json.Reader.Token* token, sbyte* extra, Json.Reader.TokenType? skipUntil)
+	internal static bool ReaderAddErrorFromText(Json.Reader* self, string message, Json.Reader.Token* token, sbyte* extra, Json.Reader.TokenType? skipUntil)
 	{
 		std.String text;
 		byte[] bytes = Encoding.ASCII.GetBytes(message);
@@ -291,7 +291,7 @@ internal unsafe partial class Module1
 			case Json.Reader.TokenType.tokenNull:
 				break;
 			default:
-				ok = AddReaderError(self, "Syntax error: value, object or array expected.", &token, null, null);
+				ok = ReaderAddErrorFromText(self, "Syntax error: value, object or array expected.", &token, null, null);
 				break;
 		}
 		if (!StringEmpty(&before))
@@ -318,7 +318,7 @@ internal unsafe partial class Module1
 		{
 			if (*type != Json.Reader.TokenType.tokenString)
 			{
-				return AddReaderError(self, "Missing '}' or object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
+				return ReaderAddErrorFromText(self, "Missing '}' or object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
 			}
 			sbyte* name = DecodeString(self, &token);
 			if (name == null)
@@ -334,7 +334,7 @@ internal unsafe partial class Module1
 			StringTidyStorage(&key, true, 0u);
 			if (member == null)
 			{
-				return AddReaderError(self, "Missing ':' after object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
+				return ReaderAddErrorFromText(self, "Missing ':' after object member name", &token, null, Json.Reader.TokenType.tokenObjectEnd);
 			}
 			NodeStackPush((std.NodeStack*)self, &member);
 			bool ok = ReadValue(self);
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
 			}
 			if (*type != Json.Reader.TokenType.tokenArraySeparator)
 			{
-				return AddReaderError(self, "Missing ',' or '}' in object declaration", &token, null, Json.Reader.TokenType.tokenObjectEnd);
+				return ReaderAddErrorFromText(self, "Missing ',' or '}' in object declaration", &token, null, Json.Reader.TokenType.tokenObjectEnd);
 			}
 			ReaderSkipCommentTokens(self, &token);
 		}
@@ -386,7 +386,7 @@ internal unsafe partial class Module1
 			}
 			if (*type != Json.Reader.TokenType.tokenArraySeparator)
 			{
-				return AddReaderError(self, "Missing ',' or ']' in array declaration", &token, null, Json.Reader.TokenType.tokenArrayEnd);
+				return ReaderAddErrorFromText(self, "Missing ',' or ']' in array declaration", &token, null, Json.Reader.TokenType.tokenArrayEnd);
 			}
 		}
 	}
@@ -434,7 +434,7 @@ internal unsafe partial class Module1
 		}
 		catch (FormatException)
 		{
-			return AddReaderError(self, "Bad number.", token, null, null);
+			return ReaderAddErrorFromText(self, "Bad number.", token, null, null);
 		}
 		ConstructValue(value, number);
 		return true;
@@ -477,7 +477,7 @@ internal unsafe partial class Module1
 			if (code < 0 || code <= 0xFFFF && (code & 0xF800) == 0xD800)
 			{
 				free(text);
-				AddReaderError(self, "Bad escape sequence in string", token, escape, null);
+				ReaderAddErrorFromText(self, "Bad escape sequence in string", token, escape, null);
 				return null;
 			}
 			foreach (byte encoded in Encoding.UTF8.GetBytes(char.ConvertFromUtf32(code)))
