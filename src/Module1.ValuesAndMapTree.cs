@@ -272,23 +272,23 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = *(int*)((byte*)self + 8) & -512 | (int)type & 255;
 		*(int*)((byte*)self + 12) = 0;
 
-		switch ((int)type - 1)
+		switch (type)
 		{
-			case 0:
-			case 1:
+			case Json.ValueType.intValue:
+			case Json.ValueType.uintValue:
 				*(int*)self = 0;
 				break;
-			case 2:
+			case Json.ValueType.realValue:
 				*(double*)self = 0.0;
 				break;
-			case 3:
+			case Json.ValueType.stringValue:
 				*(int*)self = 0;
 				break;
-			case 4:
+			case Json.ValueType.booleanValue:
 				*(sbyte*)self = 0;
 				break;
-			case 5:
-			case 6:
+			case Json.ValueType.arrayValue:
+			case Json.ValueType.objectValue:
 				{
 					// arrayValue and objectValue own an 8-byte map on the heap. If setting up its head
 					// throws, the block is deleted before the exception passes on. A null allocation
