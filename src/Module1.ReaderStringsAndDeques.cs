@@ -16,7 +16,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyInputSentry(std.InputStream.sentry* self)
 	{
-		Module1.DestroyInputSentryBase((std.InputStream._Sentry_base*)self);
+		DestroyInputSentryBase((std.InputStream._Sentry_base*)self);
 	}
 
 	internal unsafe static std._Ignore* ConstructIgnore(std._Ignore* self)
@@ -96,14 +96,14 @@ internal partial class Module1
 	internal unsafe static bool ReaderParse(Json.Reader* self, std.String* document, Json.Value* root, [MarshalAs(UnmanagedType.U1)] bool collectComments)
 	{
 		std.String* text = (std.String*)((byte*)self + 40);
-		Module1.StringAssignOperator(text, document);
+		StringAssignOperator(text, document);
 		// This is the standard library string layout. When capacity is below 16 the characters are
 		// stored inline in the object; otherwise the first word points to heap storage.
 		sbyte* begin = ((uint)(*(int*)((byte*)text + 20)) < 16u) ? ((sbyte*)text) : (*(sbyte**)text);
 		uint length = (uint)(*(int*)((byte*)self + 56));
 		// The end pointer is begin plus the length stored at offset 56, which is the copy's size
 		// field (40 + 16).
-		return Module1.ReaderParse(self, begin, (int)length + begin, root, collectComments);
+		return ReaderParse(self, begin, (int)length + begin, root, collectComments);
 	}
 
 	/// <summary>
@@ -116,13 +116,13 @@ internal partial class Module1
 		{
 			do
 			{
-				Module1.ReaderReadToken(self, token);
+				ReaderReadToken(self, token);
 			}
 			while (*(Json.Reader.TokenType*)token == Json.Reader.TokenType.tokenComment);
 		}
 		else
 		{
-			Module1.ReaderReadToken(self, token);
+			ReaderReadToken(self, token);
 		}
 	}
 
@@ -132,13 +132,13 @@ internal partial class Module1
 		std.String* message = (std.String*)((byte*)self + 12);
 		*(int*)((byte*)message + 16) = 0;
 		*(int*)((byte*)message + 20) = 0;
-		Module1.StringTidyStorage(message, false, 0u);
+		StringTidyStorage(message, false, 0u);
 		return self;
 	}
 
 	internal unsafe static void DestroyErrorInfo(Json.Reader.ErrorInfo* self)
 	{
-		Module1.StringTidyStorage((std.String*)((byte*)self + 12), true, 0u);
+		StringTidyStorage((std.String*)((byte*)self + 12), true, 0u);
 	}
 
 	/// <summary>
@@ -148,13 +148,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ReaderAddErrorAndRecover(Json.Reader* self, std.String* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
 	{
-		Module1.ReaderAddError(self, message, token, null);
-		return Module1.ReaderRecoverFromError(self, skipUntilToken);
+		ReaderAddError(self, message, token, null);
+		return ReaderRecoverFromError(self, skipUntilToken);
 	}
 
 	internal unsafe static Json.Value* ReaderCurrentValue(Json.Reader* self)
 	{
-		return *Module1.ValuePointerDequeBack((std.ValuePointerDeque*)self);
+		return *ValuePointerDequeBack((std.ValuePointerDeque*)self);
 	}
 
 	/// <summary>
@@ -217,7 +217,7 @@ internal partial class Module1
 	{
 		*(int*)((byte*)self + 16) = 0;
 		*(int*)((byte*)self + 20) = 0;
-		Module1.StringTidyStorage(self, false, 0u);
+		StringTidyStorage(self, false, 0u);
 		return self;
 	}
 
@@ -228,8 +228,8 @@ internal partial class Module1
 	{
 		*(int*)((byte*)self + 16) = 0;
 		*(int*)((byte*)self + 20) = 0;
-		Module1.StringTidyStorage(self, false, 0u);
-		Module1.StringMoveFrom(self, _Right);
+		StringTidyStorage(self, false, 0u);
+		StringMoveFrom(self, _Right);
 		return self;
 	}
 
@@ -239,7 +239,7 @@ internal partial class Module1
 		// uint.MaxValue as the count means "to the end of _Right".
 		if (self != _Right)
 		{
-			Module1.StringAssign(self, _Right, 0u, uint.MaxValue);
+			StringAssign(self, _Right, 0u, uint.MaxValue);
 		}
 		return self;
 	}
@@ -265,12 +265,12 @@ internal partial class Module1
 		{
 			length = 0u;
 		}
-		return Module1.StringAssign(self, _Ptr, length);
+		return StringAssign(self, _Ptr, length);
 	}
 
 	internal unsafe static std.String* StringAppendOperator(std.String* self, std.String* _Right)
 	{
-		return Module1.StringAppend(self, _Right, 0u, uint.MaxValue);
+		return StringAppend(self, _Right, 0u, uint.MaxValue);
 	}
 
 	internal unsafe static std.String* StringAppendOperator(std.String* self, sbyte* _Ptr)
@@ -290,17 +290,17 @@ internal partial class Module1
 		{
 			length = 0u;
 		}
-		return Module1.StringAppend(self, _Ptr, length);
+		return StringAppend(self, _Ptr, length);
 	}
 
 	internal unsafe static std.String* StringAppendOperator(std.String* self, sbyte _Ch)
 	{
-		return Module1.StringAppend(self, 1u, _Ch);
+		return StringAppend(self, 1u, _Ch);
 	}
 
 	internal unsafe static std.String* StringAppend(std.String* self, std.String* _Right)
 	{
-		return Module1.StringAppend(self, _Right, 0u, uint.MaxValue);
+		return StringAppend(self, _Right, 0u, uint.MaxValue);
 	}
 
 	internal unsafe static uint StringSize(std.String* self)
@@ -322,13 +322,13 @@ internal partial class Module1
 
 	internal unsafe static std.NodeStack* ConstructNodeStack(std.NodeStack* self)
 	{
-		Module1.ConstructValuePointerDeque((std.ValuePointerDeque*)self);
+		ConstructValuePointerDeque((std.ValuePointerDeque*)self);
 		return self;
 	}
 
 	internal unsafe static void NodeStackPush(std.NodeStack* self, Json.Value** _Val)
 	{
-		Module1.ValuePointerDequePushBack((std.ValuePointerDeque*)self, _Val);
+		ValuePointerDequePushBack((std.ValuePointerDeque*)self, _Val);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -339,12 +339,12 @@ internal partial class Module1
 
 	internal unsafe static Json.Value** NodeStackTop(std.NodeStack* self)
 	{
-		return Module1.ValuePointerDequeBack((std.ValuePointerDeque*)self);
+		return ValuePointerDequeBack((std.ValuePointerDeque*)self);
 	}
 
 	internal unsafe static void NodeStackPop(std.NodeStack* self)
 	{
-		Module1.ValuePointerDequePopBack((std.ValuePointerDeque*)self);
+		ValuePointerDequePopBack((std.ValuePointerDeque*)self);
 	}
 
 	/// <summary>
@@ -355,11 +355,11 @@ internal partial class Module1
 	{
 		while ((uint)(*(int*)((byte*)self + 16)) < _Newsize)
 		{
-			Module1.ErrorInfoDequePushBackDefault(self);
+			ErrorInfoDequePushBackDefault(self);
 		}
 		while (_Newsize < (uint)(*(int*)((byte*)self + 16)))
 		{
-			Module1.ErrorInfoDequePopBack(self);
+			ErrorInfoDequePopBack(self);
 		}
 	}
 
@@ -370,7 +370,7 @@ internal partial class Module1
 
 	internal unsafe static void ErrorInfoDequeClear(std.ErrorInfoDeque* self)
 	{
-		Module1.ErrorInfoDequeTidy(self);
+		ErrorInfoDequeTidy(self);
 	}
 
 	internal unsafe static std.ErrorInfoDequeIterator* ErrorInfoDequeIteratorNext(std.ErrorInfoDequeIterator* self)
@@ -423,7 +423,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)self, (void*)self);
+					delete((void*)self, (void*)self);
 				}
 			}
 			*(int*)_Right = 0;
@@ -432,12 +432,12 @@ internal partial class Module1
 		*(int*)((byte*)self + 20) = *(int*)((byte*)_Right + 20);
 		// _Right is reset last, so it is left as a usable empty string rather than sharing the
 		// buffer it gave away.
-		Module1.StringTidyStorage(_Right, false, 0u);
+		StringTidyStorage(_Right, false, 0u);
 	}
 
 	internal unsafe static std.String* StringAssign(std.String* self, std.String* _Right)
 	{
-		return Module1.StringAssign(self, _Right, 0u, uint.MaxValue);
+		return StringAssign(self, _Right, 0u, uint.MaxValue);
 	}
 
 	internal unsafe static void ConstructAllocatorFromOther(std.ConvertedAllocator* self, std.ConvertibleAllocator* other)
@@ -489,7 +489,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -517,12 +517,12 @@ internal partial class Module1
 
 	internal unsafe static void DestroyValuePointerDequeValue(std.ValuePointerDequeValue* self)
 	{
-		Module1.DestroyTrackedContainerBase((std._Container_base12*)self);
+		DestroyTrackedContainerBase((std._Container_base12*)self);
 	}
 
 	internal unsafe static void DestroyErrorInfoDequeValue(std.ErrorInfoDequeValue* self)
 	{
-		Module1.DestroyTrackedContainerBase((std._Container_base12*)self);
+		DestroyTrackedContainerBase((std._Container_base12*)self);
 	}
 
 	internal unsafe static void DestroyValuePointerDequeConstIterator(std.ValuePointerDequeConstIterator* self)
@@ -540,8 +540,8 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ValuePointerDequeFreeProxy(std.ValuePointerDequeBase* self)
 	{
-		Module1.TrackedContainerOrphanAll((std._Container_base12*)self);
-		Module1.delete(*(void**)self);
+		TrackedContainerOrphanAll((std._Container_base12*)self);
+		delete(*(void**)self);
 		*(int*)self = 0;
 	}
 
@@ -565,7 +565,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -574,12 +574,12 @@ internal partial class Module1
 
 	internal unsafe static void ValuePointerDequeFreeBlock(std.ValuePointerDequeAllocator* self, Json.Value** _Ptr, uint _Count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static void ValuePointerDequeFreeMap(std.ValuePointerDequeMapAllocator* self, Json.Value*** _Ptr, uint _Count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	/// <summary>
@@ -617,7 +617,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -626,8 +626,8 @@ internal partial class Module1
 
 	internal unsafe static void ErrorInfoDequeFreeProxy(std.ErrorInfoDequeBase* self)
 	{
-		Module1.TrackedContainerOrphanAll((std._Container_base12*)self);
-		Module1.delete(*(void**)self);
+		TrackedContainerOrphanAll((std._Container_base12*)self);
+		delete(*(void**)self);
 		*(int*)self = 0;
 	}
 
@@ -638,7 +638,7 @@ internal partial class Module1
 
 	internal unsafe static void ErrorInfoDequeFreeBlock(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr, uint _Count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoDequeAllocateMap(std.ErrorInfoDequeMapAllocator* self, uint _Count)
@@ -652,7 +652,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -661,7 +661,7 @@ internal partial class Module1
 
 	internal unsafe static void ErrorInfoDequeFreeMap(std.ErrorInfoDequeMapAllocator* self, Json.Reader.ErrorInfo** _Ptr, uint _Count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static void ErrorInfoDequeIteratorCheckCompatible(std.ErrorInfoDequeIterator* self, std.ErrorInfoDequeIterator* other)
@@ -681,7 +681,7 @@ internal partial class Module1
 
 	internal unsafe static Json.Value** ValuePointerDequeIteratorValue(std.ValuePointerDequeIterator* self)
 	{
-		return Module1.ValuePointerDequeConstIteratorValue((std.ValuePointerDequeConstIterator*)self);
+		return ValuePointerDequeConstIteratorValue((std.ValuePointerDequeConstIterator*)self);
 	}
 
 	internal unsafe static uint ValuePointerDequeMaxSize(std.ValuePointerDeque* self)
@@ -691,7 +691,7 @@ internal partial class Module1
 
 	internal unsafe static void ValuePointerAllocatorDeallocate(std.ValuePointerAllocator* self, Json.Value** _Ptr, uint count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static Json.Value** ValuePointerAllocatorAllocate(std.ValuePointerAllocator* self, uint _Count)
@@ -705,7 +705,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -728,7 +728,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -737,12 +737,12 @@ internal partial class Module1
 
 	internal unsafe static void ValueBlockPointerAllocatorDeallocate(std.ValueBlockPointerAllocator* self, Json.Value*** _Ptr, uint count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static void ErrorInfoAllocatorDeallocate(std.ErrorInfoAllocator* self, Json.Reader.ErrorInfo* _Ptr, uint count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static uint ErrorInfoDequeAllocatorMaxSize(std.ErrorInfoDequeAllocator* self)
@@ -752,7 +752,7 @@ internal partial class Module1
 
 	internal unsafe static void ErrorInfoPointerAllocatorDeallocate(std.ErrorInfoPointerAllocator* self, Json.Reader.ErrorInfo** _Ptr, uint count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static Json.Reader.ErrorInfo** ErrorInfoPointerAllocatorAllocate(std.ErrorInfoPointerAllocator* self, uint _Count)
@@ -766,7 +766,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -801,7 +801,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -810,7 +810,7 @@ internal partial class Module1
 
 	internal unsafe static void DequeProxyAllocatorDeallocate(std.DequeProxyAllocator* self, std._Container_proxy* _Ptr, uint _Count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static uint ValuePointerDequeAllocatorMaxSize(std.ValuePointerDequeAllocator* self)
@@ -829,7 +829,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -854,7 +854,7 @@ internal partial class Module1
 
 	internal unsafe static void ContainerProxyAllocatorDeallocate(std.ContainerProxyAllocator* self, std._Container_proxy* _Ptr, uint count)
 	{
-		Module1.delete(_Ptr);
+		delete(_Ptr);
 	}
 
 	internal unsafe static std._Container_proxy* ContainerProxyAllocatorAllocate(std.ContainerProxyAllocator* self, uint _Count)
@@ -868,7 +868,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -900,7 +900,7 @@ internal partial class Module1
 
 	internal unsafe static std.InputStream* InputStreamReadLine(std.InputStream* _Istr, std.String* _Str, sbyte _Delim)
 	{
-		return Module1.InputStreamGetLine(_Istr, _Str, _Delim);
+		return InputStreamGetLine(_Istr, _Str, _Delim);
 	}
 
 	internal unsafe static std.String* MoveStringReference(std.String* _Arg)
@@ -933,7 +933,7 @@ internal partial class Module1
 			}
 			else
 			{
-				Module1.ConstructErrorInfo(_Ptr, source);
+				ConstructErrorInfo(_Ptr, source);
 				constructed = true;
 			}
 		}
@@ -941,7 +941,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)_Ptr, (void*)_Ptr);
+				delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -973,7 +973,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)_Ptr, (void*)_Ptr);
+				delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -993,7 +993,7 @@ internal partial class Module1
 
 	internal unsafe static void ErrorInfoDequeAllocatorDestroy(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr)
 	{
-		Module1.StringTidyStorage((std.String*)((byte*)_Ptr + 12), true, 0u);
+		StringTidyStorage((std.String*)((byte*)_Ptr + 12), true, 0u);
 	}
 
 	internal unsafe static std.ErrorInfoDequeMapAllocator* ConstructErrorInfoDequeMapAllocator(std.ErrorInfoDequeMapAllocator* self, std.ErrorInfoDequeAllocator* _Right)
@@ -1046,7 +1046,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -1064,7 +1064,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -1082,7 +1082,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -1100,7 +1100,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -1118,7 +1118,7 @@ internal partial class Module1
 			}
 			if (memory == null)
 			{
-				Module1.ThrowBadAllocation();
+				ThrowBadAllocation();
 				return null;
 			}
 		}
@@ -1127,7 +1127,7 @@ internal partial class Module1
 
 	internal unsafe static void ErrorInfoDequeAllocatorConstructDefault(std.ErrorInfoDequeAllocator* self, Json.Reader.ErrorInfo* _Ptr)
 	{
-		Module1.ErrorInfoAllocatorConstruct((std.ErrorInfoAllocator*)self, _Ptr);
+		ErrorInfoAllocatorConstruct((std.ErrorInfoAllocator*)self, _Ptr);
 	}
 
 	internal unsafe static std.InputStream* ForwardInputStream(std.InputStream* _Arg)
@@ -1162,7 +1162,7 @@ internal partial class Module1
 			}
 			else
 			{
-				Module1.ConstructErrorInfo(_Ptr, source);
+				ConstructErrorInfo(_Ptr, source);
 				constructed = true;
 			}
 		}
@@ -1170,7 +1170,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)_Ptr, (void*)_Ptr);
+				delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -1200,7 +1200,7 @@ internal partial class Module1
 		{
 			if (!constructed)
 			{
-				Module1.delete((void*)_Ptr, (void*)_Ptr);
+				delete((void*)_Ptr, (void*)_Ptr);
 			}
 		}
 	}
@@ -1220,7 +1220,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyErrorInfoElement(std.ErrorInfoAllocator* _Al, Json.Reader.ErrorInfo* _Ptr)
 	{
-		Module1.StringTidyStorage((std.String*)((byte*)_Ptr + 12), true, 0u);
+		StringTidyStorage((std.String*)((byte*)_Ptr + 12), true, 0u);
 	}
 
 	internal unsafe static std.ErrorInfoPointerAllocator* ConstructErrorInfoPointerAllocator(std.ErrorInfoPointerAllocator* self, std.ErrorInfoAllocator* other)
@@ -1307,6 +1307,6 @@ internal partial class Module1
 
 	internal unsafe static void ConstructErrorInfoElementDefault(std.ErrorInfoAllocator* _Al, Json.Reader.ErrorInfo* _Ptr)
 	{
-		Module1.ErrorInfoAllocatorConstruct(_Al, _Ptr);
+		ErrorInfoAllocatorConstruct(_Al, _Ptr);
 	}
 }
