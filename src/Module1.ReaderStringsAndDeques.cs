@@ -485,7 +485,7 @@ internal partial class Module1
 		{
 			if (_Count <= 107374182u)
 			{
-				memory = Module1.@new(_Count * 40u);
+				memory = @new(_Count * 40u);
 			}
 			if (memory == null)
 			{
@@ -561,7 +561,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -613,7 +613,7 @@ internal partial class Module1
 		{
 			if (_Count <= 107374182u)
 			{
-				memory = Module1.@new(_Count * 40u);
+				memory = @new(_Count * 40u);
 			}
 			if (memory == null)
 			{
@@ -648,7 +648,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -701,7 +701,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -724,7 +724,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -762,7 +762,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -797,7 +797,7 @@ internal partial class Module1
 		{
 			if (_Count <= 536870911u)
 			{
-				memory = Module1.@new(_Count << 3);
+				memory = @new(_Count << 3);
 			}
 			if (memory == null)
 			{
@@ -825,7 +825,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -864,7 +864,7 @@ internal partial class Module1
 		{
 			if (_Count <= 536870911u)
 			{
-				memory = Module1.@new(_Count << 3);
+				memory = @new(_Count << 3);
 			}
 			if (memory == null)
 			{
@@ -1042,7 +1042,7 @@ internal partial class Module1
 		{
 			if (_Count <= 107374182u)
 			{
-				memory = Module1.@new(_Count * 40u);
+				memory = @new(_Count * 40u);
 			}
 			if (memory == null)
 			{
@@ -1060,7 +1060,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -1078,7 +1078,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -1096,7 +1096,7 @@ internal partial class Module1
 		{
 			if (_Count <= 1073741823u)
 			{
-				memory = Module1.@new(_Count << 2);
+				memory = @new(_Count << 2);
 			}
 			if (memory == null)
 			{
@@ -1114,7 +1114,7 @@ internal partial class Module1
 		{
 			if (_Count <= 536870911u)
 			{
-				memory = Module1.@new(_Count << 3);
+				memory = @new(_Count << 3);
 			}
 			if (memory == null)
 			{
