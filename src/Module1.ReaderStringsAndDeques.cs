@@ -31,7 +31,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// ConstructFeatures and FeaturesAll set the same two flags (1, 0). FeaturesStrictMode sets them the other way round (0, 1).
+	/// ConstructFeatures and FeaturesAll set the same two flags (1, 0). FeaturesStrictMode sets
+	/// them the other way round (0, 1).
 	/// </summary>
 	internal unsafe static Json.Features* ConstructFeatures(Json.Features* self)
 	{
@@ -142,8 +143,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Records the error first, then returns ReaderRecoverFromError's result of skipping ahead to skipUntilToken. The
-	/// error is kept even if that skip fails.
+	/// Records the error first, then returns ReaderRecoverFromError's result of skipping ahead to
+	/// skipUntilToken. The error is kept even if that skip fails.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool ReaderAddErrorAndRecover(Json.Reader* self, std.String* message, Json.Reader.Token* token, Json.Reader.TokenType skipUntilToken)
@@ -475,8 +476,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// The limit 107374182 is the largest count whose size, count * 40, still fits in 32 bits.
-	/// Larger counts leave the pointer null and fall through to ThrowBadAllocation. A count of 0 returns null without
-	/// calling ThrowBadAllocation.
+	/// Larger counts leave the pointer null and fall through to ThrowBadAllocation. A count of 0
+	/// returns null without calling ThrowBadAllocation.
 	/// </summary>
 	internal unsafe static Json.Reader.ErrorInfo* ErrorInfoDequeAllocateBlock(std.ErrorInfoDequeAllocator* self, uint _Count)
 	{
@@ -535,8 +536,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// TrackedContainerOrphanAll runs before the buffer in the first word is released. The word is then zeroed so nothing
-	/// keeps pointing at freed memory.
+	/// TrackedContainerOrphanAll runs before the buffer in the first word is released. The word is
+	/// then zeroed so nothing keeps pointing at freed memory.
 	/// </summary>
 	internal unsafe static void ValuePointerDequeFreeProxy(std.ValuePointerDequeBase* self)
 	{

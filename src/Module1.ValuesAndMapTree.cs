@@ -930,7 +930,8 @@ internal partial class Module1
 		if (*(int*)self != 0)
 		{
 			UntrackedContainerOrphanAll((std._Container_base0*)self);
-			// The elements are destroyed through PathArgumentVectorDestroyRange before their storage is deleted.
+			// The elements are destroyed through PathArgumentVectorDestroyRange before their
+			// storage is deleted.
 			PathArgumentVectorDestroyRange(self, (Json.PathArgument*)(*(int*)self), (Json.PathArgument*)(*(int*)((byte*)self + 4)));
 			delete((void*)(*(int*)self));
 			*(int*)self = 0;

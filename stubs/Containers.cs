@@ -27,8 +27,8 @@ internal unsafe partial class Module1
 	{
 		uint mapsize = (uint)(*(int*)((byte*)self + 8));
 		uint next = (uint)(*(int*)((byte*)self + 12) + *(int*)((byte*)self + 16));
-		// Only push back exists and ValuePointerDequePopBack resets the offset when empty, so the elements never wrap
-		// round the map: a grown map keeps each block pointer in its old slot.
+		// Only push back exists and ValuePointerDequePopBack resets the offset when empty, so the
+		// elements never wrap round the map: a grown map keeps each block pointer in its old slot.
 		if (mapsize <= next >> 2)
 		{
 			uint newsize = mapsize != 0u ? mapsize * 2u : 8u;
@@ -123,8 +123,8 @@ internal unsafe partial class Module1
 		*(int*)((byte*)self + 16) = 0;
 	}
 
-	// Iterator tracking: ErrorInfoDequeIteratorAdopt stores only the proxy and never chains an iterator to it, so there are
-	// no tracked iterators to orphan or swap.
+	// Iterator tracking: ErrorInfoDequeIteratorAdopt stores only the proxy and never chains an
+	// iterator to it, so there are no tracked iterators to orphan or swap.
 	internal static void DestroyTrackedContainerBase(std._Container_base12* self)
 	{
 	}

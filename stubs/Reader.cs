@@ -18,7 +18,8 @@ internal unsafe partial class Module1
 	internal static Json.Reader* ConstructReader(Json.Reader* self, Json.Features* features)
 	{
 		ConstructNodeStack((std.NodeStack*)self);
-		// The error list has the node stack's 20-byte deque layout, so ConstructValuePointerDeque makes it empty with its proxy.
+		// The error list has the node stack's 20-byte deque layout, so ConstructValuePointerDeque
+		// makes it empty with its proxy.
 		ConstructValuePointerDeque((std.ValuePointerDeque*)((byte*)self + 20));
 		ConstructEmptyString((std.String*)((byte*)self + 40));
 		ConstructEmptyString((std.String*)((byte*)self + 84));
@@ -236,7 +237,8 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	// Records an error; with skipUntil, also skips ahead to that token (ReaderAddErrorAndRecover). Returns false.
+	// Records an error; with skipUntil, also skips ahead to that token (ReaderAddErrorAndRecover).
+	// Returns false.
 	internal static bool ReaderAddErrorFromText(Json.Reader* self, string message, Json.Reader.Token* token, sbyte* extra, Json.Reader.TokenType? skipUntil)
 	{
 		std.String text;

@@ -1,8 +1,8 @@
 // Stand-in for the C++ standard library's stream buffer, string buffer, input and output streams
 // and ios_base members the converted code calls.
 // Stream buffer part (std.StreamBuffer): [0] get first, [4] get next, [8] get last, [12] put first,
-// [16] put next, [20] put last. Streams (std.OutputStream, std.InputStream): [0] state (1 eof, 2 fail, 4 bad),
-// [4] format flags, [8] the string buffer, the only stream buffer there is.
+// [16] put next, [20] put last. Streams (std.OutputStream, std.InputStream): [0] state (1 eof,
+// 2 fail, 4 bad), [4] format flags, [8] the string buffer, the only stream buffer there is.
 
 internal unsafe partial class Module1
 {
