@@ -26,7 +26,7 @@ public unsafe class ContainerTests
 		}
 		Assert.Equal(16, ((int*)s)[2]);
 		int* it = stackalloc int[3];
-		Module1.ErrorInfoDequeIteratorAdopt((std.ErrorInfoDequeIterator*)it, (std.ErrorInfoDequeValue*)s);
+		Module1.ValuePointerDequeConstIteratorAdopt((std.ValuePointerDequeConstIterator*)it, (std.ValuePointerDequeValue*)s);
 		it[2] = 37;
 		Assert.Equal(38, (int)*Module1.ValuePointerDequeIteratorValue((std.ValuePointerDequeIterator*)it));
 		for (int i = 40; i > 0; i--)
